@@ -56,7 +56,7 @@ namespace ObroVik.MSO
 				// The COM object is released even when the trial check throws.
 				if (objDTTools != null)
 				{
-					Marshal.ReleaseComObject(objDTTools);
+					Globals.ReleaseComObject(objDTTools);
 					objDTTools = null;
 				}
 			}
@@ -138,14 +138,14 @@ namespace ObroVik.MSO
 						// Each item is released after its subtree is searched, including on the
 						// early return.
 						if (item != null)
-							Marshal.ReleaseComObject(item); 
+							Globals.ReleaseComObject(item); 
 					}
 				}
 			}
 			finally
 			{
 				if (projectItemsObj != null)
-					    Marshal.ReleaseComObject(projectItemsObj); 
+					    Globals.ReleaseComObject(projectItemsObj); 
 			}
 		}
 
@@ -170,7 +170,7 @@ namespace ObroVik.MSO
 			finally
 			{
 				if (project != null)
-					    Marshal.ReleaseComObject(project); 
+					    Globals.ReleaseComObject(project); 
 			}
 		}
 
@@ -198,7 +198,7 @@ namespace ObroVik.MSO
 			finally
 			{
 				if (project != null)
-					    Marshal.ReleaseComObject(project); 
+					    Globals.ReleaseComObject(project); 
 			}
 
 			return projectFullName;
@@ -221,7 +221,7 @@ namespace ObroVik.MSO
 			finally
 			{
 				if (activeDocument != null)
-					    Marshal.ReleaseComObject(activeDocument); 
+					    Globals.ReleaseComObject(activeDocument); 
 
 			}
 			return docName;
@@ -284,7 +284,7 @@ namespace ObroVik.MSO
 			// If GetTypeName throws, dtTools is not released.
 			object dtTools = Activator.CreateInstance(t);
 			type = Convert.ToString(dtTools.GetType().InvokeMember("GetTypeName", BindingFlags.InvokeMethod, null, dtTools, new object[] { index }));
-			Marshal.ReleaseComObject(dtTools);
+			Globals.ReleaseComObject(dtTools);
 			dtTools = null;
 
 			return type;
@@ -414,7 +414,7 @@ namespace ObroVik.MSO
 
 			object dtTools = Activator.CreateInstance(t);
 			status = Convert.ToInt32(dtTools.GetType().InvokeMember("IsRegistered", BindingFlags.InvokeMethod, null, dtTools, null));
-			Marshal.ReleaseComObject(dtTools);
+			Globals.ReleaseComObject(dtTools);
 			dtTools = null;
 
 			return status;

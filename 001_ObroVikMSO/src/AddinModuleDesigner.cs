@@ -124,7 +124,7 @@ namespace ObroVik.MSO
                 // the constructor.
                 if (dtTools != null)
                 {
-                    Marshal.ReleaseComObject(dtTools);
+                    Globals.ReleaseComObject(dtTools);
                     dtTools = null;
                 }
             }
@@ -240,7 +240,7 @@ namespace ObroVik.MSO
                     finally
                     {
                         if (objBase != null)
-                            Marshal.ReleaseComObject(objBase);
+                            Globals.ReleaseComObject(objBase);
                     }
                 }
             }
@@ -251,7 +251,7 @@ namespace ObroVik.MSO
             finally
             {
                 if (basesObj != null)
-                    Marshal.ReleaseComObject(basesObj);
+                    Globals.ReleaseComObject(basesObj);
             }
             return false;
         }
@@ -305,7 +305,7 @@ namespace ObroVik.MSO
                             finally
                             {
                                 if (attrObj != null)
-                                    Marshal.ReleaseComObject(attrObj);
+                                    Globals.ReleaseComObject(attrObj);
                             }
                         }
                     }
@@ -313,7 +313,7 @@ namespace ObroVik.MSO
                 finally
                 {
                     if (attrsObj != null)
-                        Marshal.ReleaseComObject(attrsObj);
+                        Globals.ReleaseComObject(attrsObj);
                 }
             }
         }
@@ -358,7 +358,7 @@ namespace ObroVik.MSO
                         finally
                         {
                             if (memberObj != null)
-                                Marshal.ReleaseComObject(memberObj);
+                                Globals.ReleaseComObject(memberObj);
                         }
                     }
                 }
@@ -366,7 +366,7 @@ namespace ObroVik.MSO
             finally
             {
                 if (membersObj != null)
-                    Marshal.ReleaseComObject(membersObj);
+                    Globals.ReleaseComObject(membersObj);
             }
         }
         /// <summary>
@@ -431,7 +431,7 @@ namespace ObroVik.MSO
                                 finally
                                 {
                                     if (codeObj != null)
-                                        Marshal.ReleaseComObject(codeObj);
+                                        Globals.ReleaseComObject(codeObj);
                                 }
                             }
                         }
@@ -441,18 +441,18 @@ namespace ObroVik.MSO
                     finally
                     {
                         if (codesObj != null)
-                            Marshal.ReleaseComObject(codesObj);
+                            Globals.ReleaseComObject(codesObj);
                         if (modelObj != null)
-                            Marshal.ReleaseComObject(modelObj);
+                            Globals.ReleaseComObject(modelObj);
                         if (itemObj != null)
-                            Marshal.ReleaseComObject(itemObj);
+                            Globals.ReleaseComObject(itemObj);
                     }
                 }
             }
             finally
             {
                 if (itemsObj != null)
-                    Marshal.ReleaseComObject(itemsObj);
+                    Globals.ReleaseComObject(itemsObj);
             }
         }
         private void FindRGSFiles(object rootObj, ListBox listBox)
@@ -478,14 +478,14 @@ namespace ObroVik.MSO
                     finally
                     {
                         if (itemObj != null)
-                            Marshal.ReleaseComObject(itemObj);
+                            Globals.ReleaseComObject(itemObj);
                     }
                 }
             }
             finally
             {
                 if (itemsObj != null)
-                    Marshal.ReleaseComObject(itemsObj);
+                    Globals.ReleaseComObject(itemsObj);
             }
         }
         /// <summary>
@@ -539,7 +539,7 @@ namespace ObroVik.MSO
                     finally
                     {
                         if (projObj != null)
-                            Marshal.ReleaseComObject(projObj);
+                            Globals.ReleaseComObject(projObj);
                     }
                 }
             }
@@ -549,11 +549,11 @@ namespace ObroVik.MSO
                 // partway through the scan.
                 listBox.EndUpdate();
                 if (projSet != null)
-                    Marshal.ReleaseComObject(projSet);
+                    Globals.ReleaseComObject(projSet);
                 if (soluObj != null)
-                    Marshal.ReleaseComObject(soluObj);
+                    Globals.ReleaseComObject(soluObj);
                 if (active != null)
-                    Marshal.ReleaseComObject(active);
+                    Globals.ReleaseComObject(active);
             }
         }
         /// <summary>
@@ -579,7 +579,7 @@ namespace ObroVik.MSO
             {
                 listBox.EndUpdate();
                 if (active != null)
-                    Marshal.ReleaseComObject(active);
+                    Globals.ReleaseComObject(active);
             }
         }
         /// <summary>
@@ -605,7 +605,7 @@ namespace ObroVik.MSO
             {
                 listBox.EndUpdate();
                 if (active != null)
-                    Marshal.ReleaseComObject(active);
+                    Globals.ReleaseComObject(active);
             }
         }
         /// <summary>
@@ -758,7 +758,7 @@ namespace ObroVik.MSO
                 dtTools,
                 new object[] { index }
                 ));
-            Marshal.ReleaseComObject(dtTools);
+            Globals.ReleaseComObject(dtTools);
             dtTools = null;
             return result;
         }
@@ -1272,7 +1272,7 @@ namespace ObroVik.MSO
                 dtTools,
                 null
                 ));
-            Marshal.ReleaseComObject(dtTools);
+            Globals.ReleaseComObject(dtTools);
             dtTools = null;
             
             return result;
@@ -1401,7 +1401,7 @@ namespace ObroVik.MSO
                         finally
                         {
                             if (active != null)
-                                Marshal.ReleaseComObject(active);
+                                Globals.ReleaseComObject(active);
                         }
                     }
                     catch (Exception ex)

@@ -407,7 +407,7 @@ namespace ObroVik.MSO
             result = System.Convert.ToInt32(aObject.GetType().InvokeMember("IsRegistered",
                 System.Reflection.BindingFlags.InvokeMethod, null, aObject, null));
 
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(aObject);
+            Globals.ReleaseComObject(aObject);
             aObject = null;
 
             return result;

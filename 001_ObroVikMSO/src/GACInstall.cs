@@ -70,7 +70,7 @@ namespace ObroVik.MSO
 				hr = assemblyCache.InstallAssembly(1, assembly, fusionInstallReferencePtr);
 				Marshal.DestroyStructure(fusionInstallReferencePtr, typeof(FUSION_INSTALL_REFERENCE));
 				Marshal.FreeHGlobal(fusionInstallReferencePtr);
-				Marshal.ReleaseComObject(assemblyCache);
+				Globals.ReleaseComObject(assemblyCache);
 			}
 			// The result is the failing HRESULT of CreateAssemblyCache or the result of
 			// InstallAssembly; 0 means success.
@@ -103,7 +103,7 @@ namespace ObroVik.MSO
 				hr = assemblyCache.UninstallAssembly(0, assembly, fusionInstallReferencePtr, out uDisposition);
 				Marshal.DestroyStructure(fusionInstallReferencePtr, typeof(FUSION_INSTALL_REFERENCE));
 				Marshal.FreeHGlobal(fusionInstallReferencePtr);
-				Marshal.ReleaseComObject(assemblyCache);
+				Globals.ReleaseComObject(assemblyCache);
 			}
 			return hr; 
 		}
@@ -138,13 +138,13 @@ namespace ObroVik.MSO
 							RefCount++;
 							// Each item is released as soon as it has been counted, so no item
 							// outlives the loop.
-							Marshal.ReleaseComObject(installRefItem);
+							Globals.ReleaseComObject(installRefItem);
 						}
-						Marshal.ReleaseComObject(installRefEnum);
+						Globals.ReleaseComObject(installRefEnum);
 					}
-					Marshal.ReleaseComObject(assemblyName);
+					Globals.ReleaseComObject(assemblyName);
 				}
-				Marshal.ReleaseComObject(assemblyCache);
+				Globals.ReleaseComObject(assemblyCache);
 			}
 			return RefCount; 
 		}
@@ -168,7 +168,7 @@ namespace ObroVik.MSO
 				if (assemblyCache.QueryAssemblyInfo(2, assembly, ASsemblyInfoPtr) == 0)
 					result = true;
 				Marshal.FreeHGlobal(ASsemblyInfoPtr);
-				Marshal.ReleaseComObject(assemblyCache);
+				Globals.ReleaseComObject(assemblyCache);
 			}
 			return result;
 		}

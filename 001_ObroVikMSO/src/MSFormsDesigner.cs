@@ -67,7 +67,7 @@ namespace ObroVik.MSO
                             // The item is released even when reading its name throws or the
                             // recursion fails. An exception still propagates, ends the whole scan
                             // and leaves any names already added in the list.
-                            Marshal.ReleaseComObject(item);
+                            Globals.ReleaseComObject(item);
                         }
                     }
                 }
@@ -76,7 +76,7 @@ namespace ObroVik.MSO
             {
                 if (items != null)
                 {
-                    Marshal.ReleaseComObject(items);
+                    Globals.ReleaseComObject(items);
                 }
             }
         }
@@ -124,7 +124,7 @@ namespace ObroVik.MSO
                 listBox.EndUpdate();
                 if (activeProject != null)
                 {
-                    Marshal.ReleaseComObject(activeProject);
+                    Globals.ReleaseComObject(activeProject);
                 }
             }
         }
@@ -197,7 +197,7 @@ namespace ObroVik.MSO
                     {
                         if (item != null)
                         {
-                            Marshal.ReleaseComObject(item);
+                            Globals.ReleaseComObject(item);
                         }
                     }
                 }
@@ -206,7 +206,7 @@ namespace ObroVik.MSO
             {
                 if (items != null)
                 {
-                    Marshal.ReleaseComObject(items);
+                    Globals.ReleaseComObject(items);
                 }
             }
         }
@@ -248,15 +248,15 @@ namespace ObroVik.MSO
                 // all three are still null and are skipped.
                 if (addedItem != null)
                 {
-                    Marshal.ReleaseComObject(addedItem);
+                    Globals.ReleaseComObject(addedItem);
                 }
                 if (projectItems != null)
                 {
-                    Marshal.ReleaseComObject(projectItems);
+                    Globals.ReleaseComObject(projectItems);
                 }
                 if (activeProject != null)
                 {
-                    Marshal.ReleaseComObject(activeProject);
+                    Globals.ReleaseComObject(activeProject);
                 }
             }
             return result;
@@ -283,7 +283,7 @@ namespace ObroVik.MSO
             {
                 if (activeProject != null)
                 {
-                    Marshal.ReleaseComObject(activeProject);
+                    Globals.ReleaseComObject(activeProject);
                 }
             }
         }
@@ -314,7 +314,7 @@ namespace ObroVik.MSO
             object objInstance = Activator.CreateInstance(objType);
             result = Convert.ToString(objInstance.GetType().InvokeMember("GetTypeName", BindingFlags.InvokeMethod, null, objInstance, new object[] { index }));
             // If GetTypeName throws, this release is skipped.
-            Marshal.ReleaseComObject(objInstance);
+            Globals.ReleaseComObject(objInstance);
             objInstance = null;
             return result;
         }

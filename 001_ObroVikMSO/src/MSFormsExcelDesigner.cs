@@ -96,7 +96,7 @@ namespace ObroVik.MSO
 					// The matching workbook is kept alive for the caller. Releasing it here would
 					// hand back a dead reference.
 					if(doc != null && !found)
-						Marshal.ReleaseComObject(doc);
+						Globals.ReleaseComObject(doc);
 				}
 			}
 
@@ -273,23 +273,23 @@ namespace ObroVik.MSO
 									finally
 									{
 										if(ole != null)
-											Marshal.ReleaseComObject(ole);
+											Globals.ReleaseComObject(ole);
 									}
 								}
 							}
 							finally
 							{
 								if(obj != null)
-									Marshal.ReleaseComObject(obj);
+									Globals.ReleaseComObject(obj);
 							}
 						}
 					}
 					finally
 					{
 						if(oleObj != null)
-							Marshal.ReleaseComObject(oleObj);
+							Globals.ReleaseComObject(oleObj);
 						if(shp != null)
-							Marshal.ReleaseComObject(shp);
+							Globals.ReleaseComObject(shp);
 					}
 				}
 			}
@@ -297,9 +297,9 @@ namespace ObroVik.MSO
 			{
 				listBox.EndUpdate();
 				if(shps != null)
-					Marshal.ReleaseComObject(shps);
+					Globals.ReleaseComObject(shps);
 				if(item != null)
-					Marshal.ReleaseComObject(item);
+					Globals.ReleaseComObject(item);
 				if(doc != null)
 				{
 					if (opened)
@@ -308,12 +308,12 @@ namespace ObroVik.MSO
 							null,
 							doc,
 							new object[] { Type.Missing, Type.Missing, Type.Missing });
-					Marshal.ReleaseComObject(doc);
+					Globals.ReleaseComObject(doc);
 				}
 				if(sheets != null)
-					Marshal.ReleaseComObject(sheets);
+					Globals.ReleaseComObject(sheets);
 				if(workbooks != null)
-					Marshal.ReleaseComObject(workbooks);
+					Globals.ReleaseComObject(workbooks);
 				if(app != null)
 				{
 					if(createNew)
@@ -322,7 +322,7 @@ namespace ObroVik.MSO
 							null,
 							app,
 							new object[] {});
-					Marshal.ReleaseComObject(app);
+					Globals.ReleaseComObject(app);
 				}
 			}
 		}
@@ -435,7 +435,7 @@ namespace ObroVik.MSO
 						finally
 						{
 							if(prop != null)
-								Marshal.ReleaseComObject(prop);
+								Globals.ReleaseComObject(prop);
 						}
 					}
 				}
@@ -445,7 +445,7 @@ namespace ObroVik.MSO
 			{
 				listBox.EndUpdate();
 				if(prps != null)
-					Marshal.ReleaseComObject(prps);
+					Globals.ReleaseComObject(prps);
 				if(doc != null)
 				{
 					if (opened)
@@ -454,10 +454,10 @@ namespace ObroVik.MSO
 							null,
 							doc,
 							new object[] { Type.Missing, Type.Missing, Type.Missing });
-					Marshal.ReleaseComObject(doc);
+					Globals.ReleaseComObject(doc);
 				}
 				if(workbooks != null)
-					Marshal.ReleaseComObject(workbooks);
+					Globals.ReleaseComObject(workbooks);
 
 				if(app != null)
 				{
@@ -467,7 +467,7 @@ namespace ObroVik.MSO
 							null,
 							app,
 							new object[] {});
-					Marshal.ReleaseComObject(app);
+					Globals.ReleaseComObject(app);
 				}
 			}
 		}
@@ -584,7 +584,7 @@ namespace ObroVik.MSO
 					finally
 					{
 						if(sht != null)
-							Marshal.ReleaseComObject(sht);
+							Globals.ReleaseComObject(sht);
 					}
 				}
 			}
@@ -600,12 +600,12 @@ namespace ObroVik.MSO
 							null,
 							doc,
 							new object[] { Type.Missing, Type.Missing, Type.Missing });
-					Marshal.ReleaseComObject(doc);
+					Globals.ReleaseComObject(doc);
 				}
 				if(sheets != null)
-					Marshal.ReleaseComObject(sheets);
+					Globals.ReleaseComObject(sheets);
 				if(workbooks != null)
-					Marshal.ReleaseComObject(workbooks);
+					Globals.ReleaseComObject(workbooks);
 
 				if(app != null)
 				{
@@ -615,7 +615,7 @@ namespace ObroVik.MSO
 							null,
 							app,
 							new object[] {});
-					Marshal.ReleaseComObject(app);
+					Globals.ReleaseComObject(app);
 				}
 			}
 		}
@@ -831,9 +831,9 @@ namespace ObroVik.MSO
 										finally
 										{
 											if(prop != null)
-												Marshal.ReleaseComObject(prop);
+												Globals.ReleaseComObject(prop);
 											if(prps != null)
-												Marshal.ReleaseComObject(prps);
+												Globals.ReleaseComObject(prps);
 										}
 
 										// A valid id copies the property's current value into
@@ -860,10 +860,10 @@ namespace ObroVik.MSO
 													null,
 													doc,
 													new object[] { Type.Missing, Type.Missing, Type.Missing });
-											Marshal.ReleaseComObject(doc);
+											Globals.ReleaseComObject(doc);
 										}
 										if(workbooks != null)
-											Marshal.ReleaseComObject(workbooks);
+											Globals.ReleaseComObject(workbooks);
 										if(app != null)
 										{
 											if(createNew)
@@ -872,7 +872,7 @@ namespace ObroVik.MSO
 													null,
 													app,
 													new object[] {});
-											Marshal.ReleaseComObject(app);
+											Globals.ReleaseComObject(app);
 										}
 									}
 								}
@@ -999,9 +999,9 @@ namespace ObroVik.MSO
 									finally
 									{
 										if(prop != null)
-											Marshal.ReleaseComObject(prop);
+											Globals.ReleaseComObject(prop);
 										if(prps != null)
-											Marshal.ReleaseComObject(prps);
+											Globals.ReleaseComObject(prps);
 									}
 
 									if(value != null)
@@ -1027,10 +1027,10 @@ namespace ObroVik.MSO
 												null,
 												doc,
 												new object[] { Type.Missing, Type.Missing, Type.Missing });
-										Marshal.ReleaseComObject(doc);
+										Globals.ReleaseComObject(doc);
 									}
 									if(workbooks != null)
-										Marshal.ReleaseComObject(workbooks);
+										Globals.ReleaseComObject(workbooks);
 									if(app != null)
 									{
 										if(createNew)
@@ -1039,7 +1039,7 @@ namespace ObroVik.MSO
 												null,
 												app,
 												new object[] {});
-										Marshal.ReleaseComObject(app);
+										Globals.ReleaseComObject(app);
 									}
 								}
 							}
@@ -1159,7 +1159,7 @@ namespace ObroVik.MSO
 										finally
 										{
 											if(sht != null)
-												Marshal.ReleaseComObject(sht);
+												Globals.ReleaseComObject(sht);
 										}
 										if(!Globals.CompareOBDELIXStrings(item, prpId))
 											throw new ApplicationException("Error: The '" + prpId + "' worksheet is not found.");
@@ -1167,7 +1167,7 @@ namespace ObroVik.MSO
 									finally
 									{
 										if(sheets != null)
-											Marshal.ReleaseComObject(sheets);
+											Globals.ReleaseComObject(sheets);
 
 										if(doc != null)
 										{
@@ -1177,10 +1177,10 @@ namespace ObroVik.MSO
 													null,
 													doc,
 													new object[] { Type.Missing, Type.Missing, Type.Missing });
-											Marshal.ReleaseComObject(doc);
+											Globals.ReleaseComObject(doc);
 										}
 										if(workbooks != null)
-											Marshal.ReleaseComObject(workbooks);
+											Globals.ReleaseComObject(workbooks);
 
 										if(app != null)
 										{
@@ -1190,7 +1190,7 @@ namespace ObroVik.MSO
 													null,
 													app,
 													new object[] {});
-											Marshal.ReleaseComObject(app);
+											Globals.ReleaseComObject(app);
 										}
 									}
 								}

@@ -5,37 +5,6 @@ using System.Runtime.InteropServices;
 
 namespace ObroVik.MSO
 {
-	#region MSForms Event Delegates
-	/// <summary>
-	/// Represents the method that handles the BeforeDragOver event
-	/// </summary>
-	public delegate void OBDELIXMsfBeforeDragOver_EventHandler(object sender, object Cancel, object Data, float X, float Y, OBDELIXDragState DragState, object Effect, short Shift);
-
-	/// <summary>
-	/// Represents the method that handles the BeforeDropOrPaste event
-	/// </summary>
-	public delegate void OBDELIXMsfBeforeDropOrPaste_EventHandler(object sender, object Cancel, OBDELIXAction Action, object Data, float X, float Y, object Effect, short Shift);
-
-	/// <summary>
-	/// Represents the method that handles the Error event
-	/// </summary>
-	public delegate void OBDELIXMsfError_EventHandler(object sender, short Number, object Description, long SCode, string Source, string HelpFile, long HelpContext, object CancelDisplay);
-
-	/// <summary>
-	/// Represents the method that handles the KeyDown event
-	/// </summary>
-	public delegate void OBDELIXMsfKeyDown_EventHandler(object sender, object keyCode, short Shift);
-
-	/// <summary>
-	/// Represents the method that handles the KeyPress event
-	/// </summary>
-	public delegate void OBDELIXMsfKeyPress_EventHandler(object sender, object keyAscii);
-
-	/// <summary>
-	/// Represents the method that handles the KeyUp event
-	/// </summary>
-	public delegate void OBDELIXMsfKeyUp_EventHandler(object sender, object keyCode, short Shift);
-	#endregion
 
 	/// <summary>
 	/// <para><see cref="ADXMSFormsScrollBar"/> component represents the Microsoft Forms ScrollBar control that you 

@@ -89,7 +89,7 @@ namespace ObroVik.MSO
                     // whose FullName read failed.
                     if (document != null && !documentFinded)
                     {
-                        Marshal.ReleaseComObject(document);
+                        Globals.ReleaseComObject(document);
                     }
                 }
             }
@@ -231,7 +231,7 @@ namespace ObroVik.MSO
                             {
                                 if (item != null)
                                 {
-                                    Marshal.ReleaseComObject(item);
+                                    Globals.ReleaseComObject(item);
                                 }
                             }
                         }                        
@@ -243,12 +243,12 @@ namespace ObroVik.MSO
                         // shape until the end of the scan.
                         if (oleFormat != null)
                         {
-                            Marshal.ReleaseComObject(oleFormat);
+                            Globals.ReleaseComObject(oleFormat);
                         }
 
                         if (shape != null)
                         {
-                            Marshal.ReleaseComObject(shape);
+                            Globals.ReleaseComObject(shape);
                         }
                     }                    
                 }//for
@@ -261,7 +261,7 @@ namespace ObroVik.MSO
 
                 if (shapes != null)
                 {
-                    Marshal.ReleaseComObject(shapes);
+                    Globals.ReleaseComObject(shapes);
                 }
 
                 if (doc != null)
@@ -272,11 +272,11 @@ namespace ObroVik.MSO
                         // OriginalFormat and RouteDocument.
                         doc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, doc, new object[] {Type.Missing, Type.Missing, Type.Missing});
                     }
-                    Marshal.ReleaseComObject(doc);
+                    Globals.ReleaseComObject(doc);
                 }
                 if (docs != null)
                 {
-                    Marshal.ReleaseComObject(docs);
+                    Globals.ReleaseComObject(docs);
                 }
 
                 if (objApp != null)
@@ -286,7 +286,7 @@ namespace ObroVik.MSO
                         // Passing false means Word quits without saving changes.
                         objApp.GetType().InvokeMember("Quit", BindingFlags.InvokeMethod, null, objApp, new object[] {false});
                     }
-                    Marshal.ReleaseComObject(objApp);
+                    Globals.ReleaseComObject(objApp);
                 }
             }
         }
@@ -391,7 +391,7 @@ namespace ObroVik.MSO
                         {
                             if (item != null)
                             {
-                                Marshal.ReleaseComObject(item);
+                                Globals.ReleaseComObject(item);
                             }
                         }                        
                     }            	
@@ -404,7 +404,7 @@ namespace ObroVik.MSO
 
                 if (docItems != null)
                 {
-                    Marshal.ReleaseComObject(docItems);
+                    Globals.ReleaseComObject(docItems);
                 }
 
                 if (doc != null)
@@ -413,11 +413,11 @@ namespace ObroVik.MSO
                     {
                         doc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, doc, new object[] {Type.Missing, Type.Missing, Type.Missing});
                     }
-                    Marshal.ReleaseComObject(doc);
+                    Globals.ReleaseComObject(doc);
                 }
                 if (docs != null)
                 {
-                    Marshal.ReleaseComObject(docs);
+                    Globals.ReleaseComObject(docs);
                 }
                     
                 if (objApp != null)
@@ -428,7 +428,7 @@ namespace ObroVik.MSO
                         // applies.
                         objApp.GetType().InvokeMember("Quit", BindingFlags.InvokeMethod, null, objApp, null);
                     }
-                    Marshal.ReleaseComObject(objApp);
+                    Globals.ReleaseComObject(objApp);
                 }
             }
         }
@@ -654,11 +654,11 @@ namespace ObroVik.MSO
                                         {
                                             if (docItem != null)
                                             {
-                                                Marshal.ReleaseComObject(docItem);
+                                                Globals.ReleaseComObject(docItem);
                                             }
                                             if (docItems != null)
                                             {
-                                                Marshal.ReleaseComObject(docItems);
+                                                Globals.ReleaseComObject(docItems);
                                             }
                                         }
                                     
@@ -684,11 +684,11 @@ namespace ObroVik.MSO
                                             {
                                                 doc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, doc, new object[] {Type.Missing, Type.Missing, Type.Missing});
                                             }
-                                            Marshal.ReleaseComObject(doc);
+                                            Globals.ReleaseComObject(doc);
                                         }
                                         if (docs != null)
                                         {
-                                            Marshal.ReleaseComObject(docs);
+                                            Globals.ReleaseComObject(docs);
                                         }
 
                                         if (objApp != null)
@@ -697,7 +697,7 @@ namespace ObroVik.MSO
                                             {
                                                 objApp.GetType().InvokeMember("Quit", BindingFlags.InvokeMethod, null, objApp, null);
                                             }
-                                            Marshal.ReleaseComObject(objApp);
+                                            Globals.ReleaseComObject(objApp);
                                         }
                                     }
                                 }
@@ -825,11 +825,11 @@ namespace ObroVik.MSO
                                     {
                                         if (docItem != null)
                                         {
-                                            Marshal.ReleaseComObject(docItem);
+                                            Globals.ReleaseComObject(docItem);
                                         }
                                         if (docItems != null)
                                         {
-                                            Marshal.ReleaseComObject(docItems);
+                                            Globals.ReleaseComObject(docItems);
                                         }
                                     }
 
@@ -858,11 +858,11 @@ namespace ObroVik.MSO
                                         {
                                             doc.GetType().InvokeMember("Close", BindingFlags.InvokeMethod, null, doc, new object[] {Type.Missing, Type.Missing, Type.Missing});
                                         }
-                                        Marshal.ReleaseComObject(doc);
+                                        Globals.ReleaseComObject(doc);
                                     }
                                     if (docs != null)
                                     {
-                                        Marshal.ReleaseComObject(docs);
+                                        Globals.ReleaseComObject(docs);
                                     }
 
                                     if (objApp != null)
@@ -871,7 +871,7 @@ namespace ObroVik.MSO
                                         {
                                             objApp.GetType().InvokeMember("Quit", BindingFlags.InvokeMethod, null, objApp, null);
                                         }
-                                        Marshal.ReleaseComObject(objApp);
+                                        Globals.ReleaseComObject(objApp);
                                     }
                                 }
                             }

@@ -61,7 +61,7 @@ namespace ObroVik.MSO
           disposed = true;
           if (m_oConnectionPoint != null)
           {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+            Globals.ReleaseComObject(m_oConnectionPoint);
           }
         }
         // This runs on every call, so an explicitly disposed helper is never finalized.
@@ -124,7 +124,7 @@ namespace ObroVik.MSO
               m_oConnectionPoint.Unadvise(m_Cookie);
               // The connection point is released right after Unadvise. The field is cleared in the
               // finally block so that Dispose does not release it a second time.
-              System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+              Globals.ReleaseComObject(m_oConnectionPoint);
             }
           }
           catch
@@ -220,7 +220,7 @@ namespace ObroVik.MSO
           disposed = true;
           if (m_oConnectionPoint != null)
           {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+            Globals.ReleaseComObject(m_oConnectionPoint);
           }
         }
         GC.SuppressFinalize(this);
@@ -263,7 +263,7 @@ namespace ObroVik.MSO
             if (m_Cookie != 0 && (m_oConnectionPoint != null))
             {
               m_oConnectionPoint.Unadvise(m_Cookie);
-              System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+              Globals.ReleaseComObject(m_oConnectionPoint);
             }
           }
           catch
@@ -951,7 +951,7 @@ namespace ObroVik.MSO
           disposed = true;
           if (m_oConnectionPoint != null)
           {
-            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+            Globals.ReleaseComObject(m_oConnectionPoint);
           }
         }
         GC.SuppressFinalize(this);
@@ -996,7 +996,7 @@ namespace ObroVik.MSO
             if (m_Cookie != 0 && (m_oConnectionPoint != null))
             {
               m_oConnectionPoint.Unadvise(m_Cookie);
-              System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+              Globals.ReleaseComObject(m_oConnectionPoint);
             }
           }
           catch

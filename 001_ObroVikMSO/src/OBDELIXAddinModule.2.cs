@@ -120,7 +120,7 @@ namespace ObroVik.MSO
 				// assignment does not keep the old COM reference alive. A value that is not an
 				// _ICommandBars is stored as null.
 				if (icmdBars !=null)
-					Marshal.ReleaseComObject(icmdBars);
+					Globals.ReleaseComObject(icmdBars);
 				icmdBars = value as _ICommandBars;
 			}
 		}
@@ -759,7 +759,7 @@ namespace ObroVik.MSO
 											{
 												objTemplate.GetType().InvokeMember("Saved", BindingFlags.SetProperty,
 													null, objTemplate, new Object[] {true});
-												Marshal.ReleaseComObject(objTemplate);
+												Globals.ReleaseComObject(objTemplate);
 											}
 										}
 										catch

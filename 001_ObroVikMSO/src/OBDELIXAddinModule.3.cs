@@ -79,7 +79,7 @@ namespace ObroVik.MSO
                         finally
                         {
                           if (fld != null)
-                            Marshal.ReleaseComObject(fld);
+                            Globals.ReleaseComObject(fld);
                         }
                         // Custom explorer bars contribute shortcuts only when enabled, connected
                         // and listing the current folder's default item type; built-in bars always
@@ -136,7 +136,7 @@ namespace ObroVik.MSO
                       finally
                       {
                         if (itm != null)
-                          Marshal.ReleaseComObject(itm);
+                          Globals.ReleaseComObject(itm);
                       }
                       if (crl.Enabled && crl._IsConnected && this.CheckOlInspectorItemTypes(((OBDELIXOlInspectorCommandBar)crl).ItemTypes, inspItemType))
                       {
@@ -165,7 +165,7 @@ namespace ObroVik.MSO
           if (appUnk != IntPtr.Zero)
             Marshal.Release(appUnk);
           if (olwnd != null)
-            Marshal.ReleaseComObject(olwnd);
+            Globals.ReleaseComObject(olwnd);
         }
       }
       else
@@ -437,7 +437,7 @@ namespace ObroVik.MSO
           }
         }
 
-        Marshal.ReleaseComObject(CurrentProject);
+        Globals.ReleaseComObject(CurrentProject);
       }
 
       this.timerLocked = false;
@@ -571,11 +571,11 @@ namespace ObroVik.MSO
             finally
             {
               if (olwnd != null)
-                Marshal.ReleaseComObject(olwnd);
+                Globals.ReleaseComObject(olwnd);
               if (inspectors != null)
-                Marshal.ReleaseComObject(inspectors);
+                Globals.ReleaseComObject(inspectors);
               if (explorers != null)
-                Marshal.ReleaseComObject(explorers);
+                Globals.ReleaseComObject(explorers);
             }
             return null;
           }
@@ -594,8 +594,8 @@ namespace ObroVik.MSO
     {
       OBDELIXErrorEventArgs args = new OBDELIXErrorEventArgs(e);
       // A handler can set Handled to suppress the error dialog.
-      if (u != null)
-        u(args);
+      if (onError != null)
+        onError(args);
       if (!args.Handled)
       {
         string details;

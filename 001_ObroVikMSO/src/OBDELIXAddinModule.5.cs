@@ -192,7 +192,7 @@ namespace ObroVik.MSO {
 					{
 						// Each level is released once its name and parent have been read. Only the
 						// object still held when the loop exits is left for the outer finally.
-						System.Runtime.InteropServices.Marshal.ReleaseComObject(_folder);
+						Globals.ReleaseComObject(_folder);
 						_folder = null;
 					}
 					if (_parent != null)
@@ -214,7 +214,7 @@ namespace ObroVik.MSO {
 			{
 				if (_folder != null)
 				{
-					System.Runtime.InteropServices.Marshal.ReleaseComObject(_folder);
+					Globals.ReleaseComObject(_folder);
 				}
 			}
 			return _fullFolderName;
@@ -327,7 +327,7 @@ namespace ObroVik.MSO {
 							// The bar taken from the host is released even when the loop skips
 							// ahead or a write fails.
 							if (cmdBar != null)
-								Marshal.ReleaseComObject(cmdBar);
+								Globals.ReleaseComObject(cmdBar);
 						}
 					}
 				}
@@ -615,11 +615,11 @@ namespace ObroVik.MSO {
 						{
 							this.applicationObject = myAppObj;
 							this.SetHostApplication();
-							if (this.v != null)
+							if (this.beforeUninstallControls != null)
 							{
 								try
 								{
-									v(this, (OBDELIXOfficeHostApp)i, myAppObj); 
+									beforeUninstallControls(this, (OBDELIXOfficeHostApp)i, myAppObj); 
 								}
 								catch (Exception exc)
 								{
@@ -687,11 +687,11 @@ namespace ObroVik.MSO {
 							}
 							finally
 							{
-								if (this.z != null)
+								if (this.afterUninstallControls != null)
 								{
 									try
 									{
-										z(this, (OBDELIXOfficeHostApp)i, myAppObj); 
+										afterUninstallControls(this, (OBDELIXOfficeHostApp)i, myAppObj); 
 									}
 									catch (Exception exc)
 									{
@@ -703,7 +703,7 @@ namespace ObroVik.MSO {
 								this.CommandBarsObj = null;
 								if (createApp)
 									this.applicationObject.GetType().InvokeMember("Quit", System.Reflection.BindingFlags.InvokeMethod, null, this.applicationObject, null);
-								Marshal.ReleaseComObject(myAppObj);
+								Globals.ReleaseComObject(myAppObj);
 								this.applicationObject = null;
 								myAppObj = null;
 							}
@@ -774,8 +774,8 @@ namespace ObroVik.MSO {
 				this.CommandBarsObj = null;
 			}
 			explWnd.GetType().InvokeMember("Close", System.Reflection.BindingFlags.InvokeMethod, null, explWnd, null);
-			Marshal.ReleaseComObject(explWnd);
-			Marshal.ReleaseComObject(expl);
+			Globals.ReleaseComObject(explWnd);
+			Globals.ReleaseComObject(expl);
 		}
 
 		private void RemoveOutlookInspectorCommandBars(OlItemType itemType)
@@ -800,8 +800,8 @@ namespace ObroVik.MSO {
 			}
 			item.GetType().InvokeMember("Close", System.Reflection.BindingFlags.InvokeMethod, null, item, new object[]{1});
 			insp.GetType().InvokeMember("Close", System.Reflection.BindingFlags.InvokeMethod, null, insp, new object[]{1});
-			Marshal.ReleaseComObject(insp);
-			Marshal.ReleaseComObject(item);
+			Globals.ReleaseComObject(insp);
+			Globals.ReleaseComObject(item);
 		}
 
 		internal void AddinRegister(string pID, Type t, bool isFromVS)
@@ -833,7 +833,7 @@ namespace ObroVik.MSO {
 								if (myAppObj != null)
 								{
 									myAppOK = false;
-									Marshal.ReleaseComObject(myAppObj);
+									Globals.ReleaseComObject(myAppObj);
 									if (System.Windows.Forms.MessageBox.Show("You have " + Consts.obdelixOfficeAppNames[Globals.IndexOfApp((OBDELIXOfficeHostApp)i)] + " running at the moment. Please close the application.", this.AddinName, System.Windows.Forms.MessageBoxButtons.RetryCancel, System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Cancel)
 									{
 										Globals.AddinInstallationCanceled = true;

@@ -62,7 +62,7 @@ namespace ObroVik.MSO
             disposed = true;
 
             if (m_oConnectionPoint != null)
-                Marshal.ReleaseComObject(m_oConnectionPoint);
+                Globals.ReleaseComObject(m_oConnectionPoint);
         }
 
         GC.SuppressFinalize(this);
@@ -119,7 +119,7 @@ namespace ObroVik.MSO
             if(m_Cookie != 0 && m_oConnectionPoint != null)
             {
               m_oConnectionPoint.Unadvise(m_Cookie); 
-              Marshal.ReleaseComObject(m_oConnectionPoint);
+              Globals.ReleaseComObject(m_oConnectionPoint);
             }
           } 
           catch 
@@ -303,8 +303,8 @@ namespace ObroVik.MSO
                     }
                     finally
                     {
-                      if(prop != null) Marshal.ReleaseComObject(prop);
-                      if(props != null) Marshal.ReleaseComObject(props);
+                      if(prop != null) Globals.ReleaseComObject(prop);
+                      if(props != null) Globals.ReleaseComObject(props);
                     }
 
                     // A document without that property ends the loop, so no module connects to it.

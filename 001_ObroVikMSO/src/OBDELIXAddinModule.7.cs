@@ -515,7 +515,7 @@ namespace ObroVik.MSO
                     this.disposed = true;
                     if (this.m_oConnectionPoint != null)
                     {
-                        Marshal.ReleaseComObject(this.m_oConnectionPoint);
+                        Globals.ReleaseComObject(this.m_oConnectionPoint);
                     }
                 }
                 // This sits outside the disposed check, so calling Dispose again is harmless.
@@ -597,7 +597,7 @@ namespace ObroVik.MSO
                         if (m_Cookie != 0 && m_oConnectionPoint != null)
                         {
                             m_oConnectionPoint.Unadvise(m_Cookie);
-                            Marshal.ReleaseComObject(m_oConnectionPoint);
+                            Globals.ReleaseComObject(m_oConnectionPoint);
                         }
                     }
                     catch { }
@@ -660,11 +660,11 @@ namespace ObroVik.MSO
                     this.disposed = true;
                     if (this.remindersObj != null)
                     {
-                        Marshal.ReleaseComObject(this.remindersObj);
+                        Globals.ReleaseComObject(this.remindersObj);
                     }
                     if (this.m_oConnectionPoint != null)
                     {
-                        Marshal.ReleaseComObject(this.m_oConnectionPoint);
+                        Globals.ReleaseComObject(this.m_oConnectionPoint);
                     }
                 }
                 GC.SuppressFinalize(this);
@@ -736,10 +736,10 @@ namespace ObroVik.MSO
                         if (m_Cookie != 0 && m_oConnectionPoint != null)
                         {
                             m_oConnectionPoint.Unadvise(m_Cookie);
-                            Marshal.ReleaseComObject(m_oConnectionPoint);
+                            Globals.ReleaseComObject(m_oConnectionPoint);
                             // The reminders object is released only together with an active
                             // advise. In the finally block the field is cleared either way.
-                            Marshal.ReleaseComObject(this.remindersObj);
+                            Globals.ReleaseComObject(this.remindersObj);
                         }
                     }
                     catch { }
@@ -854,7 +854,7 @@ namespace ObroVik.MSO
                     this.remindersCollection.Dispose();
                     if (this.m_oConnectionPoint != null)
                     {
-                        Marshal.ReleaseComObject(this.m_oConnectionPoint);
+                        Globals.ReleaseComObject(this.m_oConnectionPoint);
                     }
                 }
                 GC.SuppressFinalize(this);
@@ -921,7 +921,7 @@ namespace ObroVik.MSO
                         if (m_Cookie != 0 && m_oConnectionPoint != null)
                         {
                             m_oConnectionPoint.Unadvise(m_Cookie);
-                            Marshal.ReleaseComObject(m_oConnectionPoint);
+                            Globals.ReleaseComObject(m_oConnectionPoint);
                         }
                     }
                     catch { }
@@ -969,7 +969,7 @@ namespace ObroVik.MSO
                             // block.
                             if (insp != null)
                             {
-                                Marshal.ReleaseComObject(insp);
+                                Globals.ReleaseComObject(insp);
                             }
                         }
                         this.owner.SaveInspCommandBars(commandBars, olItemType);
@@ -979,7 +979,7 @@ namespace ObroVik.MSO
                 {
                     if (commandBars != null)
                     {
-                        Marshal.ReleaseComObject(commandBars);
+                        Globals.ReleaseComObject(commandBars);
                     }
                     Globals.ReleaseComObject(item);
                 }
@@ -1357,11 +1357,11 @@ namespace ObroVik.MSO
                     this.disposed = true;
                     if (this.explorersObj != null)
                     {
-                        Marshal.ReleaseComObject(this.explorersObj);
+                        Globals.ReleaseComObject(this.explorersObj);
                     }
                     if (this.m_oConnectionPoint != null)
                     {
-                        Marshal.ReleaseComObject(this.m_oConnectionPoint);
+                        Globals.ReleaseComObject(this.m_oConnectionPoint);
                     }
                 }
                 GC.SuppressFinalize(this);

@@ -75,8 +75,8 @@ namespace ObroVik.MSO
                             }
 
                             m_oConnectionPoint.Unadvise(m_Cookie);
-                            Marshal.ReleaseComObject(m_oConnectionPoint);
-                            Marshal.ReleaseComObject(explorersObj);
+                            Globals.ReleaseComObject(m_oConnectionPoint);
+                            Globals.ReleaseComObject(explorersObj);
                         }
 					}
 					catch
@@ -187,9 +187,9 @@ namespace ObroVik.MSO
                     this.commandBarsUpdate.Dispose();
 
                     if (explorerObj != null)
-						Marshal.ReleaseComObject(explorerObj);
+						Globals.ReleaseComObject(explorerObj);
                     if (m_oConnectionPoint != null)
-						Marshal.ReleaseComObject(m_oConnectionPoint);
+						Globals.ReleaseComObject(m_oConnectionPoint);
                 }
                 GC.SuppressFinalize(this);
             }
@@ -240,7 +240,7 @@ namespace ObroVik.MSO
                                         // sink connected, and failures to read it are ignored so
                                         // the explorer connection still succeeds.
                                         if (cmdBars != null)
-                                            Marshal.ReleaseComObject(cmdBars);
+                                            Globals.ReleaseComObject(cmdBars);
                                     }
 
                                     firstStart = true;
@@ -269,8 +269,8 @@ namespace ObroVik.MSO
                         if (m_Cookie != 0 && m_oConnectionPoint != null)
                         {
                             m_oConnectionPoint.Unadvise(m_Cookie);
-                            Marshal.ReleaseComObject(m_oConnectionPoint);
-                            Marshal.ReleaseComObject(explorerObj);
+                            Globals.ReleaseComObject(m_oConnectionPoint);
+                            Globals.ReleaseComObject(explorerObj);
                         }
                     }
                     catch
@@ -394,9 +394,9 @@ namespace ObroVik.MSO
                     finally
                     {
                         if (curFolder != null)
-                            Marshal.ReleaseComObject(curFolder);
+                            Globals.ReleaseComObject(curFolder);
                         if (explorerObj != null)
-                            Marshal.ReleaseComObject(explorerObj);
+                            Globals.ReleaseComObject(explorerObj);
                     }
 
                     foreach (System.ComponentModel.IComponent c in module.GetCommandBarList().GetValueList())
@@ -698,9 +698,9 @@ namespace ObroVik.MSO
                 {
                     disposed = true;
                     if (inspectorsObj != null)
-                        Marshal.ReleaseComObject(inspectorsObj);
+                        Globals.ReleaseComObject(inspectorsObj);
                     if (m_oConnectionPoint != null)
-                        Marshal.ReleaseComObject(m_oConnectionPoint);
+                        Globals.ReleaseComObject(m_oConnectionPoint);
                 }
                 GC.SuppressFinalize(this);
             }
@@ -758,8 +758,8 @@ namespace ObroVik.MSO
                             }
 
                             m_oConnectionPoint.Unadvise(m_Cookie);
-                            Marshal.ReleaseComObject(m_oConnectionPoint);
-                            Marshal.ReleaseComObject(inspectorsObj);
+                            Globals.ReleaseComObject(m_oConnectionPoint);
+                            Globals.ReleaseComObject(inspectorsObj);
                         }
 					}
 					catch 
@@ -797,7 +797,7 @@ namespace ObroVik.MSO
                     finally
                     {
                         if (curItem != null)
-                            Marshal.ReleaseComObject(curItem);
+                            Globals.ReleaseComObject(curItem);
                     }
                     // A class of -1 means CurrentItem or its Class could not be read, so the
                     // inspector is left untouched and is neither wrapped nor released here.
@@ -836,7 +836,7 @@ namespace ObroVik.MSO
 
                         if (commandBars != null)
                         {
-                            Marshal.ReleaseComObject(commandBars);
+                            Globals.ReleaseComObject(commandBars);
                             // Releases only the probe reference to the inspector's command bars;
                             // an inspector whose CommandBars cannot be read gets no sink and falls
                             // through to the failure path in the finally block.
@@ -940,9 +940,9 @@ namespace ObroVik.MSO
                     m_Cookie = 0;
                     this.installedCommandBars.Clear();
                     if (inspectorObj != null)
-                        Marshal.ReleaseComObject(inspectorObj);
+                        Globals.ReleaseComObject(inspectorObj);
                     if (m_oConnectionPoint != null)
-                        Marshal.ReleaseComObject(m_oConnectionPoint);
+                        Globals.ReleaseComObject(m_oConnectionPoint);
                 }
                 GC.SuppressFinalize(this);
             }
@@ -991,7 +991,7 @@ namespace ObroVik.MSO
                                 finally
                                 {
                                     if (explorerObj != null)
-                                        Marshal.ReleaseComObject(explorerObj);
+                                        Globals.ReleaseComObject(explorerObj);
                                 }
                             }
                             iContainer = null;
@@ -1017,8 +1017,8 @@ namespace ObroVik.MSO
                         if (m_Cookie != 0 && m_oConnectionPoint != null)
                         {
                             m_oConnectionPoint.Unadvise(m_Cookie);
-                            Marshal.ReleaseComObject(m_oConnectionPoint);
-                            Marshal.ReleaseComObject(inspectorObj);
+                            Globals.ReleaseComObject(m_oConnectionPoint);
+                            Globals.ReleaseComObject(inspectorObj);
                         }
                     }
                     catch

@@ -9,10 +9,6 @@ using System.Resources;
 namespace ObroVik.MSO
 {
     #region OBDELIXAddinModule
-    [ToolboxItem(false)]
-    [System.ComponentModel.RunInstaller(true)]
-    [GuidAttribute("8373210C-24AF-4561-9AE9-C829C4922415")]
-    [Designer(typeof(AddinModuleDesigner), typeof(IRootDesigner))]
     public partial class OBDELIXAddinModule:
         System.Configuration.Install.Installer,
         Extensibility.IDTExtensibility2,
@@ -38,7 +34,7 @@ namespace ObroVik.MSO
                         if (m_Cookie != 0 && m_oConnectionPoint != null)
                         {
                             m_oConnectionPoint.Unadvise(m_Cookie);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+                            Globals.ReleaseComObject(m_oConnectionPoint);
                         }
                     }
                     catch
@@ -546,7 +542,7 @@ namespace ObroVik.MSO
 
                     if (m_oConnectionPoint != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+                        Globals.ReleaseComObject(m_oConnectionPoint);
                     }
                 }
 
@@ -628,7 +624,7 @@ namespace ObroVik.MSO
                         if (m_Cookie != 0 && m_oConnectionPoint != null)
                         {
                             m_oConnectionPoint.Unadvise(m_Cookie);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+                            Globals.ReleaseComObject(m_oConnectionPoint);
                         }
                     }
                     catch
@@ -701,7 +697,7 @@ namespace ObroVik.MSO
                     this.events.DoPresentationOpen(presentation);
                 // The presentation is released here as soon as the handler returns, exactly as in
                 // the other PowerPoint callbacks.
-                Marshal.ReleaseComObject(presentation);
+                Globals.ReleaseComObject(presentation);
                 return 0;
             }
 
@@ -857,7 +853,7 @@ namespace ObroVik.MSO
         /// works the same way as the PowerPoint sink's.
         /// </summary>
         [ClassInterface(ClassInterfaceType.None)]
-        public class VisioApplicationEvents_SinkHelper
+        public partial class VisioApplicationEvents_SinkHelper
             : IVisioApplicationEvents,
             IDisposable
         {
@@ -891,7 +887,7 @@ namespace ObroVik.MSO
 
                     if (m_oConnectionPoint != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+                        Globals.ReleaseComObject(m_oConnectionPoint);
                     }
                 }
 
@@ -956,7 +952,7 @@ namespace ObroVik.MSO
                         if (m_Cookie != 0 && m_oConnectionPoint != null)
                         {
                             m_oConnectionPoint.Unadvise(m_Cookie);
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
+                            Globals.ReleaseComObject(m_oConnectionPoint);
                         }
                     }
                     catch

@@ -318,7 +318,7 @@ namespace ObroVik.MSO {
 						break;
 				}
 				if(this.icmdBars != null)
-					Marshal.ReleaseComObject(this.icmdBars);
+					Globals.ReleaseComObject(this.icmdBars);
 				this.cmdByIndex.Clear();
 				this.crlByTag.Clear();
 				this.evtByName.Clear();
@@ -565,10 +565,10 @@ namespace ObroVik.MSO {
 						// These releases run even if a COM call above throws, so intermediate
 						// collection objects do not hold the host.
 						if (word != null) {
-							Marshal.ReleaseComObject(word);
+							Globals.ReleaseComObject(word);
 						}
 						if (docs != null) {
-							Marshal.ReleaseComObject(docs);
+							Globals.ReleaseComObject(docs);
 						}
 					}
 					break;
@@ -596,17 +596,17 @@ namespace ObroVik.MSO {
 							}
 							finally {
 								if (activeWinObj != null) {
-									Marshal.ReleaseComObject(activeWinObj);
+									Globals.ReleaseComObject(activeWinObj);
 								}
 								if (activeBookObj != null) {
-									Marshal.ReleaseComObject(activeBookObj);
+									Globals.ReleaseComObject(activeBookObj);
 								}
 							}
 						}
 					}
 					finally {
 						if (books != null) {
-							Marshal.ReleaseComObject(books);
+							Globals.ReleaseComObject(books);
 						}
 					}
 					break;

@@ -107,7 +107,7 @@ namespace ObroVik.MSO
 					collection.Remove(this);
 
 				if (control != null)
-					Marshal.ReleaseComObject(control);
+					Globals.ReleaseComObject(control);
 			}
 			base.Dispose(disposing);
 
@@ -1333,7 +1333,7 @@ namespace ObroVik.MSO
 			if (this.control != null)
 			{
 				this.Disconnect();
-				Marshal.ReleaseComObject(this.control);
+				Globals.ReleaseComObject(this.control);
 			}
 			// An object that does not implement ICommandBarControl becomes null and leaves the
 			// component disconnected.

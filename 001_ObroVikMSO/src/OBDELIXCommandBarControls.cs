@@ -480,7 +480,7 @@ namespace ObroVik.MSO
 
 				// The event argument is a COM reference that is passed in for this call, so it is
 				// released on every path, including clicks that were ignored.
-				Marshal.ReleaseComObject(button);
+				Globals.ReleaseComObject(button);
 			}
 		#endregion
 
@@ -607,7 +607,7 @@ namespace ObroVik.MSO
 								// released straight away.
 								if ( pic != null )
 								{
-									Marshal.ReleaseComObject(pic);
+									Globals.ReleaseComObject(pic);
 								}
 							}
 
@@ -1230,7 +1230,7 @@ namespace ObroVik.MSO
 					}
 				}				
 				// The COM argument is released whether or not the event was handled.
-				Marshal.ReleaseComObject(combo);
+				Globals.ReleaseComObject(combo);
 			}
 		#endregion
 

@@ -532,16 +532,16 @@ namespace ObroVik.MSO
                         // the application, and each is checked for null because a failure can
                         // leave any later one unassigned.
                         if (objDocProp != null) {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(objDocProp);
+                            Globals.ReleaseComObject(objDocProp);
                         }
                         if (objDocProps != null) {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(objDocProps);
+                            Globals.ReleaseComObject(objDocProps);
                         }
                         if (objDoc != null) {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(objDoc);
+                            Globals.ReleaseComObject(objDoc);
                         }
                         if (objWbs != null) {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(objWbs);
+                            Globals.ReleaseComObject(objWbs);
                         }
                         if (objApp != null) {
                             // Quit only when this method started the application itself; an
@@ -550,7 +550,7 @@ namespace ObroVik.MSO
                             if (flag) {
                                 objApp.GetType().InvokeMember("Quit", BindingFlags.Public | BindingFlags.InvokeMethod, null, objApp, null);
                             }
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(objApp);
+                            Globals.ReleaseComObject(objApp);
                         }
                     }
                 }
@@ -613,22 +613,22 @@ namespace ObroVik.MSO
                     }
                     finally {
                         if (objDocProp != null) {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(objDocProp);
+                            Globals.ReleaseComObject(objDocProp);
                         }
                         if (objDocProps != null) {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(objDocProps);
+                            Globals.ReleaseComObject(objDocProps);
                         }
                         if (objDoc != null) {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(objDoc);
+                            Globals.ReleaseComObject(objDoc);
                         }
                         if (objDocs != null) {
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(objDocs);
+                            Globals.ReleaseComObject(objDocs);
                         }
                         if (objApp != null) {
                             if (flag) {
                                 objApp.GetType().InvokeMember("Quit", BindingFlags.Public | BindingFlags.InvokeMethod, null, objApp, null);
                             }
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(objApp);
+                            Globals.ReleaseComObject(objApp);
                         }
                     }
                 }

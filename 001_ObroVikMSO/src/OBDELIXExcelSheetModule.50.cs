@@ -2831,7 +2831,7 @@ namespace ObroVik.MSO {
 						} finally {
 							// The wrapper is released right after its inner object is taken, so
 							// the OLEObject reference is not held across activations.
-							if (oControl != null) Marshal.ReleaseComObject(oControl);
+							if (oControl != null) Globals.ReleaseComObject(oControl);
 						}
 					}
 				}

@@ -152,10 +152,10 @@ namespace ObroVik.MSO {
                 // released only when this helper was told it owns it.
                 if (m_Cookie != 0 && m_oConnectionPoint != null) {
                     m_oConnectionPoint.Unadvise(m_Cookie);
-                    Marshal.ReleaseComObject(m_oConnectionPoint);
-                    Marshal.ReleaseComObject(olFolders);
+                    Globals.ReleaseComObject(m_oConnectionPoint);
+                    Globals.ReleaseComObject(olFolders);
                     if (owner4Folder)
-                        Marshal.ReleaseComObject(olFolderObj);
+                        Globals.ReleaseComObject(olFolderObj);
                 }
             }
             catch {}

@@ -117,9 +117,9 @@ namespace ObroVik.MSO {
                 // The item is released only when the caller passed own = true to ConnectTo.
                 if (m_Cookie != 0 && m_oConnectionPoint != null) {
                     m_oConnectionPoint.Unadvise(m_Cookie);
- 					Marshal.ReleaseComObject(m_oConnectionPoint);
+ 					Globals.ReleaseComObject(m_oConnectionPoint);
                     if (owner4Folder)
-                        Marshal.ReleaseComObject(olItemObj);
+                        Globals.ReleaseComObject(olItemObj);
                }
             }
             catch {

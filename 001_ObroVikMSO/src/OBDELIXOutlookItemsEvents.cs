@@ -200,11 +200,11 @@ namespace ObroVik.MSO
                 // Items stay alive for the connection.
                 if (session != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(session);
+                    Globals.ReleaseComObject(session);
                 }
                 if (nameSpace != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(nameSpace);
+                    Globals.ReleaseComObject(nameSpace);
                 }
 			}
             return connected;
@@ -225,10 +225,10 @@ namespace ObroVik.MSO
 						if (m_oConnectionPoint != null)
 						{
 							m_oConnectionPoint.Unadvise(m_Cookie);
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(m_oConnectionPoint);
-							System.Runtime.InteropServices.Marshal.ReleaseComObject(olItems);
+							Globals.ReleaseComObject(m_oConnectionPoint);
+							Globals.ReleaseComObject(olItems);
 							if (owner4Folder)
-								System.Runtime.InteropServices.Marshal.ReleaseComObject(olFolderObj);
+								Globals.ReleaseComObject(olFolderObj);
 						}
 					}
 				}

@@ -5,44 +5,6 @@ using System.Drawing;
 
 namespace ObroVik.MSO
 {
-	#region Event handlers
-
-	/// <summary>
-	/// The pre-change event carries an args object, so a handler can cancel the change through the
-	/// Cancel property.
-	/// </summary>
-	public delegate void OBDELIXProjectBeforeChange_EventHandler(object sender, ObroVik.MSO.OBDELIXProjectBeforeChangeEventArgs e);
-	public delegate void OBDELIXProjectBeforeAssignmentChange_EventHandler(object sender, ObroVik.MSO.OBDELIXProjectBeforeAssignmentChangeEventArgs e);
-	public delegate void OBDELIXProjectWindowGoalAreaChange_EventHandler(object sender, object window, int goalArea);
-	public delegate void OBDELIXProjectWindowSelectionChange_EventHandler(object sender, object window, object selection, object selType);
-	public delegate void OBDELIXProjectWindowBeforeViewChange_EventHandler(object sender, object window, object prevView, object newView, bool projectHasViewWindow, object Info);
-	public delegate void OBDELIXProjectWindowViewChange_EventHandler(object sender, object window, object prevView, object newView, bool success);
-	public delegate void OBDELIXProjectWindowSidepaneDisplayChange_EventHandler(object sender, object window, bool close);
-	public delegate void OBDELIXProjectWindowSidepaneTaskChange_EventHandler(object sender, object window, int id, bool isGoalArea);
-	public delegate void OBDELIXProjectWorkpaneDisplayChange_EventHandler(object sender, bool displayState);
-	public delegate void OBDELIXProjectLoadWebPage_EventHandler(object sender, ObroVik.MSO.OBDELIXProjectLoadWebPageEventArgs e);
-	public delegate void OBDELIXProjectNew_EventHandler(object sender, object project, int id);
-	public delegate void OBDELIXProjectBeforeSaveBaseline_EventHandler(object sender, object project,
-	  bool interim, ObroVik.MSO.OBDELIXBaselines bl, ObroVik.MSO.OBDELIXSaveBaselineFrom interimCopy,
-	  ObroVik.MSO.OBDELIXSaveBaselineTo interimInto, bool allTasks, bool rollupToSummaryTasks, bool rollupFromSubtasks,
-	  object info);
-	public delegate void OBDELIXProjectBeforeClearBaseline_EventHandler(object sender, object project,
-	  bool interim, ObroVik.MSO.OBDELIXBaselines bl, ObroVik.MSO.OBDELIXSaveBaselineTo interimFrom,  bool allTasks,
-	  object info);
-	public delegate void OBDELIXProjectInfo_EventHandler(object sender, object project, object info);
-	public delegate void OBDELIXProjectBeforeSave2_EventHandler(object sender, object project, bool saveAsUi, object info);
-	public delegate void OBDELIXProjectBeforeTaskChange2_EventHandler(object sender, object task, ObroVik.MSO.OBDELIXField field,
-	  object newVal, object info);
-	public delegate void OBDELIXProjectBeforeResourceChange2_EventHandler(object sender, object resources, ObroVik.MSO.OBDELIXField field,
-	  object newVal, object info);
-	/// <summary>
-	/// The parameter name assigment is used as declared.
-	/// </summary>
-	public delegate void OBDELIXProjectBeforeAssignmentChange2_EventHandler(object sender, object assigment,
-	  ObroVik.MSO.OBDELIXAssignmentField field, object newVal, object info);
-	public delegate void OBDELIXProjectBeforeClose_EventHandler(object sender, object info);
-
-	#endregion
 
 	/// <summary>
 	/// Represents the Project Application Events wrapper class 

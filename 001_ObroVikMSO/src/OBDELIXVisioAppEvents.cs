@@ -5,34 +5,6 @@ using System.Runtime.InteropServices;
 
 namespace ObroVik.MSO
 {
-	#region hostevents
-	// Host events
-
-	public delegate void OBDELIXHostActiveObject_EventHandler(object sender, object AObject);
-	/// <summary>
-	/// Used for the query-cancel events. The args carry the host object and a Cancel flag whose
-	/// final value is written back to the host.
-	/// </summary>
-	public delegate void OBDELIXHostBeforeAction_EventHandler(object sender, OBDELIXHostBeforeActionEventArgs e);
-	#endregion
-
-	#region Visio appevents
-	/// <summary>
-	/// sequenceNum is passed through unchanged from the caller, and contextString may be whatever
-	/// the caller supplied, including null.
-	/// </summary>
-	public delegate void OBDELIXVisioMarker_EventHandler(object sender, object app, long sequenceNum, string contextString);
-	/// <summary>
-	/// nScopeID is passed through unchanged. The same ID is expected on the matching ExitScope so
-	/// handlers can pair the two calls.
-	/// </summary>
-	public delegate void OBDELIXVisioEnterScope_EventHandler(object sender, object app, long nScopeID, string bstrDescription);
-	/// <summary>
-	/// bErrOrCancelled is forwarded as given; this wrapper does not compute it.
-	/// </summary>
-	public delegate void OBDELIXVisioExitScope_EventHandler(object sender, object app, long nScopeID, string bstrDescription, bool bErrOrCancelled);
-	#endregion
-
 	#region OBDELIXVisioAppEvents
 	/// <summary>
 	/// The toolbox image is looked up as an embedded resource named relative to this type's

@@ -4636,7 +4636,7 @@ namespace ObroVik.MSO
                     MSFControls(i).ControlObj = null;
                 // Errors here, including a null documentObj, are swallowed on purpose.
                 // Disconnecting must always succeed.
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(documentObj);
+                Globals.ReleaseComObject(documentObj);
             }
             catch { }
             finally
@@ -4777,7 +4777,7 @@ namespace ObroVik.MSO
                             finally
                             {
                                 if (Object != null)
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(Object);
+                                    Globals.ReleaseComObject(Object);
                             }
                         }
                     }
@@ -4786,9 +4786,9 @@ namespace ObroVik.MSO
                         // The per-shape intermediates are always released, even when the lookup
                         // throws. Otherwise each shape would keep a COM reference alive.
                         if (OLEFormat != null)
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(OLEFormat);
+                            Globals.ReleaseComObject(OLEFormat);
                         if (Item != null)
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(Item);
+                            Globals.ReleaseComObject(Item);
                     }
                 }
             }
@@ -4796,7 +4796,7 @@ namespace ObroVik.MSO
             {
                 // Released last, after all items taken from it have been released.
                 if (InlineShapes != null)
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(InlineShapes);
+                    Globals.ReleaseComObject(InlineShapes);
             }
         }
 

@@ -110,9 +110,9 @@ namespace ObroVik.MSO {
                 // The worksheet is released only if own was true at connect time.
                 if (m_Cookie != 0 && m_oConnectionPoint != null) {
                     m_oConnectionPoint.Unadvise(m_Cookie);
- 					Marshal.ReleaseComObject(m_oConnectionPoint);
+ 					Globals.ReleaseComObject(m_oConnectionPoint);
                     if (owner4Folder)
-                        Marshal.ReleaseComObject(xlWorksheetObj);
+                        Globals.ReleaseComObject(xlWorksheetObj);
                }
             }
             catch {

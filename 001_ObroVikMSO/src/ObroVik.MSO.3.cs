@@ -558,10 +558,9 @@ namespace ObroVik.MSO
     [System.Runtime.InteropServices.ComVisible(false)]
     public enum OBDELIXOfficeHostApp
     {
-        ohaUnknown = 0,
         ohaExcel = 0x1,
-        ohaWord = 0x2,
         ohaOutlook = 0x4,
+        ohaWord = 0x2,
         ohaPowerPoint = 0x8,
         ohaAccess = 0x10,
         ohaProject = 0x20,
@@ -569,6 +568,8 @@ namespace ObroVik.MSO
         ohaMapPoint = 0x80,
         ohaVisio = 0x100,
         ohaPublisher = 0x200,
+        ohaUnknown = 0,
+        ohaNone = ohaUnknown,
     }
 
     [System.Runtime.InteropServices.ComVisible(false)]

@@ -230,10 +230,10 @@ public partial class OBDELIXAddinModule : Installer, IDTExtensibility2, UCOMICon
       finally {
         // The explorer and folder COM references are released even when adding bars throws.
         if (folder != null) {
-          Marshal.ReleaseComObject(folder);
+          Globals.ReleaseComObject(folder);
         }
         if (explorer != null) {
-          Marshal.ReleaseComObject(explorer);
+          Globals.ReleaseComObject(explorer);
         }
       }
     }
@@ -281,16 +281,16 @@ public partial class OBDELIXAddinModule : Installer, IDTExtensibility2, UCOMICon
           res = template;
           break;
         }
-        Marshal.ReleaseComObject(template);
+        Globals.ReleaseComObject(template);
       }
-      Marshal.ReleaseComObject(templates);
+      Globals.ReleaseComObject(templates);
     }
     catch {
       if (template != null) {
-        Marshal.ReleaseComObject(template);
+        Globals.ReleaseComObject(template);
       }
       if (templates != null) {
-        Marshal.ReleaseComObject(templates);
+        Globals.ReleaseComObject(templates);
       }
     }
     return res;
@@ -399,7 +399,7 @@ public partial class OBDELIXAddinModule : Installer, IDTExtensibility2, UCOMICon
                   tempo = FindWordTemplate(nrm);
                   if (tempo != null) {
                     tempo.GetType().InvokeMember("Saved", BindingFlags.SetProperty, null, tempo, new object[] { true });
-                    Marshal.ReleaseComObject(tempo);
+                    Globals.ReleaseComObject(tempo);
                   }
                 }
                 catch {
