@@ -12,5 +12,16 @@ namespace ObroVik.MSO
 		/// dwCookie is the value Advise hands out and Unadvise looks up.
 		/// </summary>
 		public CONNECTDATA data;
+
+		/// <summary>
+		/// The cookie is both the cargo and the tag, so the connection's text is the cookie's
+		/// decimal text that Unadvise looks up. Cookies start at 1, so a successful Advise never
+		/// hands out 0.
+		/// </summary>
+		public Connection(object sink): base(++cookieCnt)
+		{
+			data.pUnk = sink;
+			data.dwCookie = (int)Cargo;
+		}
 	}
 }

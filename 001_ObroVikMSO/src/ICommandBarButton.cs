@@ -13,7 +13,7 @@ namespace ObroVik.MSO
     [ComImport, 
      InterfaceType(ComInterfaceType.InterfaceIsIDispatch), 
      Guid("000C030E-0000-0000-C000-000000000046")]
-    internal interface _ICommandBarButton
+    public interface _ICommandBarButton
     {
         /// <summary>
         /// The negative ids -5000 to -5018 are the standard IAccessible dispatch ids, so these
@@ -226,7 +226,7 @@ namespace ObroVik.MSO
     /// connection point.
     /// </summary>
     [ComImport, Guid("000C0351-0000-0000-C000-000000000046"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    internal interface _ICommandBarButtonEvents
+    public interface _ICommandBarButtonEvents
     {
         /// <summary>
         /// PreserveSig stops the marshaller from turning a failure into an exception here. Setting
@@ -242,7 +242,7 @@ namespace ObroVik.MSO
     /// provider. Adding a handler to Click goes through that provider.
     /// </summary>
     [ComEventInterface(typeof(_ICommandBarButtonEvents), typeof(_ICommandBarButtonEvents_EventProvider))]
-    internal interface _ICommandBarButtonEvents_Event
+    public interface _ICommandBarButtonEvents_Event
     {
         event _CommandBarButtonEvents_ClickEventHandler Click;
     }

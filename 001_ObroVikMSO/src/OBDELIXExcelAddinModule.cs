@@ -383,6 +383,28 @@ namespace ObroVik.MSO
                 }
             }
         }
+        /// <summary>
+        ///   Raises AddinFinalize, then lets the host application go.
+        /// </summary>
+        void IDTExtensibility2.OnDisconnection(Extensibility.ext_DisconnectMode removeMode, ref Array custom)
+        {
+            if (addinFinalize != null)
+            {
+                try
+                {
+                    addinFinalize(this, EventArgs.Empty);
+                }
+                catch (Exception e)
+                {
+                    DoError(OBDELIXExternalException.Wrap(e));
+                }
+            }
+            if (applicationObject != null)
+            {
+                Globals.ReleaseComObject(applicationObject);
+                applicationObject = null;
+            }
+        }
         void IDTExtensibility2.OnAddInsUpdate(ref Array custom) { }
 
         void IDTExtensibility2.OnStartupComplete(ref Array custom)

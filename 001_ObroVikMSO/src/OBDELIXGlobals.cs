@@ -24,6 +24,9 @@ namespace ObroVik.MSO
 		// Add-in AppDomain proxy
 		public static MarshalByRefObject CurrentProxy = null;
 
+		// names of the collection editor form's controls, built on first use
+		public static Hashtable ControlNames = null;
+
 		public Globals() { }
 
 		// internal string comparer 
@@ -143,6 +146,44 @@ namespace ObroVik.MSO
 				catch { }
 			}
 			return ! (t == null);
+		}
+
+		/// <summary>
+		/// Looks the host's class id ("{...}") up under HKEY_CLASSES_ROOT\CLSID and, when its
+		/// LocalServer32 entry names an executable that exists, returns true with that file's full
+		/// path, for example the path of excel.exe. Quotes and switches such as /automation are
+		/// dropped.
+		/// </summary>
+		public static bool IsHostInstalled(string id, ref string path)
+		{
+			try
+			{
+				using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey("CLSID\\" + id + "\\LocalServer32", false))
+				{
+					if (rk != null)
+					{
+						string server = Convert.ToString(rk.GetValue("", string.Empty)).Trim();
+						if (server.StartsWith("\""))
+						{
+							int quote = server.IndexOf('"', 1);
+							server = (quote > 0) ? server.Substring(1, quote - 1) : server.Substring(1);
+						}
+						else
+						{
+							int exe = IndexOfOBDELIXString(server, ".exe");
+							if (exe >= 0)
+								server = server.Substring(0, exe + 4);
+						}
+						if (server != string.Empty && File.Exists(server))
+						{
+							path = server;
+							return true;
+						}
+					}
+				}
+			}
+			catch { }
+			return false;
 		}
 
 		/// <summary>

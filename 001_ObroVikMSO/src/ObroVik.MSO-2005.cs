@@ -145,7 +145,7 @@ namespace ObroVik.MSO
 	[ComConversionLoss, ComImport, DefaultMember("Handle")]
 	[Guid("7BF80981-BF32-101A-8BBB-00AA00300CAB")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-	internal interface IPictureDisp
+	public interface IPictureDisp
 	{
 		/// <summary>
 		/// PreserveSig keeps the HRESULT from being turned into an exception, so a failed render

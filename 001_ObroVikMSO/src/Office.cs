@@ -36,7 +36,7 @@ namespace ObroVik.MSO
     [ComImport,
     Guid("000C030A-0000-0000-C000-000000000046"),
     InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    internal interface ICommandBarPopup
+    public interface ICommandBarPopup
     {
         /// <summary>
         /// DispIds -5000 to -5018 are the standard IAccessible dispatch ids. Calls go through

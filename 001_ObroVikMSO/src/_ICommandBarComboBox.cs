@@ -7,7 +7,7 @@ namespace ObroVik.MSO
 	/// </summary>
 	[System.Runtime.InteropServices.GuidAttribute("000C030C-0000-0000-C000-000000000046")]
 	[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch), System.Runtime.InteropServices.ComImport]
-	internal interface _ICommandBarComboBox
+	public interface _ICommandBarComboBox
 	{
 		///<summary>IAccessible Property</summary>
 		[System.Runtime.InteropServices.DispId(-5000)]

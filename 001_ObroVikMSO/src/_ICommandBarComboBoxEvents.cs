@@ -7,7 +7,7 @@ namespace ObroVik.MSO
 	/// </summary>
 	[System.Runtime.InteropServices.GuidAttribute("000C0354-0000-0000-C000-000000000046")]
 	[System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch), System.Runtime.InteropServices.ComImport]
-	internal interface _ICommandBarComboBoxEvents
+	public interface _ICommandBarComboBoxEvents
 	{
 		///<summary>
 		///Occurs when a command bar combo box control in a drop-down list is changed or when the text of a command bar edit box control is changed. For drop-down list controls, this event occurs when the user selects an item that is different from the current item. For edit box controls, this event occurs either when the focus leaves the control and the text has changed from its original value or when the user presses ENTER. 

@@ -69,7 +69,7 @@ namespace OutSmart
             this.mailExplorerCommandBar.Controls.Add(this.btnMailExplorerAddEmail);
             this.mailExplorerCommandBar.Controls.Add(this.btnMailExplorerAddressBook);
             this.mailExplorerCommandBar.Controls.Add(this.comboMailExplorerAddressSearch);
-            this.mailExplorerCommandBar.Position = ObroVik.MSO.OBDELIXMsoBarPosition.msoBarTop;
+            this.mailExplorerCommandBar.Position = ObroVik.MSO.OBDELIXMsoBarPosition.obdelixMsoBarTop;
             this.mailExplorerCommandBar.Temporary = true;
             this.mailExplorerCommandBar.UpdateCounter = 7;
             // 
@@ -80,7 +80,7 @@ namespace OutSmart
             this.btnMailExplorerAddEmail.Image = 0;
             this.btnMailExplorerAddEmail.ImageList = this.scImageList;
             this.btnMailExplorerAddEmail.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.btnMailExplorerAddEmail.Style = ObroVik.MSO.OBDELIXMsoButtonStyle.msoButtonIconAndCaption;
+            this.btnMailExplorerAddEmail.Style = ObroVik.MSO.OBDELIXMsoButtonStyle.obdelixMsoButtonIconAndCaption;
             this.btnMailExplorerAddEmail.Temporary = true;
             this.btnMailExplorerAddEmail.TooltipText = "Add the selected e-mail(s) to QuasaRa";
             this.btnMailExplorerAddEmail.UpdateCounter = 10;
@@ -99,7 +99,7 @@ namespace OutSmart
             this.btnMailExplorerAddressBook.Image = 1;
             this.btnMailExplorerAddressBook.ImageList = this.scImageList;
             this.btnMailExplorerAddressBook.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.btnMailExplorerAddressBook.Style = ObroVik.MSO.OBDELIXMsoButtonStyle.msoButtonIcon;
+            this.btnMailExplorerAddressBook.Style = ObroVik.MSO.OBDELIXMsoButtonStyle.obdelixMsoButtonIcon;
             this.btnMailExplorerAddressBook.Temporary = true;
             this.btnMailExplorerAddressBook.TooltipText = "Open the QuasaRa address book.";
             this.btnMailExplorerAddressBook.UpdateCounter = 8;
@@ -126,7 +126,7 @@ namespace OutSmart
             this.mailInspectorCommandBar.Controls.Add(this.btnMailInspectorAddEmail);
             this.mailInspectorCommandBar.Controls.Add(this.btnMailInspectorAddressBook);
             this.mailInspectorCommandBar.Controls.Add(this.comboMailInspectorAddressSearch);
-            this.mailInspectorCommandBar.Position = ObroVik.MSO.OBDELIXMsoBarPosition.msoBarTop;
+            this.mailInspectorCommandBar.Position = ObroVik.MSO.OBDELIXMsoBarPosition.obdelixMsoBarTop;
             this.mailInspectorCommandBar.Temporary = true;
             this.mailInspectorCommandBar.UpdateCounter = 7;
             // 
@@ -137,7 +137,7 @@ namespace OutSmart
             this.btnMailInspectorAddEmail.Image = 0;
             this.btnMailInspectorAddEmail.ImageList = this.scImageList;
             this.btnMailInspectorAddEmail.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.btnMailInspectorAddEmail.Style = ObroVik.MSO.OBDELIXMsoButtonStyle.msoButtonIconAndCaption;
+            this.btnMailInspectorAddEmail.Style = ObroVik.MSO.OBDELIXMsoButtonStyle.obdelixMsoButtonIconAndCaption;
             this.btnMailInspectorAddEmail.Temporary = true;
             this.btnMailInspectorAddEmail.UpdateCounter = 8;
             this.btnMailInspectorAddEmail.Click += new ObroVik.MSO.OBDELIXClick_EventHandler(this.btnMailInspectorAddEmail_Click);
@@ -149,7 +149,7 @@ namespace OutSmart
             this.btnMailInspectorAddressBook.Image = 1;
             this.btnMailInspectorAddressBook.ImageList = this.scImageList;
             this.btnMailInspectorAddressBook.ImageTransparentColor = System.Drawing.Color.Transparent;
-            this.btnMailInspectorAddressBook.Style = ObroVik.MSO.OBDELIXMsoButtonStyle.msoButtonIcon;
+            this.btnMailInspectorAddressBook.Style = ObroVik.MSO.OBDELIXMsoButtonStyle.obdelixMsoButtonIcon;
             this.btnMailInspectorAddressBook.Temporary = true;
             this.btnMailInspectorAddressBook.TooltipText = "Open the QuasaRa Address Book";
             this.btnMailInspectorAddressBook.UpdateCounter = 9;
@@ -251,17 +251,17 @@ namespace OutSmart
                 {
                     case 0:
                         btnMailExplorerAddEmail.Caption = "Add E-mail(s) to QuasaRa...";
-                        btnMailExplorerAddEmail.Style = OBDELIXMsoButtonStyle.msoButtonCaption;
+                        btnMailExplorerAddEmail.Style = OBDELIXMsoButtonStyle.obdelixMsoButtonCaption;
                         btnMailExplorerAddEmail.Enabled = false;
                         break;
                     case 1:
                         btnMailExplorerAddEmail.Caption = "Add E-mail to QuasaRa...";
-                        btnMailExplorerAddEmail.Style = OBDELIXMsoButtonStyle.msoButtonIconAndCaption;
+                        btnMailExplorerAddEmail.Style = OBDELIXMsoButtonStyle.obdelixMsoButtonIconAndCaption;
                         btnMailExplorerAddEmail.Enabled = true;
                         break;
                     default:
                         btnMailExplorerAddEmail.Caption = "Add " + selection.Count + " E-mails to QuasaRa...";
-                        btnMailExplorerAddEmail.Style = OBDELIXMsoButtonStyle.msoButtonIconAndCaption;
+                        btnMailExplorerAddEmail.Style = OBDELIXMsoButtonStyle.obdelixMsoButtonIconAndCaption;
                         btnMailExplorerAddEmail.Enabled = true;
                         break;
                 }

@@ -244,7 +244,7 @@ namespace QuasaRa.Addins.Common
 					{
 						Config c = new Config();
 
-						c.SetConfig(this.textEmailAddress.Text, EncDec.Encrypt(this.textPassword.Text, "ENCRYPTION_KEY_PLACEHOLDER"),1);
+						c.SetConfig(this.textEmailAddress.Text, EncDec.Encrypt(this.textPassword.Text, "YOUR_CONFIG_KEY"),1);
 						this.DialogResult = DialogResult.OK;
 					}
 					catch(Exception ex)

@@ -1,0 +1,59 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+
+namespace ObroVik.MSO
+{
+	/// <summary>
+	/// Designer of the command bars. The bar's controls are components of their own that the
+	/// component tray does not show, so the bar carries them along when copied and removes them
+	/// when it is removed.
+	/// </summary>
+	internal class OBDELIXCommandBarDesigner : ComponentDesigner
+	{
+		private OBDELIXCommandBar commandBar = null;
+		private IComponentChangeService iComponentChangeService = null;
+
+		public OBDELIXCommandBarDesigner()
+		{
+		}
+
+		public override void Initialize(IComponent component)
+		{
+			base.Initialize(component);
+			commandBar = component as OBDELIXCommandBar;
+
+			iComponentChangeService = (IComponentChangeService)GetService(typeof(IComponentChangeService));
+			if (iComponentChangeService != null)
+				iComponentChangeService.ComponentRemoving += new ComponentEventHandler(ComponentRemoving);
+		}
+
+		public override ICollection AssociatedComponents
+		{
+			get
+			{
+				ArrayList list = new ArrayList();
+				if (commandBar != null && commandBar.Controls != null)
+				{
+					foreach (object control in commandBar.Controls)
+						list.Add(control);
+				}
+				return list;
+			}
+		}
+
+		private void ComponentRemoving(object sender, ComponentEventArgs e)
+		{
+			if (commandBar != null && commandBar == e.Component)
+				OBDELIXCommandBarControlDesigner.DestroyControls(GetService(typeof(IDesignerHost)) as IDesignerHost, commandBar.Controls);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (null != iComponentChangeService)
+				iComponentChangeService.ComponentRemoving -= new ComponentEventHandler(ComponentRemoving);
+			base.Dispose(disposing);
+		}
+	}
+}

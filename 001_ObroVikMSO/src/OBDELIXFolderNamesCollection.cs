@@ -1,0 +1,76 @@
+namespace ObroVik.MSO
+{
+	#region Using directives
+	using System;
+	using System.Collections;
+	using System.ComponentModel;
+	using System.Runtime.InteropServices;
+	#endregion Using directives
+
+	/// <summary>
+	///   The Outlook folder names (full paths such as "Mailbox\Inbox") for which an Outlook
+	///   command bar or folder page is shown.
+	/// </summary>
+	[ComVisible(false)]
+	public class OBDELIXFolderNamesCollection : CollectionBase
+	{
+		private Component owner = null;
+
+		/// <summary>
+		///   The OBDELIXFolderNamesCollection class constructor.
+		/// </summary>
+		/// <param name="owner">The command bar or folder page that owns the names.</param>
+		public OBDELIXFolderNamesCollection(Component owner)
+		{
+			this.owner = owner;
+		}
+
+		/// <summary>
+		///   The command bar or folder page that owns the names.
+		/// </summary>
+		[Browsable(false)]
+		public Component Owner
+		{
+			get
+			{
+				return this.owner;
+			}
+		}
+
+		/// <summary>
+		///   Returns or sets the folder name at the specified index.
+		/// </summary>
+		public string this[int index]
+		{
+			get
+			{
+				return (string)List[index];
+			}
+			set
+			{
+				List[index] = value;
+			}
+		}
+
+		/// <summary>
+		///   Adds a folder name.
+		/// </summary>
+		/// <returns>The index of the name.</returns>
+		public int Add(string folderName)
+		{
+			return List.Add(folderName);
+		}
+
+		/// <summary>
+		///   Returns the index of a folder name, compared without regard to case as Outlook
+		///   compares folder names, or -1.
+		/// </summary>
+		public int IndexOfString(string folderName)
+		{
+			for (int i = 0; i < List.Count; i++)
+				if (Globals.CompareOBDELIXStrings((string)List[i], folderName))
+					return i;
+			return -1;
+		}
+	}
+}

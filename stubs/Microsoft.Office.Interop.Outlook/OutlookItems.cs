@@ -1,0 +1,181 @@
+// Stand-in for the Outlook interop assembly: plain Outlook items (mail, recipients, task, contact)
+// that hold their values in memory, as the stand-in Outlook host and the tests use them. Dates that
+// are not set hold Outlook's "none" date, 1 January 4501.
+using System;
+using System.Collections;
+
+namespace Microsoft.Office.Interop.Outlook
+{
+	public partial class MailItemClass : MailItem
+	{
+		private RecipientsClass recipients = new RecipientsClass();
+
+		public string EntryID { get; set; }
+		public string Subject { get; set; }
+		public string Body { get; set; }
+		public string SenderName { get; set; }
+		public string SenderEmailAddress { get; set; }
+		public DateTime SentOn { get; set; } = new DateTime(4501, 1, 1);
+		public bool Saved { get; private set; }
+		public bool Sent { get; private set; }
+
+		public Recipients Recipients
+		{
+			get { return recipients; }
+		}
+
+		/// <summary>
+		/// Saves the item; Outlook gives an item its EntryID when it is first saved.
+		/// </summary>
+		public void Save()
+		{
+			if (String.IsNullOrEmpty(EntryID))
+				EntryID = Guid.NewGuid().ToString("N").ToUpperInvariant();
+			Saved = true;
+			OnSaved();
+		}
+
+		/// <summary>
+		/// Sends the item: it is marked sent and stamped with the time of sending.
+		/// </summary>
+		public void Send()
+		{
+			recipients.ResolveAll();
+			SentOn = DateTime.Now;
+			Sent = true;
+			OnSent();
+		}
+
+		partial void OnSaved();
+		partial void OnSent();
+	}
+
+	public partial class RecipientsClass : Recipients
+	{
+		private ArrayList list = new ArrayList();
+
+		public int Count
+		{
+			get { return list.Count; }
+		}
+
+		/// <summary>
+		/// The recipient at a 1-based index, as in Outlook.
+		/// </summary>
+		public Recipient Item(object Index)
+		{
+			return (Recipient)list[Convert.ToInt32(Index) - 1];
+		}
+
+		/// <summary>
+		/// Adds a recipient by name or "Name &lt;address&gt;"; Outlook makes it a To recipient.
+		/// </summary>
+		public Recipient Add(string Name)
+		{
+			RecipientClass recipient = new RecipientClass(Name);
+			list.Add(recipient);
+			return recipient;
+		}
+
+		/// <summary>
+		/// Resolves every recipient; true when all of them have an address.
+		/// </summary>
+		public bool ResolveAll()
+		{
+			bool all = true;
+			foreach (Recipient recipient in list)
+				all &= recipient.Resolve();
+			return all;
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return list.GetEnumerator();
+		}
+	}
+
+	public partial class RecipientClass : Recipient
+	{
+		public RecipientClass(string name)
+		{
+			Name = name;
+			Type = (int)OlMailRecipientType.olTo;
+		}
+
+		public string Name { get; private set; }
+		public string Address { get; private set; }
+		public int Type { get; set; }
+		public bool Resolved { get; private set; }
+
+		/// <summary>
+		/// Splits "Name &lt;address&gt;" into display name and address; a bare e-mail address is
+		/// its own name and address.
+		/// </summary>
+		public bool Resolve()
+		{
+			int open = Name.LastIndexOf('<');
+			int close = Name.LastIndexOf('>');
+			if (open >= 0 && close > open)
+			{
+				Address = Name.Substring(open + 1, close - open - 1).Trim();
+				Name = Name.Substring(0, open).Trim();
+			}
+			else if (Name.IndexOf('@') > 0)
+			{
+				Address = Name.Trim();
+			}
+			Resolved = !String.IsNullOrEmpty(Address);
+			return Resolved;
+		}
+	}
+
+	public partial class TaskItemClass : TaskItem
+	{
+		public string EntryID { get; set; }
+		public string Subject { get; set; }
+		public string Body { get; set; }
+		public DateTime DueDate { get; set; } = new DateTime(4501, 1, 1);
+		public OlTaskStatus Status { get; set; }
+		public OlImportance Importance { get; set; } = OlImportance.olImportanceNormal;
+		public int PercentComplete { get; set; }
+		public OlSensitivity Sensitivity { get; set; }
+	}
+
+	public partial class ContactItemClass : ContactItem
+	{
+		public string EntryID { get; set; }
+		public string FirstName { get; set; }
+		public string MiddleName { get; set; }
+		public string LastName { get; set; }
+		public string Suffix { get; set; }
+		public string JobTitle { get; set; }
+		public string Department { get; set; }
+		public string NickName { get; set; }
+		public string AssistantName { get; set; }
+		public string AssistantTelephoneNumber { get; set; }
+		public string Body { get; set; }
+		public string BusinessAddressStreet { get; set; }
+		public string BusinessAddressCity { get; set; }
+		public string BusinessAddressState { get; set; }
+		public string BusinessAddressPostalCode { get; set; }
+		public string BusinessAddressCountry { get; set; }
+		public string BusinessTelephoneNumber { get; set; }
+		public string BusinessFaxNumber { get; set; }
+		public string Email1Address { get; set; }
+		public string HomeAddressStreet { get; set; }
+		public string HomeAddressCity { get; set; }
+		public string HomeAddressState { get; set; }
+		public string HomeAddressPostalCode { get; set; }
+		public string HomeAddressCountry { get; set; }
+		public string HomeTelephoneNumber { get; set; }
+		public string HomeFaxNumber { get; set; }
+		public string Email2Address { get; set; }
+		public string MobileTelephoneNumber { get; set; }
+		public string OtherTelephoneNumber { get; set; }
+		public string IMAddress { get; set; }
+		public string Spouse { get; set; }
+		public DateTime Anniversary { get; set; } = new DateTime(4501, 1, 1);
+		public DateTime Birthday { get; set; } = new DateTime(4501, 1, 1);
+		public OlSensitivity Sensitivity { get; set; }
+	}
+}

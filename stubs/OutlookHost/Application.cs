@@ -1,0 +1,656 @@
+// Stand-in Outlook: the application object an add-in is given, with its session (NameSpace), its
+// open explorers and inspectors, its reminders and its COM add-ins, and its own events (Startup,
+// Quit, OptionsPagesAdd, ItemSend ...). It starts and stops the add-ins the way Outlook does:
+// OnConnection, OnAddInsUpdate and OnStartupComplete at start, OnBeginShutdown and OnDisconnection
+// when it quits.
+using System;
+using System.Collections;
+using System.Reflection;
+using Extensibility;
+using Microsoft.Office.Interop.Outlook;
+using Outlook = Microsoft.Office.Interop.Outlook;
+
+namespace OutlookHost
+{
+	public class OutlookApplication : ConnectionPointContainer, Outlook.Application
+	{
+		private const string ApplicationEvents = "0006304E-0000-0000-C000-000000000046";
+		private const string ApplicationEvents_10 = "0006300E-0000-0000-C000-000000000046";
+		private const string ApplicationEvents_11 = "0006302C-0000-0000-C000-000000000046";
+		private ArrayList windows = new ArrayList();
+		private bool started;
+		private bool quitting;
+
+		/// <summary>
+		/// Outlook with the mailbox in a data file (see <see cref="MailStore.Load"/>).
+		/// </summary>
+		public OutlookApplication(string dataFile) : base(ApplicationEvents, ApplicationEvents_10, ApplicationEvents_11)
+		{
+			Session = new NameSpace(this, dataFile);
+			Explorers = new Explorers(this);
+			Inspectors = new Inspectors(this);
+			Reminders = new Reminders(this);
+			COMAddIns = new COMAddIns(this);
+		}
+
+		/// <summary>
+		/// Raised when Outlook has quit, after the add-ins are disconnected.
+		/// </summary>
+		public event EventHandler Exited;
+
+		public string Name
+		{
+			get { return "Outlook"; }
+		}
+
+		public string ProductName
+		{
+			get { return "Microsoft Office Outlook"; }
+		}
+
+		/// <summary>
+		/// Outlook 2003, whose events interfaces are the _11 / _10 ones.
+		/// </summary>
+		public string Version
+		{
+			get { return "11.0.0.8312"; }
+		}
+
+		public NameSpace Session { get; private set; }
+		public Explorers Explorers { get; private set; }
+		public Inspectors Inspectors { get; private set; }
+		public Reminders Reminders { get; private set; }
+		public COMAddIns COMAddIns { get; private set; }
+
+		public OutlookApplication Application
+		{
+			get { return this; }
+		}
+
+		Outlook.Inspectors Outlook._Application.Inspectors
+		{
+			get { return Inspectors; }
+		}
+
+		/// <summary>
+		/// The session; "MAPI" is the only namespace.
+		/// </summary>
+		public NameSpace GetNamespace(string Type)
+		{
+			if (!String.Equals(Type, "MAPI", StringComparison.OrdinalIgnoreCase))
+				throw new ArgumentException("Unknown namespace " + Type + ".");
+			return Session;
+		}
+
+		/// <summary>
+		/// The topmost explorer, or null.
+		/// </summary>
+		public Explorer ActiveExplorer
+		{
+			get { return (Explorer)Topmost(typeof(Explorer)); }
+		}
+
+		/// <summary>
+		/// The topmost inspector, or null.
+		/// </summary>
+		public Inspector ActiveInspector
+		{
+			get { return (Inspector)Topmost(typeof(Inspector)); }
+		}
+
+		/// <summary>
+		/// The topmost window, explorer or inspector, or null.
+		/// </summary>
+		public Window ActiveWindow
+		{
+			get { return (Window)Topmost(typeof(Window)); }
+		}
+
+		Outlook.Explorer Outlook._Application.ActiveExplorer()
+		{
+			return ActiveExplorer;
+		}
+
+		Outlook.Inspector Outlook._Application.ActiveInspector()
+		{
+			return ActiveInspector;
+		}
+
+		/// <summary>
+		/// A new item of a kind (olMailItem, 0, is the one this Outlook makes), not saved yet.
+		/// </summary>
+		public object CreateItem(int ItemType)
+		{
+			if (ItemType != 0)
+				throw new ArgumentException("This Outlook has mail folders only.");
+			return new MailItemClass();
+		}
+
+		/// <summary>
+		/// Outlook starts: the add-ins are connected (OnConnection), told of each other
+		/// (OnAddInsUpdate) and of the finished start (OnStartupComplete); then Startup and
+		/// MAPILogonComplete are raised.
+		/// </summary>
+		public void Start()
+		{
+			started = true;
+			foreach (COMAddIn addIn in COMAddIns)
+				addIn.ConnectAddIn(ext_ConnectMode.ext_cm_Startup);
+			foreach (COMAddIn addIn in COMAddIns)
+				addIn.AddInsUpdate();
+			foreach (COMAddIn addIn in COMAddIns)
+				addIn.StartupComplete();
+			Fire("Startup", new object[0]);
+			Fire("MAPILogonComplete", new object[0]);
+		}
+
+		/// <summary>
+		/// Outlook quits: its windows close (inspectors first), Quit is raised, and the add-ins get
+		/// OnBeginShutdown and OnDisconnection.
+		/// </summary>
+		public void Quit()
+		{
+			if (quitting)
+				return;
+			quitting = true;
+			foreach (Inspector inspector in Inspectors.ToArray())
+				inspector.Close(1);
+			foreach (Explorer explorer in Explorers.ToArray())
+				explorer.Close();
+			Fire("Quit", new object[0]);
+			if (started)
+			{
+				foreach (COMAddIn addIn in COMAddIns)
+					addIn.BeginShutdown();
+				foreach (COMAddIn addIn in COMAddIns)
+					addIn.DisconnectAddIn(ext_DisconnectMode.ext_dm_HostShutdown);
+			}
+			if (Exited != null)
+				Exited(this, EventArgs.Empty);
+		}
+
+		/// <summary>
+		/// The user opens Tools, Options: each add-in may add its pages (OptionsPagesAdd), which
+		/// the window shows as tabs.
+		/// </summary>
+		public PropertyPages GetOptionsPages()
+		{
+			PropertyPages pages = new PropertyPages(this);
+			Fire("OptionsPagesAdd", new object[] { pages });
+			return pages;
+		}
+
+		/// <summary>
+		/// An item is sent (MailItem.Send): ItemSend is raised, and the add-in may cancel it.
+		/// </summary>
+		public bool ItemSend(object item)
+		{
+			object[] args = new object[] { item, false };
+			Fire("ItemSend", args);
+			return !(bool)args[1];
+		}
+
+		/// <summary>
+		/// Every control on the bars of every open window.
+		/// </summary>
+		public ArrayList AllControls()
+		{
+			ArrayList controls = new ArrayList();
+			foreach (Window window in windows)
+				foreach (CommandBarControl control in window.CommandBars.AllControls())
+					controls.Add(control);
+			return controls;
+		}
+
+		internal void AddWindow(Window window)
+		{
+			windows.Insert(0, window);
+		}
+
+		internal void RemoveWindow(Window window)
+		{
+			windows.Remove(window);
+		}
+
+		/// <summary>
+		/// The window comes to the front; the one that was active loses the focus.
+		/// </summary>
+		internal void SetActiveWindow(Window window)
+		{
+			foreach (Window other in windows.ToArray())
+				if (other != window && other.IsActive)
+					other.Deactivate();
+			windows.Remove(window);
+			windows.Insert(0, window);
+		}
+
+		/// <summary>
+		/// Outlook ends with its last window.
+		/// </summary>
+		internal void WindowClosed()
+		{
+			if (windows.Count == 0 && !quitting)
+				Quit();
+		}
+
+		private object Topmost(Type type)
+		{
+			foreach (Window window in windows)
+				if (type.IsInstanceOfType(window))
+					return window;
+			return null;
+		}
+	}
+
+	/// <summary>
+	/// The MAPI session: the mailbox and its folders, and the folder property pages.
+	/// </summary>
+	public class NameSpace : ConnectionPointContainer
+	{
+		private const string NameSpaceEvents = "0006308C-0000-0000-C000-000000000046";
+
+		internal NameSpace(OutlookApplication application, string dataFile) : base(NameSpaceEvents)
+		{
+			Application = application;
+			Store = MailStore.Load(dataFile, this);
+		}
+
+		public OutlookApplication Application { get; private set; }
+		public OutlookApplication Parent { get { return Application; } }
+		public MailStore Store { get; private set; }
+
+		public string Type
+		{
+			get { return "MAPI"; }
+		}
+
+		/// <summary>
+		/// The mailboxes: this one.
+		/// </summary>
+		public ArrayList Folders
+		{
+			get { return new ArrayList(new object[] { Store.Root }); }
+		}
+
+		/// <summary>
+		/// The default folders Outlook knows by number: olFolderSentMail 5, olFolderInbox 6,
+		/// olFolderDrafts 16.
+		/// </summary>
+		public Folder GetDefaultFolder(int FolderType)
+		{
+			switch (FolderType)
+			{
+				case 5:
+					return Store.GetFolder("Sent Items");
+				case 6:
+					return Store.GetFolder("Inbox");
+				case 16:
+					return Store.GetFolder("Drafts");
+			}
+			throw new ArgumentException("This Outlook has no default folder " + FolderType + ".");
+		}
+
+		/// <summary>
+		/// The user opens a folder's properties: each add-in may add its pages for the folder
+		/// (OptionsPagesAdd).
+		/// </summary>
+		public PropertyPages GetFolderPages(Folder folder)
+		{
+			PropertyPages pages = new PropertyPages(this);
+			Fire("OptionsPagesAdd", new object[] { pages, folder });
+			return pages;
+		}
+	}
+
+	/// <summary>
+	/// The open explorers; a new one raises NewExplorer.
+	/// </summary>
+	public class Explorers : ConnectionPointContainer, IEnumerable
+	{
+		private const string ExplorersEvents = "00063078-0000-0000-C000-000000000046";
+		private ArrayList explorers = new ArrayList();
+
+		internal Explorers(OutlookApplication application) : base(ExplorersEvents)
+		{
+			Application = application;
+		}
+
+		/// <summary>
+		/// Raised after NewExplorer, so that a window can show the new explorer.
+		/// </summary>
+		public event EventHandler<WindowEventArgs> Opened;
+
+		public OutlookApplication Application { get; private set; }
+		public OutlookApplication Parent { get { return Application; } }
+
+		public int Count
+		{
+			get { return explorers.Count; }
+		}
+
+		public Explorer this[int index]
+		{
+			get { return (Explorer)explorers[index - 1]; }
+		}
+
+		/// <summary>
+		/// Opens an explorer on a folder.
+		/// </summary>
+		public Explorer Add(Folder Folder)
+		{
+			Explorer explorer = new Explorer(Application, Folder);
+			explorer.Closed += delegate { explorers.Remove(explorer); };
+			explorers.Add(explorer);
+			Application.AddWindow(explorer);
+			Fire("NewExplorer", new object[] { explorer });
+			if (Opened != null)
+				Opened(this, new WindowEventArgs(explorer));
+			return explorer;
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return explorers.GetEnumerator();
+		}
+
+		internal object[] ToArray()
+		{
+			return explorers.ToArray();
+		}
+	}
+
+	/// <summary>
+	/// The open inspectors; a new one raises NewInspector, to the add-in's sinks and to the
+	/// handlers of the NewInspector event, in the order they subscribed.
+	/// </summary>
+	public class Inspectors : ConnectionPointContainer, Outlook.Inspectors, IEnumerable
+	{
+		private const string InspectorsEvents = "00063079-0000-0000-C000-000000000046";
+		private ArrayList inspectors = new ArrayList();
+
+		internal Inspectors(OutlookApplication application) : base(InspectorsEvents)
+		{
+			Application = application;
+		}
+
+		/// <summary>
+		/// Raised after NewInspector, so that a window can show the new inspector.
+		/// </summary>
+		public event EventHandler<WindowEventArgs> Opened;
+
+		public event InspectorsEvents_NewInspectorEventHandler NewInspector
+		{
+			add { GetConnectionPoint(new Guid(InspectorsEvents)).Advise(new EventDelegate("NewInspector", value), out int cookie); }
+			remove { GetConnectionPoint(new Guid(InspectorsEvents)).Unadvise(value); }
+		}
+
+		public OutlookApplication Application { get; private set; }
+		public OutlookApplication Parent { get { return Application; } }
+
+		public int Count
+		{
+			get { return inspectors.Count; }
+		}
+
+		public Inspector this[int index]
+		{
+			get { return (Inspector)inspectors[index - 1]; }
+		}
+
+		/// <summary>
+		/// Opens an item in an inspector, or brings the inspector that shows it to the front.
+		/// </summary>
+		public Inspector Add(object Item)
+		{
+			foreach (Inspector open in inspectors)
+				if (open.CurrentItem == Item)
+				{
+					open.Activate();
+					return open;
+				}
+			Inspector inspector = new Inspector(Application, Item, Application.Session.Store.EditorTypeOf(Item));
+			inspector.Closed += delegate { inspectors.Remove(inspector); };
+			inspectors.Add(inspector);
+			Application.AddWindow(inspector);
+			Fire("NewInspector", new object[] { inspector });
+			if (Opened != null)
+				Opened(this, new WindowEventArgs(inspector));
+			return inspector;
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return inspectors.GetEnumerator();
+		}
+
+		internal object[] ToArray()
+		{
+			return inspectors.ToArray();
+		}
+	}
+
+	public class WindowEventArgs : EventArgs
+	{
+		public WindowEventArgs(Window window)
+		{
+			Window = window;
+		}
+
+		public Window Window { get; private set; }
+	}
+
+	/// <summary>
+	/// The reminders of the mailbox's items; the mailbox has none, so none fires.
+	/// </summary>
+	public class Reminders : ConnectionPointContainer
+	{
+		private const string RemindersEvents = "000630B2-0000-0000-C000-000000000046";
+
+		internal Reminders(OutlookApplication application) : base(RemindersEvents)
+		{
+			Application = application;
+		}
+
+		public OutlookApplication Application { get; private set; }
+		public OutlookApplication Parent { get { return Application; } }
+
+		public int Count
+		{
+			get { return 0; }
+		}
+	}
+
+	/// <summary>
+	/// The COM add-ins Outlook loads.
+	/// </summary>
+	public class COMAddIns : ComObject, IEnumerable
+	{
+		private ArrayList addIns = new ArrayList();
+
+		internal COMAddIns(OutlookApplication application)
+		{
+			Application = application;
+		}
+
+		public OutlookApplication Application { get; private set; }
+		public OutlookApplication Parent { get { return Application; } }
+
+		public int Count
+		{
+			get { return addIns.Count; }
+		}
+
+		/// <summary>
+		/// An add-in by 1-based index or by ProgID.
+		/// </summary>
+		public COMAddIn Item(object Index)
+		{
+			if (Index is string)
+			{
+				foreach (COMAddIn addIn in addIns)
+					if (String.Equals(addIn.ProgId, (string)Index, StringComparison.OrdinalIgnoreCase))
+						return addIn;
+				throw new ArgumentException("There is no add-in " + Index + ".");
+			}
+			return (COMAddIn)addIns[Convert.ToInt32(Index) - 1];
+		}
+
+		/// <summary>
+		/// Registers the add-in class whose ProgID is given, from an assembly file.
+		/// </summary>
+		public COMAddIn Load(string assemblyFile, string progId)
+		{
+			Assembly assembly = System.Reflection.Assembly.LoadFrom(assemblyFile);
+			foreach (Type type in assembly.GetTypes())
+				if (type.IsClass && !type.IsAbstract && System.Runtime.InteropServices.Marshal.GenerateProgIdForType(type) == progId)
+					return Add(type);
+			throw new ArgumentException("No class in " + assemblyFile + " has the ProgID " + progId + ".");
+		}
+
+		/// <summary>
+		/// Registers an add-in class; it is created when Outlook starts.
+		/// </summary>
+		public COMAddIn Add(Type addInType)
+		{
+			COMAddIn addIn = new COMAddIn(Application, addInType);
+			addIns.Add(addIn);
+			return addIn;
+		}
+
+		public IEnumerator GetEnumerator()
+		{
+			return addIns.GetEnumerator();
+		}
+	}
+
+	/// <summary>
+	/// One COM add-in, the object Outlook passes to OnConnection as AddInInst.
+	/// </summary>
+	public class COMAddIn : ComObject
+	{
+		private Type type;
+		private IDTExtensibility2 instance;
+		private string description;
+
+		internal COMAddIn(OutlookApplication application, Type type)
+		{
+			Application = application;
+			this.type = type;
+			ProgId = System.Runtime.InteropServices.Marshal.GenerateProgIdForType(type);
+		}
+
+		protected internal override string[] InterfaceNames
+		{
+			get { return new string[] { "ICOMAddIn", "COMAddIn" }; }
+		}
+
+		public OutlookApplication Application { get; private set; }
+		public string ProgId { get; private set; }
+
+		/// <summary>
+		/// What the add-in's code exposes to others; the add-in sets it.
+		/// </summary>
+		public object Object { get; set; }
+
+		/// <summary>
+		/// The add-in object Outlook created, while it is connected.
+		/// </summary>
+		public IDTExtensibility2 Instance
+		{
+			get { return instance; }
+		}
+
+		/// <summary>
+		/// The class id, in braces.
+		/// </summary>
+		public string Guid
+		{
+			get { return type.GUID.ToString("B").ToUpperInvariant(); }
+		}
+
+		/// <summary>
+		/// The FriendlyName of the add-in's registration, else its ProgID.
+		/// </summary>
+		public string Description
+		{
+			get
+			{
+				if (description != null)
+					return description;
+				using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Office\Outlook\Addins\" + ProgId))
+				{
+					object name = key != null ? key.GetValue("FriendlyName") : null;
+					return name != null ? name.ToString() : ProgId;
+				}
+			}
+			set { description = value; }
+		}
+
+		/// <summary>
+		/// Connecting an add-in after the start (the COM Add-Ins dialog) makes and connects it;
+		/// disconnecting it unloads it as closed by the user.
+		/// </summary>
+		public bool Connect
+		{
+			get { return instance != null; }
+			set
+			{
+				if (value && instance == null)
+				{
+					ConnectAddIn(ext_ConnectMode.ext_cm_AfterStartup);
+					foreach (COMAddIn addIn in Application.COMAddIns)
+						addIn.AddInsUpdate();
+				}
+				else if (!value && instance != null)
+				{
+					DisconnectAddIn(ext_DisconnectMode.ext_dm_UserClosed);
+					foreach (COMAddIn addIn in Application.COMAddIns)
+						addIn.AddInsUpdate();
+				}
+			}
+		}
+
+		internal void ConnectAddIn(ext_ConnectMode mode)
+		{
+			IDTExtensibility2 addIn = (IDTExtensibility2)Activator.CreateInstance(type);
+			Array custom = new object[0];
+			addIn.OnConnection(Application.Com, mode, Com, ref custom);
+			instance = addIn;
+		}
+
+		internal void AddInsUpdate()
+		{
+			if (instance == null)
+				return;
+			Array custom = new object[0];
+			instance.OnAddInsUpdate(ref custom);
+		}
+
+		internal void StartupComplete()
+		{
+			if (instance == null)
+				return;
+			Array custom = new object[0];
+			instance.OnStartupComplete(ref custom);
+		}
+
+		internal void BeginShutdown()
+		{
+			if (instance == null)
+				return;
+			Array custom = new object[0];
+			instance.OnBeginShutdown(ref custom);
+		}
+
+		internal void DisconnectAddIn(ext_DisconnectMode mode)
+		{
+			if (instance == null)
+				return;
+			Array custom = new object[0];
+			IDTExtensibility2 addIn = instance;
+			instance = null;
+			addIn.OnDisconnection(mode, ref custom);
+			Object = null;
+		}
+	}
+}
