@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using System.Windows.Forms.VisualStyles;
 
 namespace ObroVik.MSO
 {
@@ -608,8 +607,8 @@ namespace ObroVik.MSO
 					e.Graphics.DrawLine(pen, e.Bounds.Right - 1, e.Bounds.Top, e.Bounds.Right - 1, e.Bounds.Bottom - 1);
 				}
 			}
-			else if (controlStyle == OBDELIXListViewControlStyles.XP && VisualStyleRenderer.IsSupported && VisualStyleRenderer.IsElementDefined(VisualStyleElement.Header.Item.Normal))
-				new VisualStyleRenderer(VisualStyleElement.Header.Item.Normal).DrawBackground(e.Graphics, e.Bounds);
+			else if (controlStyle == OBDELIXListViewControlStyles.XP && System.Windows.Forms.VisualStyles.VisualStyleRenderer.IsSupported && System.Windows.Forms.VisualStyles.VisualStyleRenderer.IsElementDefined(System.Windows.Forms.VisualStyles.VisualStyleElement.Header.Item.Normal))
+				new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Header.Item.Normal).DrawBackground(e.Graphics, e.Bounds);
 			else
 				e.DrawBackground();
 

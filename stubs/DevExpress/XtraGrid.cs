@@ -38,6 +38,7 @@ namespace DevExpress.XtraGrid
 		public GridControl()
 		{
 			grid.Dock = DockStyle.Fill;
+			grid.BackgroundColor = System.Drawing.SystemColors.Window;
 			grid.AutoGenerateColumns = false;
 			grid.AllowUserToAddRows = false;
 			grid.AllowUserToDeleteRows = false;

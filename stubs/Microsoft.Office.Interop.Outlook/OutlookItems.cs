@@ -36,10 +36,15 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		/// <summary>
-		/// Sends the item: it is marked sent and stamped with the time of sending.
+		/// Sends the item: it is marked sent and stamped with the time of sending, unless the
+		/// sending is cancelled first (Outlook's ItemSend).
 		/// </summary>
 		public void Send()
 		{
+			bool cancel = false;
+			OnSending(ref cancel);
+			if (cancel)
+				return;
 			recipients.ResolveAll();
 			SentOn = DateTime.Now;
 			Sent = true;
@@ -47,6 +52,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 
 		partial void OnSaved();
+		partial void OnSending(ref bool cancel);
 		partial void OnSent();
 	}
 

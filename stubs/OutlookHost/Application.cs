@@ -123,7 +123,9 @@ namespace OutlookHost
 		{
 			if (ItemType != 0)
 				throw new ArgumentException("This Outlook has mail folders only.");
-			return new MailItemClass();
+			MailItemClass mail = new MailItemClass();
+			Session.Track(mail);
+			return mail;
 		}
 
 		/// <summary>
@@ -249,10 +251,49 @@ namespace OutlookHost
 	{
 		private const string NameSpaceEvents = "0006308C-0000-0000-C000-000000000046";
 
+		private ArrayList tracked = new ArrayList();
+
 		internal NameSpace(OutlookApplication application, string dataFile) : base(NameSpaceEvents)
 		{
 			Application = application;
 			Store = MailStore.Load(dataFile, this);
+			TrackItems(Store.Root);
+		}
+
+		private void TrackItems(Folder folder)
+		{
+			foreach (object item in folder.Items)
+				Track(item);
+			foreach (Folder child in folder.Folders)
+				TrackItems(child);
+		}
+
+		/// <summary>
+		/// Outlook files the items it knows: sending raises ItemSend first; a sent item is from
+		/// the mailbox's user, its windows close and it goes to Sent Items; a new item that is
+		/// saved goes to Drafts.
+		/// </summary>
+		internal void Track(object item)
+		{
+			MailItemClass mail = item as MailItemClass;
+			if (mail == null || tracked.Contains(mail))
+				return;
+			tracked.Add(mail);
+			mail.BeforeSend += delegate(object sender, System.ComponentModel.CancelEventArgs e) { e.Cancel = !Application.ItemSend(mail); };
+			mail.AfterWrite += delegate
+			{
+				if (Store.FolderOf(mail) == null)
+					Store.Move(mail, GetDefaultFolder(16));
+			};
+			mail.AfterSend += delegate
+			{
+				mail.SenderName = Store.UserName;
+				mail.SenderEmailAddress = Store.UserAddress;
+				foreach (Inspector inspector in Application.Inspectors.ToArray())
+					if (inspector.CurrentItem == mail)
+						inspector.Close(1);
+				Store.Move(mail, GetDefaultFolder(5));
+			};
 		}
 
 		public OutlookApplication Application { get; private set; }
@@ -409,7 +450,16 @@ namespace OutlookHost
 					return open;
 				}
 			Inspector inspector = new Inspector(Application, Item, Application.Session.Store.EditorTypeOf(Item));
-			inspector.Closed += delegate { inspectors.Remove(inspector); };
+			MailItemClass mail = Item as MailItemClass;
+			Application.Session.Track(Item);
+			if (mail != null)
+				mail.GetInspector = inspector.Com;
+			inspector.Closed += delegate
+			{
+				inspectors.Remove(inspector);
+				if (mail != null && mail.GetInspector == inspector.Com)
+					mail.GetInspector = null;
+			};
 			inspectors.Add(inspector);
 			Application.AddWindow(inspector);
 			Fire("NewInspector", new object[] { inspector });
