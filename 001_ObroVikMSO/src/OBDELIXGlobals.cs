@@ -90,12 +90,14 @@ namespace ObroVik.MSO
 		/// Returns the position of the enum member among the public static fields of its type,
 		/// which is the member's declaration order. The Consts arrays indexed with it must list
 		/// hosts in that same order, or the wrong ProgID or name is used. A value that matches no
-		/// named member yields -1, and indexing an array with it throws.
+		/// named member yields -1, and indexing an array with it throws. The member is found by
+		/// Enum.GetName: Mono formats a flags value as "ohaNone, ohaOutlook" because two members
+		/// are 0.
 		/// </summary>
 		public static int IndexOfApp(OBDELIXOfficeHostApp host)
 		{
 			return System.Array.IndexOf(host.GetType().GetFields(BindingFlags.Static | BindingFlags.Public),
-				host.GetType().GetField(host.ToString(), BindingFlags.Static | BindingFlags.Public));
+				host.GetType().GetField(Enum.GetName(host.GetType(), host) ?? string.Empty, BindingFlags.Static | BindingFlags.Public));
 		}
 
 		/// <summary>

@@ -23,6 +23,7 @@ namespace OutSmart
     public partial class AddinModule : OBDELIXAddinModule
     {
         private OBDELIXOlExplorerCommandBar mailExplorerCommandBar;
+        private Microsoft.Office.Interop.Outlook.Inspectors inspectors;
 
         #region designer generated code
         private System.Windows.Forms.ImageList scImageList;
@@ -220,6 +221,13 @@ namespace OutSmart
             WindowManager.CloseAllWindows();
             System.GC.Collect();
             System.GC.WaitForPendingFinalizers();
+        }
+
+        private void AddinModule_AddinStartupComplete(object sender, EventArgs e)
+        {
+            OutlookManager.Application = OutlookApplication;
+            inspectors = OutlookApplication.Inspectors;
+            inspectors.NewInspector += new Microsoft.Office.Interop.Outlook.InspectorsEvents_NewInspectorEventHandler(this.inspectors_NewInspector);
         }
 
         private void obdelixOutlookEvents_ExplorerFolderSwitch(object sender, object explorer)

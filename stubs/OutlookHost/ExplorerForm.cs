@@ -66,7 +66,7 @@ namespace OutlookHost
 
 			SplitContainer split = new SplitContainer();
 			split.Dock = DockStyle.Fill;
-			split.SplitterDistance = 200;
+			split.FixedPanel = FixedPanel.Panel1;
 			folders.Dock = DockStyle.Fill;
 			list.Dock = DockStyle.Fill;
 			split.Panel1.Controls.Add(folders);
@@ -76,6 +76,7 @@ namespace OutlookHost
 			Controls.Add(container);
 			Controls.Add(menu);
 			MainMenuStrip = menu;
+			Load += delegate { split.SplitterDistance = 200; };
 
 			new ToolbarView(explorer.CommandBars, container);
 			explorer.Changed += delegate { ShowFolder(); };

@@ -58,16 +58,20 @@ namespace OutlookHost
 				{
 					shown.Add(bar);
 					ToolStrip strip = (ToolStrip)strips[bar];
-					if (strip == null)
+					bool created = strip == null;
+					if (created)
 					{
 						strip = new ToolStrip();
 						strip.Stretch = false;
 						strips[bar] = strip;
-						PanelOf(bar.Position).Join(strip, bar.RowIndex);
 					}
 					strip.Text = bar.NameLocal;
 					strip.Visible = bar.Visible && bar.Enabled;
 					UpdateItems(strip, bar);
+					if (created)
+						PanelOf(bar.Position).Join(strip, bar.RowIndex);
+					strip.PerformLayout();
+					strip.Parent.PerformLayout();
 				}
 				foreach (CommandBar bar in new ArrayList(strips.Keys))
 					if (!shown.Contains(bar))
@@ -196,10 +200,10 @@ namespace OutlookHost
 			if (button != null)
 			{
 				ToolStripButton strip = (ToolStripButton)item;
-				strip.Text = button.Caption;
+				// A button without a face and caption shows its tip, so that it can be told apart.
+				strip.Text = button.Caption.Length > 0 || button.Face != null ? button.Caption : button.TooltipText;
 				strip.Image = button.Face;
 				strip.Checked = button.State == MsoButtonState.msoButtonDown;
-				// A button without a face shows its caption, so that it can be told apart.
 				if (button.Face == null || button.Style == MsoButtonStyle.msoButtonCaption || button.Style == MsoButtonStyle.msoButtonWrapCaption)
 					strip.DisplayStyle = ToolStripItemDisplayStyle.Text;
 				else if (button.Style == MsoButtonStyle.msoButtonIcon)
