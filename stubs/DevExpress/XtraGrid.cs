@@ -193,7 +193,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public bool ShowIndicator { get; set; } = true;
 	}
 
-	public class GridView : BaseView
+	public partial class GridView : BaseView
 	{
 		private DataView rows;
 		private int focusedRowHandle = -1;
@@ -271,7 +271,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		{
 			foreach (GridColumn column in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
 			{
-				DataGridViewTextBoxColumn gridColumn = new DataGridViewTextBoxColumn();
+				DataGridViewColumn gridColumn = column.CreateGridViewColumn();
 				gridColumn.Name = column.Name;
 				gridColumn.HeaderText = column.Caption;
 				gridColumn.DataPropertyName = column.FieldName;
@@ -306,7 +306,7 @@ namespace DevExpress.XtraGrid.Columns
 		public bool ReadOnly { get; set; }
 	}
 
-	public class GridColumn
+	public partial class GridColumn
 	{
 		public string Name { get; set; }
 		public string Caption { get; set; }

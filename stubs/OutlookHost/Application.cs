@@ -29,7 +29,7 @@ namespace OutlookHost
 			Session = new NameSpace(this, dataFile);
 			Explorers = new Explorers(this);
 			Inspectors = new Inspectors(this);
-			Reminders = new Reminders(this);
+			Reminders = new Reminders();
 			COMAddIns = new COMAddIns(this);
 		}
 
@@ -61,11 +61,6 @@ namespace OutlookHost
 		public Inspectors Inspectors { get; private set; }
 		public Reminders Reminders { get; private set; }
 		public COMAddIns COMAddIns { get; private set; }
-
-		public OutlookApplication Application
-		{
-			get { return this; }
-		}
 
 		Outlook.Inspectors Outlook._Application.Inspectors
 		{
@@ -177,7 +172,7 @@ namespace OutlookHost
 		/// </summary>
 		public PropertyPages GetOptionsPages()
 		{
-			PropertyPages pages = new PropertyPages(this);
+			PropertyPages pages = new PropertyPages();
 			Fire("OptionsPagesAdd", new object[] { pages });
 			return pages;
 		}
@@ -185,7 +180,7 @@ namespace OutlookHost
 		/// <summary>
 		/// An item is sent (MailItem.Send): ItemSend is raised, and the add-in may cancel it.
 		/// </summary>
-		public bool ItemSend(object item)
+		internal bool ItemSend(object item)
 		{
 			object[] args = new object[] { item, false };
 			Fire("ItemSend", args);
@@ -195,7 +190,7 @@ namespace OutlookHost
 		/// <summary>
 		/// Every control on the bars of every open window.
 		/// </summary>
-		public ArrayList AllControls()
+		internal ArrayList AllControls()
 		{
 			ArrayList controls = new ArrayList();
 			foreach (Window window in windows)
@@ -297,21 +292,7 @@ namespace OutlookHost
 		}
 
 		public OutlookApplication Application { get; private set; }
-		public OutlookApplication Parent { get { return Application; } }
 		public MailStore Store { get; private set; }
-
-		public string Type
-		{
-			get { return "MAPI"; }
-		}
-
-		/// <summary>
-		/// The mailboxes: this one.
-		/// </summary>
-		public ArrayList Folders
-		{
-			get { return new ArrayList(new object[] { Store.Root }); }
-		}
 
 		/// <summary>
 		/// The default folders Outlook knows by number: olFolderSentMail 5, olFolderInbox 6,
@@ -337,7 +318,7 @@ namespace OutlookHost
 		/// </summary>
 		public PropertyPages GetFolderPages(Folder folder)
 		{
-			PropertyPages pages = new PropertyPages(this);
+			PropertyPages pages = new PropertyPages();
 			Fire("OptionsPagesAdd", new object[] { pages, folder });
 			return pages;
 		}
@@ -362,16 +343,10 @@ namespace OutlookHost
 		public event EventHandler<WindowEventArgs> Opened;
 
 		public OutlookApplication Application { get; private set; }
-		public OutlookApplication Parent { get { return Application; } }
 
 		public int Count
 		{
 			get { return explorers.Count; }
-		}
-
-		public Explorer this[int index]
-		{
-			get { return (Explorer)explorers[index - 1]; }
 		}
 
 		/// <summary>
@@ -426,16 +401,10 @@ namespace OutlookHost
 		}
 
 		public OutlookApplication Application { get; private set; }
-		public OutlookApplication Parent { get { return Application; } }
 
 		public int Count
 		{
 			get { return inspectors.Count; }
-		}
-
-		public Inspector this[int index]
-		{
-			get { return (Inspector)inspectors[index - 1]; }
 		}
 
 		/// <summary>
@@ -496,24 +465,15 @@ namespace OutlookHost
 	{
 		private const string RemindersEvents = "000630B2-0000-0000-C000-000000000046";
 
-		internal Reminders(OutlookApplication application) : base(RemindersEvents)
+		internal Reminders() : base(RemindersEvents)
 		{
-			Application = application;
-		}
-
-		public OutlookApplication Application { get; private set; }
-		public OutlookApplication Parent { get { return Application; } }
-
-		public int Count
-		{
-			get { return 0; }
 		}
 	}
 
 	/// <summary>
 	/// The COM add-ins Outlook loads.
 	/// </summary>
-	public class COMAddIns : ComObject, IEnumerable
+	public class COMAddIns : IEnumerable
 	{
 		private ArrayList addIns = new ArrayList();
 
@@ -523,38 +483,40 @@ namespace OutlookHost
 		}
 
 		public OutlookApplication Application { get; private set; }
-		public OutlookApplication Parent { get { return Application; } }
-
-		public int Count
-		{
-			get { return addIns.Count; }
-		}
-
-		/// <summary>
-		/// An add-in by 1-based index or by ProgID.
-		/// </summary>
-		public COMAddIn Item(object Index)
-		{
-			if (Index is string)
-			{
-				foreach (COMAddIn addIn in addIns)
-					if (String.Equals(addIn.ProgId, (string)Index, StringComparison.OrdinalIgnoreCase))
-						return addIn;
-				throw new ArgumentException("There is no add-in " + Index + ".");
-			}
-			return (COMAddIn)addIns[Convert.ToInt32(Index) - 1];
-		}
 
 		/// <summary>
 		/// Registers the add-in class whose ProgID is given, from an assembly file.
 		/// </summary>
 		public COMAddIn Load(string assemblyFile, string progId)
 		{
-			Assembly assembly = System.Reflection.Assembly.LoadFrom(assemblyFile);
-			foreach (Type type in assembly.GetTypes())
-				if (type.IsClass && !type.IsAbstract && System.Runtime.InteropServices.Marshal.GenerateProgIdForType(type) == progId)
-					return Add(type);
-			throw new ArgumentException("No class in " + assemblyFile + " has the ProgID " + progId + ".");
+			Type type = FindClass(new Assembly[] { System.Reflection.Assembly.LoadFrom(assemblyFile) }, progId);
+			if (type == null)
+				throw new ArgumentException("No class in " + assemblyFile + " has the ProgID " + progId + ".");
+			return Add(type);
+		}
+
+		/// <summary>
+		/// The class registered under a ProgID (its [ProgId], else its full name, as COM
+		/// registration names it), from the given assemblies; null if there is none.
+		/// </summary>
+		internal static Type FindClass(Assembly[] assemblies, string progId)
+		{
+			foreach (Assembly assembly in assemblies)
+			{
+				Type[] types;
+				try
+				{
+					types = assembly.GetTypes();
+				}
+				catch (ReflectionTypeLoadException e)
+				{
+					types = e.Types;
+				}
+				foreach (Type type in types)
+					if (type != null && type.IsClass && type.IsPublic && !type.IsAbstract && !type.IsGenericTypeDefinition && System.Runtime.InteropServices.Marshal.GenerateProgIdForType(type) == progId)
+						return type;
+			}
+			return null;
 		}
 
 		/// <summary>
@@ -627,7 +589,7 @@ namespace OutlookHost
 			{
 				if (description != null)
 					return description;
-				using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Office\Outlook\Addins\" + ProgId))
+				using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Office\Outlook\AddIns\" + ProgId))
 				{
 					object name = key != null ? key.GetValue("FriendlyName") : null;
 					return name != null ? name.ToString() : ProgId;

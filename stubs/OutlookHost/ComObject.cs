@@ -106,12 +106,6 @@ namespace OutlookHost
 				list.Remove(handler);
 		}
 
-		internal bool HasHandlers(string eventName)
-		{
-			ArrayList list = (ArrayList)handlers[eventName];
-			return list != null && list.Count > 0;
-		}
-
 		/// <summary>
 		/// Calls the add-in's handlers of an event in the order they were added, with the same
 		/// argument array, so that a ref argument one handler sets is what the next one sees. As

@@ -14,7 +14,6 @@ namespace OutlookHost
 		msoControlEdit = 2,
 		msoControlDropdown = 3,
 		msoControlComboBox = 4,
-		msoControlPopup = 10,
 	}
 
 	public enum MsoBarPosition
@@ -61,10 +60,9 @@ namespace OutlookHost
 		private const string CommandBarsEvents = "000C0352-0000-0000-C000-000000000046";
 		private ArrayList bars = new ArrayList();
 
-		public CommandBars(OutlookApplication application, object parent) : base(CommandBarsEvents)
+		public CommandBars(OutlookApplication application) : base(CommandBarsEvents)
 		{
 			Application = application;
-			Parent = parent;
 		}
 
 		protected internal override string[] InterfaceNames
@@ -78,7 +76,6 @@ namespace OutlookHost
 		public event EventHandler Changed;
 
 		public OutlookApplication Application { get; private set; }
-		public object Parent { get; private set; }
 
 		public int Count
 		{
@@ -105,7 +102,8 @@ namespace OutlookHost
 
 		/// <summary>
 		/// Adds a custom bar. As in Office a new bar is hidden until it is made visible, floats
-		/// unless a position is given, and its name must not be taken.
+		/// unless a position is given, and its name must not be taken. Nothing is kept between
+		/// sessions, so every bar is temporary.
 		/// </summary>
 		public CommandBar Add(object Name, object Position, object MenuBar, object Temporary)
 		{
@@ -118,7 +116,6 @@ namespace OutlookHost
 			CommandBar bar = new CommandBar(this, name);
 			if (Position != null)
 				bar.Position = (MsoBarPosition)Convert.ToInt32(Position);
-			bar.Temporary = Temporary != null && Convert.ToBoolean(Temporary);
 			bars.Add(bar);
 			NotifyChanged();
 			return bar;
@@ -218,7 +215,6 @@ namespace OutlookHost
 		public bool BuiltIn { get { return false; } }
 		public string Context { get; set; }
 		public int Protection { get; set; }
-		public bool Temporary { get; internal set; }
 
 		/// <summary>
 		/// The Office bar type: 0, a normal toolbar.
@@ -226,11 +222,6 @@ namespace OutlookHost
 		public int Type
 		{
 			get { return 0; }
-		}
-
-		public int Index
-		{
-			get { return Array.IndexOf(ToArray(Parent), this) + 1; }
 		}
 
 		public string Name
@@ -322,14 +313,6 @@ namespace OutlookHost
 		{
 			Parent.NotifyChanged();
 		}
-
-		private static object[] ToArray(IEnumerable items)
-		{
-			ArrayList list = new ArrayList();
-			foreach (object item in items)
-				list.Add(item);
-			return list.ToArray();
-		}
 	}
 
 	/// <summary>
@@ -360,13 +343,6 @@ namespace OutlookHost
 		{
 			get
 			{
-				if (Index is string)
-				{
-					foreach (CommandBarControl control in controls)
-						if (control.Caption == (string)Index)
-							return control;
-					throw new ArgumentException("There is no control named " + Index + ".");
-				}
 				int index = Convert.ToInt32(Index);
 				if (index < 1 || index > controls.Count)
 					throw new ArgumentOutOfRangeException("Index");
@@ -376,7 +352,7 @@ namespace OutlookHost
 
 		/// <summary>
 		/// Adds a button (the default) or a combo box (edit, drop-down or combo box) before the
-		/// 1-based position Before, or at the end.
+		/// 1-based position Before, or at the end. Like the bars, every control is temporary.
 		/// </summary>
 		public CommandBarControl Add(object Type, object Id, object Parameter, object Before, object Temporary)
 		{
@@ -399,7 +375,6 @@ namespace OutlookHost
 				control.Id = Convert.ToInt32(Id);
 			if (Parameter != null)
 				control.Parameter = Convert.ToString(Parameter);
-			control.Temporary = Temporary != null && Convert.ToBoolean(Temporary);
 			Insert(control, Before);
 			return control;
 		}
@@ -471,7 +446,6 @@ namespace OutlookHost
 		public int Height { get; set; }
 		public int OLEUsage { get; set; }
 		public bool IsPriorityDropped { get { return false; } }
-		public bool Temporary { get; internal set; }
 
 		public OutlookApplication Application
 		{
@@ -644,12 +618,6 @@ namespace OutlookHost
 				throw new InvalidOperationException("The clipboard holds no picture to paste as a face.");
 			face = Clipboard.GetImage();
 			Parent.Changed();
-		}
-
-		public void CopyFace()
-		{
-			if (face != null)
-				Clipboard.SetImage(face);
 		}
 
 		/// <summary>

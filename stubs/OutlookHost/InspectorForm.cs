@@ -75,7 +75,6 @@ namespace OutlookHost
 
 			ToolbarView toolbars = new ToolbarView(inspector.CommandBars, container);
 			toolbars.Executed += delegate { ShowItem(); };
-			inspector.Changed += delegate { ShowItem(); };
 			inspector.Activated += delegate { if (!ContainsFocus) Activate(); };
 			inspector.Closed += delegate { if (!closing && !IsDisposed) Close(); };
 			Activated += delegate

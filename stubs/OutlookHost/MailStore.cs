@@ -68,18 +68,6 @@ namespace OutlookHost
 		{
 			get { return items; }
 		}
-
-		/// <summary>
-		/// The folder and the ones above it, e.g. \\Personal Folders\Inbox.
-		/// </summary>
-		public string FolderPath
-		{
-			get
-			{
-				Folder parent = Parent as Folder;
-				return (parent != null ? parent.FolderPath : "\\") + "\\" + Name;
-			}
-		}
 	}
 
 	/// <summary>
@@ -112,14 +100,6 @@ namespace OutlookHost
 			get { return items.Count; }
 		}
 
-		/// <summary>
-		/// The item at a 1-based index, as in Outlook.
-		/// </summary>
-		public object Item(object Index)
-		{
-			return items[Convert.ToInt32(Index) - 1];
-		}
-
 		public IEnumerator GetEnumerator()
 		{
 			return items.GetEnumerator();
@@ -141,7 +121,7 @@ namespace OutlookHost
 		/// The editor a mail opens in unless the mail says otherwise (Outlook's "edit e-mail
 		/// with Word" option).
 		/// </summary>
-		public OlEditorType EditorType { get; set; }
+		public OlEditorType EditorType { get; private set; }
 
 		/// <summary>
 		/// Reads a mailbox file:

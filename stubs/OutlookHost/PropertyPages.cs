@@ -4,7 +4,6 @@
 // PropertyPage interface (Dirty, Apply).
 using System;
 using System.Collections;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -16,17 +15,14 @@ namespace OutlookHost
 		private ArrayList pages = new ArrayList();
 		private ArrayList titles = new ArrayList();
 
-		internal PropertyPages(object parent)
+		internal PropertyPages()
 		{
-			Parent = parent;
 		}
 
 		protected internal override string[] InterfaceNames
 		{
 			get { return new string[] { "PropertyPages" }; }
 		}
-
-		public object Parent { get; private set; }
 
 		public int Count
 		{
@@ -63,12 +59,6 @@ namespace OutlookHost
 			titles.Add(String.IsNullOrEmpty(Title) ? page.Text : Title);
 		}
 
-		public void Remove(object Index)
-		{
-			pages.RemoveAt(Convert.ToInt32(Index) - 1);
-			titles.RemoveAt(Convert.ToInt32(Index) - 1);
-		}
-
 		public IEnumerator GetEnumerator()
 		{
 			return pages.GetEnumerator();
@@ -100,22 +90,10 @@ namespace OutlookHost
 		/// </summary>
 		private static Type FindClass(string progId)
 		{
-			foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
-			{
-				Type[] types;
-				try
-				{
-					types = assembly.GetTypes();
-				}
-				catch (ReflectionTypeLoadException e)
-				{
-					types = e.Types;
-				}
-				foreach (Type type in types)
-					if (type != null && type.IsClass && !type.IsAbstract && typeof(Control).IsAssignableFrom(type) && Marshal.GenerateProgIdForType(type) == progId)
-						return type;
-			}
-			throw new COMException("Class not registered: " + progId, unchecked((int)0x80040154));
+			Type type = COMAddIns.FindClass(AppDomain.CurrentDomain.GetAssemblies(), progId);
+			if (type == null || !typeof(Control).IsAssignableFrom(type))
+				throw new COMException("Class not registered: " + progId, unchecked((int)0x80040154));
+			return type;
 		}
 	}
 }

@@ -20,17 +20,12 @@ namespace OutlookHost
 		protected Window(OutlookApplication application, params string[] iids) : base(iids)
 		{
 			Application = application;
-			CommandBars = new CommandBars(application, this);
+			CommandBars = new CommandBars(application);
 		}
 
 		public OutlookApplication Application { get; private set; }
 		public CommandBars CommandBars { get; private set; }
 		public abstract string Caption { get; }
-
-		public OutlookApplication Parent
-		{
-			get { return Application; }
-		}
 
 		/// <summary>
 		/// Raised when the window becomes active (so that its form comes to the front), when it
@@ -167,9 +162,6 @@ namespace OutlookHost
 		/// </summary>
 		public void Select(ICollection items)
 		{
-			foreach (object item in items)
-				if (!currentFolder.Items.Contains(item))
-					throw new ArgumentException("The item is not in " + currentFolder.Name + ".");
 			selection = new ArrayList(items);
 			Fire("SelectionChange", new object[0]);
 			CommandBars.Update();
@@ -227,14 +219,6 @@ namespace OutlookHost
 			if (Convert.ToInt32(SaveMode) == 0)
 				((MailItem)item).Save();
 			CloseWindow();
-		}
-
-		/// <summary>
-		/// The item's values changed (e.g. recipients added): the window shows them again.
-		/// </summary>
-		public void Refresh()
-		{
-			OnChanged();
 		}
 	}
 }

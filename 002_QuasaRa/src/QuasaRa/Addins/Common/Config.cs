@@ -56,11 +56,18 @@ namespace QuasaRa.Addins.Common
 			}
 		}
 
+		/// <summary>
+		/// The web service address; a new value is saved with the next SetConfig.
+		/// </summary>
 		public string WsUrl
 		{
 			get
 			{
 				return GetSetting("WsUrl", DEFAULT_WS_URL);
+			}
+			set
+			{
+				SetSetting("WsUrl", value);
 			}
 		}
 
