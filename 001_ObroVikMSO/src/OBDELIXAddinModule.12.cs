@@ -209,8 +209,11 @@ namespace ObroVik.MSO
                                     cb.CommandBarObj = module.FindCommandBarObj(cb.CommandBarName);
                                     if (!cb.BuiltIn)
                                     {
-                                        cb.Enabled = module.CheckInspectorCommandBarVisible(cb.FolderName, folderName, cb.FolderNames, cb.ItemTypes, itemClass);
-                                        cb.Visible = cb.Enabled;
+                                        // A bar the add-in hid while it was enabled (e.g. in its NewInspector
+                                        // handler) stays hidden.
+                                        bool enabled = module.CheckInspectorCommandBarVisible(cb.FolderName, folderName, cb.FolderNames, cb.ItemTypes, itemClass);
+                                        cb.Visible = enabled && (cb.Visible || !cb.Enabled);
+                                        cb.Enabled = enabled;
                                     }
                                     if (!installedCommandBars.Contains(cb))
                                     {

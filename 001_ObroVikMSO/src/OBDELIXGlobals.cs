@@ -107,7 +107,7 @@ namespace ObroVik.MSO
 		/// </summary>
 		public static bool IsHostAppInstalled(OBDELIXOfficeHostApp host)
 		{
-			Type t = Type.GetTypeFromProgID(Consts.obdelixOfficeProgIDs[IndexOfApp(host)], false);
+			Type t = GetTypeFromProgID(Consts.obdelixOfficeProgIDs[IndexOfApp(host)], false);
 			if (t == null)
 			{
 				// Registry access can throw when rights are missing; any failure here simply
@@ -140,7 +140,7 @@ namespace ObroVik.MSO
 								// The double is formatted with the current culture, so a decimal
 								// comma is turned back into a dot. For example 12.0 prints as
 								// "12", giving "Excel.Application.12".
-								t = Type.GetTypeFromProgID(Consts.obdelixOfficeProgIDs[IndexOfApp(host)] + "." + maxVersion.ToString().Replace(",", "."), false);
+								t = GetTypeFromProgID(Consts.obdelixOfficeProgIDs[IndexOfApp(host)] + "." + maxVersion.ToString().Replace(",", "."), false);
 							}
 						}
 					}
@@ -148,6 +148,26 @@ namespace ObroVik.MSO
 				catch { }
 			}
 			return ! (t == null);
+		}
+
+		/// <summary>
+		/// The COM type registered for a ProgID, or null. Where the runtime cannot look ProgIDs up
+		/// (Mono), the class id is read from the registration, HKEY_CLASSES_ROOT\{ProgID}\CLSID.
+		/// </summary>
+		private static Type GetTypeFromProgID(string progID, bool throwOnError)
+		{
+			try
+			{
+				return Type.GetTypeFromProgID(progID, throwOnError);
+			}
+			catch (NotImplementedException)
+			{
+				using (Microsoft.Win32.RegistryKey rk = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(progID + "\\CLSID", false))
+				{
+					string clsid = rk != null ? rk.GetValue("") as string : null;
+					return clsid != null ? Type.GetTypeFromCLSID(new Guid(clsid), throwOnError) : null;
+				}
+			}
 		}
 
 		/// <summary>

@@ -4,6 +4,10 @@
 // gets a window.
 //
 //   mono OutlookHost.exe [--addin <assembly>] [--progid <ProgID>] [--data <mailbox file>]
+//   mono OutlookHost.exe --register | --unregister [--addin <assembly>] [--progid <ProgID>]
+//
+// --register and --unregister only (un)register the add-in as COM registration does
+// (ComRegistration) and exit.
 //
 // The settings AddinPath, ProgId and DataFile (OutlookHost.exe.config) give the same. By default
 // the add-in is OutSmart.dll beside this program or in 003_OutSmart/bin above it, its ProgID is
@@ -26,6 +30,20 @@ namespace OutlookHost
 			string data = Setting(args, "data", "DataFile") ?? Path.Combine(directory, "OutlookHost.xml");
 			if (addin == null)
 				addin = FindAddin(directory, "OutSmart.dll");
+			bool register = Array.IndexOf(args, "--register") >= 0;
+			if (register || Array.IndexOf(args, "--unregister") >= 0)
+			{
+				if (addin == null)
+				{
+					Console.Error.WriteLine("OutlookHost: the add-in assembly was not found; give it with --addin.");
+					return 1;
+				}
+				if (register)
+					ComRegistration.Register(addin, progId);
+				else
+					ComRegistration.Unregister(addin, progId);
+				return 0;
+			}
 
 			Application.EnableVisualStyles();
 			OutlookApplication outlook = new OutlookApplication(data);

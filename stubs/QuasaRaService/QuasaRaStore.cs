@@ -1,5 +1,6 @@
-// Stand-in for the QuasaRa CRM server's database: the data of QuasaRaData.xml, read at start-up, and
-// the mails, tasks, contacts and toolbar commands inserted while the service runs (kept in memory).
+// Stand-in for the QuasaRa CRM server's database: the data of QuasaRaData.xml, read at start-up (the
+// system constants on each request), and the mails, tasks, contacts and toolbar commands inserted
+// while the service runs (kept in memory).
 namespace QuasaRaService
 {
 	using System;
@@ -60,7 +61,8 @@ namespace QuasaRaService
 		public string ServiceKey;
 		public int OrganizationId;
 		public string OrganizationName;
-		public Dictionary<string, string> Constants = new Dictionary<string, string>();
+		private readonly string dataFile;
+		private readonly List<KeyValuePair<string, string>> constantOverrides;
 		public List<QuasaRaUser> Users = new List<QuasaRaUser>();
 		public List<QuasaRaItem> Items = new List<QuasaRaItem>();
 		public Dictionary<string, List<KeyValuePair<int, string>>> Lists = new Dictionary<string, List<KeyValuePair<int, string>>>();
@@ -74,16 +76,10 @@ namespace QuasaRaService
 		/// </summary>
 		public QuasaRaStore(string dataFile, IEnumerable<KeyValuePair<string, string>> constants)
 		{
+			this.dataFile = dataFile;
+			constantOverrides = constants.ToList();
 			XElement root = XDocument.Load(dataFile).Root;
 			ServiceKey = (string)root.Attribute("ServiceKey");
-			foreach (XElement e in root.Element("Constants").Elements())
-			{
-				Constants[(string)e.Attribute("Name")] = (string)e.Attribute("Value");
-			}
-			foreach (KeyValuePair<string, string> constant in constants)
-			{
-				Constants[constant.Key] = constant.Value;
-			}
 			XElement org = root.Element("Organization");
 			OrganizationId = (int)org.Attribute("Id");
 			OrganizationName = (string)org.Attribute("Name");
@@ -115,6 +111,24 @@ namespace QuasaRaService
 					.Select(e => new KeyValuePair<int, string>((int)e.Attribute("Id"), (string)e.Attribute("Name"))).ToList();
 			}
 			Documents.AddRange(root.Element("Documents").Elements());
+		}
+
+		/// <summary>
+		/// The system constants, read from the data file on each call (as a server reads its settings
+		/// table), with the start-up overrides applied.
+		/// </summary>
+		public Dictionary<string, string> ReadConstants()
+		{
+			Dictionary<string, string> constants = new Dictionary<string, string>();
+			foreach (XElement e in XDocument.Load(dataFile).Root.Element("Constants").Elements())
+			{
+				constants[(string)e.Attribute("Name")] = (string)e.Attribute("Value");
+			}
+			foreach (KeyValuePair<string, string> constant in constantOverrides)
+			{
+				constants[constant.Key] = constant.Value;
+			}
+			return constants;
 		}
 
 		private void ReadItems(XElement parent, int type)

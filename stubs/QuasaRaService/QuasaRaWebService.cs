@@ -261,7 +261,8 @@ namespace QuasaRaService
 		[return: XmlElement("GetSystemConstantsResult")]
 		public string[] GetSystemConstants(string[] arrConstants)
 		{
-			return arrConstants.Select(c => store.Constants.TryGetValue(c, out string value) ? value : "").ToArray();
+			Dictionary<string, string> constants = store.ReadConstants();
+			return arrConstants.Select(c => constants.TryGetValue(c, out string value) ? value : "").ToArray();
 		}
 
 		[OperationContract(Action = NS + "/GetDocumentList")]

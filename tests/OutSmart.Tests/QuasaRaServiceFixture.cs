@@ -1,8 +1,9 @@
 // Starts the QuasaRa web service stand-in (stubs/QuasaRaService, built with the solution) on a free
 // loopback port for the tests of the "QuasaRa service" collection, points the add-ins' setting WsUrl
 // at it (in a settings file of a temporary application data folder: Mono takes that folder from
-// XDG_CONFIG_HOME) and stops it at the end. QuasaRaManager reads WsUrl once, in its static
-// constructor, so every test that reaches QuasaRaManager or Config belongs to this collection.
+// XDG_CONFIG_HOME) and stops it at the end. The service runs on a copy of its data file, which a test
+// may change and put back. QuasaRaManager reads WsUrl once, in its static constructor, so every test
+// that reaches QuasaRaManager or Config belongs to this collection.
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -33,8 +34,12 @@ namespace OutSmart.Tests
 			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
 			listener.Stop();
 
+			string serviceDll = FindServiceDll();
+			Directory.CreateDirectory(appData);
+			DataFile = Path.Combine(appData, "QuasaRaData.xml");
+			File.Copy(Path.Combine(Path.GetDirectoryName(serviceDll), "QuasaRaData.xml"), DataFile);
 			ProcessStartInfo start = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet",
-				"\"" + FindServiceDll() + "\" --urls http://127.0.0.1:" + port);
+				"\"" + serviceDll + "\" --urls http://127.0.0.1:" + port + " --data \"" + DataFile + "\"");
 			start.UseShellExecute = false;
 			start.RedirectStandardOutput = true;
 			start.RedirectStandardError = true;
@@ -56,6 +61,11 @@ namespace OutSmart.Tests
 		/// The service's address, as the add-ins' setting holds it.
 		/// </summary>
 		public string Url { get; private set; }
+
+		/// <summary>
+		/// The service's copy of its data file; the service reads its system constants from it on each request.
+		/// </summary>
+		public string DataFile { get; private set; }
 
 		public void Dispose()
 		{
