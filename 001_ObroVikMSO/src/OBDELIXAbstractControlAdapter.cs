@@ -2,7 +2,6 @@ namespace ObroVik.MSO
 {
 	#region Using directives
 	using System;
-	using System.Collections;
 	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 	#endregion Using directives
@@ -20,9 +19,6 @@ namespace ObroVik.MSO
 	public abstract class OBDELIXAbstractControlAdapter : Component
 	{
 		private OBDELIXCommandBarAdvancedControl advancedControl = null;
-		private ArrayList windows = new ArrayList();
-		private object activeWindow = null;
-		private bool disposed = false;
 
 		/// <summary>
 		///   Creates the adapter component in the add-in module's container.
@@ -48,24 +44,6 @@ namespace ObroVik.MSO
 			this.advancedControl = advancedControl;
 		}
 
-		/// <summary> 
-		/// Clean up any resources being used.
-		/// </summary>
-		/// <param name="disposing">True to release managed resources.</param>
-		protected override void Dispose(bool disposing)
-		{
-			// The window objects belong to the explorer and inspector sinks, so they are only
-			// forgotten here, not released.
-			if (disposing && !disposed)
-			{
-				disposed = true;
-				windows.Clear();
-				activeWindow = null;
-				advancedControl = null;
-			}
-			base.Dispose(disposing);
-		}
-
 		/// <summary>
 		///   The advanced control shown through this adapter; null for the component in the
 		///   add-in module.
@@ -76,28 +54,6 @@ namespace ObroVik.MSO
 			get
 			{
 				return this.advancedControl;
-			}
-		}
-
-		/// <summary>
-		///   The host windows (Outlook explorers and inspectors) reported to the adapter.
-		/// </summary>
-		protected IList Windows
-		{
-			get
-			{
-				return this.windows;
-			}
-		}
-
-		/// <summary>
-		///   The host window activated last, or null.
-		/// </summary>
-		protected object ActiveWindow
-		{
-			get
-			{
-				return this.activeWindow;
 			}
 		}
 
@@ -120,39 +76,21 @@ namespace ObroVik.MSO
 		/// <summary>
 		///   Called when Outlook opens a new explorer window.
 		/// </summary>
-		public virtual void DoNewExplorer(object explorer)
-		{
-			if (explorer != null && !windows.Contains(explorer))
-				windows.Add(explorer);
-		}
+		public abstract void DoNewExplorer(object explorer);
 
 		/// <summary>
 		///   Called when an Outlook explorer window is activated.
 		/// </summary>
-		public virtual void DoExplorerActivate(object explorer)
-		{
-			DoNewExplorer(explorer);
-			activeWindow = explorer;
-		}
+		public abstract void DoExplorerActivate(object explorer);
 
 		/// <summary>
 		///   Called when an Outlook explorer window is closed.
 		/// </summary>
-		public virtual void DoExplorerClose(object explorer)
-		{
-			windows.Remove(explorer);
-			if (activeWindow == explorer)
-				activeWindow = null;
-		}
+		public abstract void DoExplorerClose(object explorer);
 
 		/// <summary>
 		///   Called when Outlook opens a new inspector window.
 		/// </summary>
-		public virtual void DoNewInspector(object inspector)
-		{
-			if (inspector != null && !windows.Contains(inspector))
-				windows.Add(inspector);
-			activeWindow = inspector;
-		}
+		public abstract void DoNewInspector(object inspector);
 	}
 }

@@ -16,27 +16,12 @@ namespace ObroVik.MSO
 	[Editor(typeof(OBDELIXAddinAdditionalModuleCollectionEditor), typeof(UITypeEditor))]
 	public class OBDELIXAddinAdditionalModuleCollection : CollectionBase, IDisposable
 	{
-		private OBDELIXAddinModule owner = null;
-
 		/// <summary>
 		///   The OBDELIXAddinAdditionalModuleCollection class constructor.
 		/// </summary>
-		/// <param name="owner">The add-in module that loads the modules.</param>
+		/// <param name="owner">The add-in module that loads the modules; it is not kept.</param>
 		public OBDELIXAddinAdditionalModuleCollection(OBDELIXAddinModule owner)
 		{
-			this.owner = owner;
-		}
-
-		/// <summary>
-		///   The add-in module that loads the modules.
-		/// </summary>
-		[Browsable(false)]
-		public OBDELIXAddinModule Owner
-		{
-			get
-			{
-				return this.owner;
-			}
 		}
 
 		/// <summary>

@@ -37,7 +37,7 @@ namespace ObroVik.MSO
 		///   The OBDELIXBuiltInControl class constructor.
 		/// </summary>
 		/// <param name="container">
-		///   Add-in Express component container.
+		///   The container the component is added to.
 		/// </param>
 		public OBDELIXBuiltInControl(System.ComponentModel.IContainer container)
 		{
@@ -77,12 +77,12 @@ namespace ObroVik.MSO
 			base.Dispose(disposing);
 		}
 
-		#region Add-in Express automatic code
+		#region Automatic code
 		private void InitializeComponent()
 		{
 			officeTag = System.Guid.NewGuid().ToString();
 		}
-		#endregion Add-in Express automatic code
+		#endregion Automatic code
 
 		#region Properties
 		/// <summary>

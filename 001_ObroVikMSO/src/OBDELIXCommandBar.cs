@@ -52,7 +52,7 @@ namespace ObroVik.MSO
 		///   The OBDELIXCommandBar class constructor.
 		/// </summary>
 		/// <param name="container">
-		///   Add-in Express command bar container.
+		///   The container the command bar is added to.
 		/// </param>
 		public OBDELIXCommandBar(System.ComponentModel.IContainer container)
 		{
@@ -93,15 +93,15 @@ namespace ObroVik.MSO
 			base.Dispose(disposing);
 		}
 
-		#region Add-in Express automatic code
+		#region Automatic code
 		private void InitializeComponent()
 		{
 			controls = new OBDELIXBaseControlCollection(this);
 			commandBarTag = System.Guid.NewGuid().ToString();
 		}
-		#endregion Add-in Express automatic code
+		#endregion Automatic code
 
-		#region Add-in Express automatic properties
+		#region Automatic properties
 		/// <summary>
 		/// The add-in module that owns the command bar.
 		/// </summary>
@@ -480,7 +480,7 @@ namespace ObroVik.MSO
 				this.updateCounter = value;
 			}
 		}
-		#endregion Add-in Express automatic properties
+		#endregion Automatic properties
 
 		#region OBDELIXCommandBar Members
 		/// <summary>
@@ -721,7 +721,7 @@ namespace ObroVik.MSO
 		}
 		#endregion OBDELIXCommandBar Members
 
-		#region Add-in Express support routines
+		#region Support routines
 		/// <summary>
 		///   Deletes the host control of a component (a popup after its children) and its
 		///   registry record. A built-in popup (Id above 1) stays; only its added children go.
@@ -801,6 +801,6 @@ namespace ObroVik.MSO
 
 			}
 		}
-		#endregion Add-in Express support routines
+		#endregion Support routines
 	}
 }

@@ -108,7 +108,7 @@ namespace ObroVik.MSO
 			}
 
 			/// <summary>
-			/// Foe internal use only.
+			/// For internal use only.
 			/// </summary>
 			[Browsable(false)]
 			public string this[int index] 
@@ -123,7 +123,7 @@ namespace ObroVik.MSO
 				   } 
 			}
 			/// <summary>
-			/// Foe internal use only.
+			/// For internal use only.
 			/// </summary>
 			[Browsable(false)]
 			public int ListCount

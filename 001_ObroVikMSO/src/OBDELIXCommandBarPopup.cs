@@ -136,18 +136,5 @@ namespace ObroVik.MSO
 				return MsoControlType.msoControlPopup;
 			}
 		#endregion
-
-		#region internal members
-			/// <summary>
-			/// The children are deleted first, so none of them keeps a link to a host control
-			/// that goes away with the popup.
-			/// </summary>
-			internal override void Delete(bool temp)
-			{
-				for (int i = controls.Count - 1; i >= 0; i--)
-					controls[i].Delete(temp);
-				base.Delete(temp);
-			}
-		#endregion
 	}
 }

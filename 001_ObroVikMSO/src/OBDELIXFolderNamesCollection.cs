@@ -14,41 +14,22 @@ namespace ObroVik.MSO
 	[ComVisible(false)]
 	public class OBDELIXFolderNamesCollection : CollectionBase
 	{
-		private Component owner = null;
-
 		/// <summary>
 		///   The OBDELIXFolderNamesCollection class constructor.
 		/// </summary>
-		/// <param name="owner">The command bar or folder page that owns the names.</param>
+		/// <param name="owner">The command bar or folder page that owns the names; it is not kept.</param>
 		public OBDELIXFolderNamesCollection(Component owner)
 		{
-			this.owner = owner;
 		}
 
 		/// <summary>
-		///   The command bar or folder page that owns the names.
-		/// </summary>
-		[Browsable(false)]
-		public Component Owner
-		{
-			get
-			{
-				return this.owner;
-			}
-		}
-
-		/// <summary>
-		///   Returns or sets the folder name at the specified index.
+		///   Returns the folder name at the specified index.
 		/// </summary>
 		public string this[int index]
 		{
 			get
 			{
 				return (string)List[index];
-			}
-			set
-			{
-				List[index] = value;
 			}
 		}
 

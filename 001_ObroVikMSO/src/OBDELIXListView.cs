@@ -7,9 +7,9 @@ using System.Windows.Forms;
 namespace ObroVik.MSO
 {
 	/// <summary>
-	/// Multi-column list built on a WinForms ListView in details view. Header and cells are drawn
-	/// here, so the grid, selection, alternating-row and hot-tracking settings below apply. A click
-	/// on a cell of a column whose ActivatedEmbeddedType is ComboBox opens an editor over the cell.
+	/// Multi-column list built on a WinForms ListView in details view. The cells are drawn here
+	/// with the selection colours and grid below. A click on a cell of a column whose
+	/// ActivatedEmbeddedType is ComboBox opens an editor over the cell.
 	/// </summary>
 	internal class OBDELIXListView : Control
 	{
@@ -23,52 +23,26 @@ namespace ObroVik.MSO
 
 		private ListView listView;
 		private ImageList rowHeightList;
-		private Timer hoverTimer;
 		private ColumnCollection columns;
 		private ItemCollection items;
-		private OBDELIXListViewEmbeddedControl activeEditor = null;
 		private OBDELIXListViewComboBox comboEditor = null;
-		private ListViewItem hotItem = null;
-		private Image stretchedImage = null;
-		private int sortColumn = -1;
-		private OBDELIXListViewSortDirections sortDirection = OBDELIXListViewSortDirections.SortAscending;
 
-		private bool allowColumnResize = true;
-		private Color alternateBackground = Color.DarkGreen;
-		private bool alternatingColors = false;
 		private bool autoHeight = true;
-		private bool backgroundStretchToFit = true;
-		private OBDELIXListViewControlStyles controlStyle = OBDELIXListViewControlStyles.Normal;
 		private Color gridColor = Color.LightGray;
 		private OBDELIXListViewGridLines gridLines = OBDELIXListViewGridLines.gridBoth;
 		private OBDELIXListViewGridLineStyles gridLineStyle = OBDELIXListViewGridLineStyles.gridSolid;
-		private OBDELIXListViewGridTypes gridTypes = OBDELIXListViewGridTypes.gridOnExists;
 		private int headerHeight = 22;
 		private bool headerVisible = true;
-		private bool headerWordWrap = false;
-		private bool hotColumnTracking = false;
-		private bool hotItemTracking = false;
-		private Color hotTrackingColor = Color.LightGray;
-		private bool hoverEvents = false;
-		private int hoverTime = 1;
-		private ImageList imageList = null;
 		private int itemHeight = 17;
-		private bool itemWordWrap = false;
-		private bool selectable = true;
 		private Color selectedTextColor = Color.White;
 		private Color selectionColor = Color.DarkBlue;
 		private bool showBorder = true;
-		private bool showFocusRect = false;
-		private OBDELIXListViewSortTypes sortType = OBDELIXListViewSortTypes.None;
-		private Color superFlatHeaderColor = Color.White;
 
 		public OBDELIXListView()
 		{
 			columns = new ColumnCollection(this);
 			items = new ItemCollection(this);
 			rowHeightList = new ImageList();
-			hoverTimer = new Timer();
-			hoverTimer.Tick += new EventHandler(hoverTimer_Tick);
 
 			listView = new ListView();
 			listView.View = View.Details;
@@ -80,34 +54,18 @@ namespace ObroVik.MSO
 			listView.DrawColumnHeader += new DrawListViewColumnHeaderEventHandler(listView_DrawColumnHeader);
 			listView.DrawSubItem += new DrawListViewSubItemEventHandler(listView_DrawSubItem);
 			listView.SelectedIndexChanged += new EventHandler(listView_SelectedIndexChanged);
-			listView.ItemSelectionChanged += new ListViewItemSelectionChangedEventHandler(listView_ItemSelectionChanged);
-			listView.ColumnWidthChanging += new ColumnWidthChangingEventHandler(listView_ColumnWidthChanging);
-			listView.ColumnWidthChanged += new ColumnWidthChangedEventHandler(listView_ColumnWidthChanged);
-			listView.ColumnClick += new ColumnClickEventHandler(listView_ColumnClick);
 			listView.MouseUp += new MouseEventHandler(listView_MouseUp);
-			listView.MouseMove += new MouseEventHandler(listView_MouseMove);
-			listView.MouseLeave += new EventHandler(listView_MouseLeave);
-			listView.Resize += new EventHandler(listView_Resize);
 			this.Controls.Add(listView);
 
 			ApplyBorder();
 			ApplyHeader();
-			ApplyGrid();
 			ApplyRowHeight();
 		}
 
 		protected override void Dispose(bool disposing)
 		{
 			if (disposing)
-			{
-				hoverTimer.Dispose();
 				rowHeightList.Dispose();
-				if (stretchedImage != null)
-				{
-					stretchedImage.Dispose();
-					stretchedImage = null;
-				}
-			}
 			base.Dispose(disposing);
 		}
 
@@ -132,34 +90,10 @@ namespace ObroVik.MSO
 			set { listView.FocusedItem = (value == null) ? null : value.NativeItem; }
 		}
 
-		/// <summary>
-		/// False keeps the user from dragging the column borders.
-		/// </summary>
-		public bool AllowColumnResize
-		{
-			get { return allowColumnResize; }
-			set { allowColumnResize = value; }
-		}
-
 		public bool AllowMultiselect
 		{
 			get { return listView.MultiSelect; }
 			set { listView.MultiSelect = value; }
-		}
-
-		/// <summary>
-		/// Background of every second row while AlternatingColors is on.
-		/// </summary>
-		public Color AlternateBackground
-		{
-			get { return alternateBackground; }
-			set { alternateBackground = value; listView.Invalidate(); }
-		}
-
-		public bool AlternatingColors
-		{
-			get { return alternatingColors; }
-			set { alternatingColors = value; listView.Invalidate(); }
 		}
 
 		/// <summary>
@@ -169,25 +103,6 @@ namespace ObroVik.MSO
 		{
 			get { return autoHeight; }
 			set { autoHeight = value; ApplyRowHeight(); }
-		}
-
-		/// <summary>
-		/// True stretches BackgroundImage over the list; false tiles it.
-		/// </summary>
-		public bool BackgroundStretchToFit
-		{
-			get { return backgroundStretchToFit; }
-			set { backgroundStretchToFit = value; ApplyBackground(); }
-		}
-
-		/// <summary>
-		/// Normal and XP draw a raised header (XP with the visual style where there is one);
-		/// SuperFlat draws a flat header in SuperFlatHeaderColor and a single-line border.
-		/// </summary>
-		public OBDELIXListViewControlStyles ControlStyle
-		{
-			get { return controlStyle; }
-			set { controlStyle = value; ApplyBorder(); listView.Invalidate(); }
 		}
 
 		public bool FullRowSelect
@@ -211,17 +126,7 @@ namespace ObroVik.MSO
 		public OBDELIXListViewGridLineStyles GridLineStyle
 		{
 			get { return gridLineStyle; }
-			set { gridLineStyle = value; ApplyGrid(); }
-		}
-
-		/// <summary>
-		/// gridOnExists draws the grid on existing rows only; gridNormal also rules the empty
-		/// area below them.
-		/// </summary>
-		public OBDELIXListViewGridTypes GridTypes
-		{
-			get { return gridTypes; }
-			set { gridTypes = value; ApplyGrid(); }
+			set { gridLineStyle = value; listView.Invalidate(); }
 		}
 
 		/// <summary>
@@ -239,98 +144,10 @@ namespace ObroVik.MSO
 			set { headerVisible = value; ApplyHeader(); }
 		}
 
-		public bool HeaderWordWrap
-		{
-			get { return headerWordWrap; }
-			set { headerWordWrap = value; listView.Invalidate(); }
-		}
-
-		/// <summary>
-		/// Fills the header under the mouse with HotTrackingColor.
-		/// </summary>
-		public bool HotColumnTracking
-		{
-			get { return hotColumnTracking; }
-			set { hotColumnTracking = value; listView.Invalidate(); }
-		}
-
-		/// <summary>
-		/// Fills the row under the mouse with HotTrackingColor.
-		/// </summary>
-		public bool HotItemTracking
-		{
-			get { return hotItemTracking; }
-			set
-			{
-				hotItemTracking = value;
-				if (!value)
-					SetHotItem(null);
-			}
-		}
-
-		public Color HotTrackingColor
-		{
-			get { return hotTrackingColor; }
-			set { hotTrackingColor = value; listView.Invalidate(); }
-		}
-
-		/// <summary>
-		/// True raises MouseHover once the mouse has rested on the list for HoverTime
-		/// milliseconds.
-		/// </summary>
-		public bool HoverEvents
-		{
-			get { return hoverEvents; }
-			set
-			{
-				hoverEvents = value;
-				if (!value)
-					hoverTimer.Stop();
-			}
-		}
-
-		public int HoverTime
-		{
-			get { return hoverTime; }
-			set { hoverTime = value; }
-		}
-
-		/// <summary>
-		/// Images drawn before the row text, chosen by OBDELIXListViewItem.ImageIndex.
-		/// </summary>
-		public ImageList ImageList
-		{
-			get { return imageList; }
-			set { imageList = value; ApplyRowHeight(); }
-		}
-
 		public int ItemHeight
 		{
 			get { return itemHeight; }
 			set { itemHeight = value; ApplyRowHeight(); }
-		}
-
-		public bool ItemWordWrap
-		{
-			get { return itemWordWrap; }
-			set { itemWordWrap = value; listView.Invalidate(); }
-		}
-
-		/// <summary>
-		/// False keeps rows from being selected and cells from being edited.
-		/// </summary>
-		public bool Selectable
-		{
-			get { return selectable; }
-			set
-			{
-				selectable = value;
-				if (!value)
-				{
-					EndEmbeddedEdit(false);
-					listView.SelectedItems.Clear();
-				}
-			}
 		}
 
 		public Color SelectedTextColor
@@ -351,28 +168,28 @@ namespace ObroVik.MSO
 			set { showBorder = value; ApplyBorder(); }
 		}
 
-		public bool ShowFocusRect
-		{
-			get { return showFocusRect; }
-			set { showFocusRect = value; listView.Invalidate(); }
-		}
-
-		/// <summary>
-		/// None leaves the rows in the order added. Otherwise a header click sorts by that column,
-		/// a second click on the same column reverses the order. Insertion and merge sort keep
-		/// equal rows in their order; quick sort does not.
-		/// </summary>
-		public OBDELIXListViewSortTypes SortType
-		{
-			get { return sortType; }
-			set { sortType = value; ApplyHeader(); }
-		}
-
-		public Color SuperFlatHeaderColor
-		{
-			get { return superFlatHeaderColor; }
-			set { superFlatHeaderColor = value; listView.Invalidate(); }
-		}
+		// The settings below are kept as set; the list does not act on them. It draws no header
+		// styles, alternating rows, hot tracking, focus rectangle, images or wrapped text, raises
+		// no hover events, rules the grid on existing rows only, sorts nothing and leaves column
+		// resizing to the header.
+		public bool AllowColumnResize { get; set; }
+		public Color AlternateBackground { get; set; }
+		public bool AlternatingColors { get; set; }
+		public bool BackgroundStretchToFit { get; set; }
+		public OBDELIXListViewControlStyles ControlStyle { get; set; }
+		public OBDELIXListViewGridTypes GridTypes { get; set; } = OBDELIXListViewGridTypes.gridOnExists;
+		public bool HeaderWordWrap { get; set; }
+		public bool HotColumnTracking { get; set; }
+		public bool HotItemTracking { get; set; }
+		public Color HotTrackingColor { get; set; }
+		public bool HoverEvents { get; set; }
+		public int HoverTime { get; set; }
+		public ImageList ImageList { get; set; }
+		public bool ItemWordWrap { get; set; }
+		public bool Selectable { get; set; } = true;
+		public bool ShowFocusRect { get; set; }
+		public OBDELIXListViewSortTypes SortType { get; set; }
+		public Color SuperFlatHeaderColor { get; set; }
 		#endregion
 
 		#region Control overrides
@@ -382,17 +199,9 @@ namespace ObroVik.MSO
 			listView.BackColor = this.BackColor;
 		}
 
-		protected override void OnBackgroundImageChanged(EventArgs e)
-		{
-			base.OnBackgroundImageChanged(e);
-			ApplyBackground();
-		}
-
 		protected override void OnFontChanged(EventArgs e)
 		{
 			base.OnFontChanged(e);
-			if (comboEditor != null)
-				comboEditor.Font = this.Font;
 			ApplyRowHeight();
 		}
 
@@ -403,21 +212,19 @@ namespace ObroVik.MSO
 		}
 		#endregion
 
-		#region Embedded editors
+		#region Embedded editor
 		/// <summary>
 		/// Closes the open cell editor, if any. With commit the editor's text goes to its cell.
 		/// </summary>
 		internal void EndEmbeddedEdit(bool commit)
 		{
-			OBDELIXListViewEmbeddedControl editor = activeEditor;
-			if (editor == null)
+			if (comboEditor == null || comboEditor.SubItem == null)
 				return;
-			activeEditor = null;
-			if (commit && editor.SubItem != null)
-				editor.SubItem.Text = editor.ReturnText();
-			if (((Control)editor).ContainsFocus)
+			if (commit)
+				comboEditor.SubItem.Text = comboEditor.ReturnText();
+			if (comboEditor.ContainsFocus)
 				listView.Focus();
-			editor.Unload();
+			comboEditor.Unload();
 		}
 
 		private OBDELIXListViewComboBox GetComboEditor()
@@ -425,54 +232,35 @@ namespace ObroVik.MSO
 			if (comboEditor == null)
 			{
 				comboEditor = new OBDELIXListViewComboBox();
-				comboEditor.Font = this.Font;
 				this.Controls.Add(comboEditor);
 			}
 			return comboEditor;
 		}
 
-		private void ActivateEditor(OBDELIXListViewEmbeddedControl editor, OBDELIXListViewItem item, int column)
+		private void ActivateEditor(OBDELIXListViewItem item, int column)
 		{
 			EndEmbeddedEdit(true);
-			if (column >= item.SubItems.Count || !editor.Load(item, item.SubItems[column], this))
+			OBDELIXListViewComboBox editor = GetComboEditor();
+			if (!editor.Load(item, item.SubItems[column], this))
 				return;
-			Control control = (Control)editor;
 			Rectangle cell = CellBounds(item.NativeItem, column);
-			control.Location = this.PointToClient(listView.PointToScreen(cell.Location));
-			control.Width = cell.Width;
-			activeEditor = editor;
-			control.Visible = true;
-			control.BringToFront();
-			control.Focus();
+			editor.Location = this.PointToClient(listView.PointToScreen(cell.Location));
+			editor.Width = cell.Width;
+			editor.Visible = true;
+			editor.BringToFront();
+			editor.Focus();
 		}
 		#endregion
 
 		#region Layout helpers
 		private void ApplyBorder()
 		{
-			if (!showBorder)
-				listView.BorderStyle = BorderStyle.None;
-			else if (controlStyle == OBDELIXListViewControlStyles.SuperFlat)
-				listView.BorderStyle = BorderStyle.FixedSingle;
-			else
-				listView.BorderStyle = BorderStyle.Fixed3D;
+			listView.BorderStyle = showBorder ? BorderStyle.Fixed3D : BorderStyle.None;
 		}
 
 		private void ApplyHeader()
 		{
-			if (!headerVisible || headerHeight <= 0)
-				listView.HeaderStyle = ColumnHeaderStyle.None;
-			else if (sortType != OBDELIXListViewSortTypes.None)
-				listView.HeaderStyle = ColumnHeaderStyle.Clickable;
-			else
-				listView.HeaderStyle = ColumnHeaderStyle.Nonclickable;
-		}
-
-		private void ApplyGrid()
-		{
-			// The cells draw their own grid; gridNormal adds the list's lines for the empty area.
-			listView.GridLines = (gridTypes == OBDELIXListViewGridTypes.gridNormal && gridLineStyle != OBDELIXListViewGridLineStyles.gridNone);
-			listView.Invalidate();
+			listView.HeaderStyle = (headerVisible && headerHeight > 0) ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None;
 		}
 
 		/// <summary>
@@ -491,8 +279,6 @@ namespace ObroVik.MSO
 						height = Math.Max(height, GetComboEditor().Height);
 				}
 			}
-			if (imageList != null)
-				height = Math.Max(height, imageList.ImageSize.Height);
 			height = Math.Min(Math.Max(height, 1), 256);
 			if (rowHeightList.ImageSize.Height != height)
 				rowHeightList.ImageSize = new Size(1, height);
@@ -500,35 +286,15 @@ namespace ObroVik.MSO
 			listView.SmallImageList = rowHeightList;
 		}
 
-		private void ApplyBackground()
-		{
-			listView.BackgroundImage = null;
-			if (stretchedImage != null)
-			{
-				stretchedImage.Dispose();
-				stretchedImage = null;
-			}
-			Image image = this.BackgroundImage;
-			Size size = listView.ClientSize;
-			if (image != null && backgroundStretchToFit && size.Width > 0 && size.Height > 0)
-			{
-				stretchedImage = new Bitmap(image, size);
-				image = stretchedImage;
-			}
-			listView.BackgroundImageTiled = !backgroundStretchToFit;
-			listView.BackgroundImage = image;
-		}
-
 		/// <summary>
 		/// Cell rectangle in list coordinates; the row bounds already carry the scroll offset.
 		/// </summary>
 		private Rectangle CellBounds(ListViewItem row, int column)
 		{
-			Rectangle bounds = row.Bounds;
-			int left = bounds.Left;
+			int left = row.Bounds.Left;
 			for (int i = 0; i < column; i++)
 				left += listView.Columns[i].Width;
-			return new Rectangle(left, bounds.Top, listView.Columns[column].Width, bounds.Height);
+			return new Rectangle(left, row.Bounds.Top, listView.Columns[column].Width, row.Bounds.Height);
 		}
 
 		private int ColumnAt(ListViewItem row, int x)
@@ -549,46 +315,21 @@ namespace ObroVik.MSO
 			OBDELIXListViewColumn column = columns[index];
 			ColumnHeader header = listView.Columns[index];
 			header.Text = column.Text;
-			header.TextAlign = HorizontalAlignmentOf(column.TextAlignment);
 			if (header.Width != column.Width)
 				header.Width = column.Width;
 		}
 
-		private void SetHotItem(ListViewItem row)
+		/// <summary>
+		/// Single-line cell text, vertically centred; ContentAlignment keeps one bit per cell of
+		/// a 3x3 grid, 0x444 being the right column and 0x222 the centre column.
+		/// </summary>
+		private static TextFormatFlags TextFlags(ContentAlignment alignment)
 		{
-			if (row == hotItem)
-				return;
-			if (hotItem != null && hotItem.ListView == listView)
-				listView.Invalidate(hotItem.Bounds);
-			hotItem = row;
-			if (row != null)
-				listView.Invalidate(row.Bounds);
-		}
-
-		private static HorizontalAlignment HorizontalAlignmentOf(ContentAlignment alignment)
-		{
-			int a = (int)alignment;
-			if ((a & 0x444) != 0)
-				return HorizontalAlignment.Right;
-			if ((a & 0x222) != 0)
-				return HorizontalAlignment.Center;
-			return HorizontalAlignment.Left;
-		}
-
-		private static TextFormatFlags TextFlags(ContentAlignment alignment, bool wordWrap)
-		{
-			TextFormatFlags flags = wordWrap ? TextFormatFlags.WordBreak : (TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis);
-			int a = (int)alignment;
-			// ContentAlignment keeps one bit per cell of a 3x3 grid: 0x444 is the right column,
-			// 0x222 the centre column, 0x070 the middle row and 0x700 the bottom row.
-			if ((a & 0x444) != 0)
+			TextFormatFlags flags = TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis | TextFormatFlags.VerticalCenter;
+			if (((int)alignment & 0x444) != 0)
 				flags |= TextFormatFlags.Right;
-			else if ((a & 0x222) != 0)
+			else if (((int)alignment & 0x222) != 0)
 				flags |= TextFormatFlags.HorizontalCenter;
-			if ((a & 0x070) != 0)
-				flags |= TextFormatFlags.VerticalCenter;
-			else if ((a & 0x700) != 0)
-				flags |= TextFormatFlags.Bottom;
 			return flags;
 		}
 		#endregion
@@ -596,28 +337,7 @@ namespace ObroVik.MSO
 		#region Drawing
 		private void listView_DrawColumnHeader(object sender, DrawListViewColumnHeaderEventArgs e)
 		{
-			bool hot = hotColumnTracking && (e.State & ListViewItemStates.Hot) != 0;
-			if (hot || controlStyle == OBDELIXListViewControlStyles.SuperFlat)
-			{
-				using (SolidBrush brush = new SolidBrush(hot ? hotTrackingColor : superFlatHeaderColor))
-					e.Graphics.FillRectangle(brush, e.Bounds);
-				using (Pen pen = new Pen(gridColor))
-				{
-					e.Graphics.DrawLine(pen, e.Bounds.Left, e.Bounds.Bottom - 1, e.Bounds.Right - 1, e.Bounds.Bottom - 1);
-					e.Graphics.DrawLine(pen, e.Bounds.Right - 1, e.Bounds.Top, e.Bounds.Right - 1, e.Bounds.Bottom - 1);
-				}
-			}
-			else if (controlStyle == OBDELIXListViewControlStyles.XP && System.Windows.Forms.VisualStyles.VisualStyleRenderer.IsSupported && System.Windows.Forms.VisualStyles.VisualStyleRenderer.IsElementDefined(System.Windows.Forms.VisualStyles.VisualStyleElement.Header.Item.Normal))
-				new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Header.Item.Normal).DrawBackground(e.Graphics, e.Bounds);
-			else
-				e.DrawBackground();
-
-			if (e.ColumnIndex < columns.Count)
-			{
-				OBDELIXListViewColumn column = columns[e.ColumnIndex];
-				Rectangle textBounds = Rectangle.Inflate(e.Bounds, -3, 0);
-				TextRenderer.DrawText(e.Graphics, column.Text, listView.Font, textBounds, listView.ForeColor, TextFlags(column.TextAlignment, headerWordWrap));
-			}
+			e.DrawDefault = true;
 		}
 
 		private void listView_DrawSubItem(object sender, DrawListViewSubItemEventArgs e)
@@ -628,36 +348,9 @@ namespace ObroVik.MSO
 				cell.Width = listView.Columns[0].Width;
 
 			bool selected = e.Item.Selected && (listView.FullRowSelect || e.ColumnIndex == 0);
-			Color back = Color.Empty;
-			Color fore = listView.ForeColor;
-			if (selected)
-			{
-				back = selectionColor;
-				fore = selectedTextColor;
-			}
-			else if (hotItemTracking && e.Item == hotItem)
-				back = hotTrackingColor;
-			else if (alternatingColors && e.ItemIndex % 2 == 1)
-				back = alternateBackground;
-			else if (listView.BackgroundImage == null)
-				back = listView.BackColor;
-			if (!back.IsEmpty)
-			{
-				using (SolidBrush brush = new SolidBrush(back))
-					e.Graphics.FillRectangle(brush, cell);
-			}
-
-			Rectangle textBounds = Rectangle.Inflate(cell, -3, 0);
-			OBDELIXListViewItem item = e.Item.Tag as OBDELIXListViewItem;
-			if (e.ColumnIndex == 0 && imageList != null && item != null && item.ImageIndex >= 0 && item.ImageIndex < imageList.Images.Count)
-			{
-				int imageWidth = imageList.ImageSize.Width;
-				imageList.Draw(e.Graphics, cell.Left + 1, cell.Top + (cell.Height - imageList.ImageSize.Height) / 2, item.ImageIndex);
-				textBounds.X += imageWidth + 2;
-				textBounds.Width -= imageWidth + 2;
-			}
-			ContentAlignment alignment = (e.ColumnIndex < columns.Count) ? columns[e.ColumnIndex].TextAlignment : ContentAlignment.MiddleLeft;
-			TextRenderer.DrawText(e.Graphics, e.SubItem.Text, listView.Font, textBounds, fore, TextFlags(alignment, itemWordWrap));
+			using (SolidBrush brush = new SolidBrush(selected ? selectionColor : listView.BackColor))
+				e.Graphics.FillRectangle(brush, cell);
+			TextRenderer.DrawText(e.Graphics, e.SubItem.Text, listView.Font, Rectangle.Inflate(cell, -3, 0), selected ? selectedTextColor : listView.ForeColor, TextFlags(columns[e.ColumnIndex].TextAlignment));
 
 			if (gridLineStyle != OBDELIXListViewGridLineStyles.gridNone)
 			{
@@ -671,12 +364,6 @@ namespace ObroVik.MSO
 						e.Graphics.DrawLine(pen, cell.Left, cell.Bottom - 1, cell.Right - 1, cell.Bottom - 1);
 				}
 			}
-
-			if (showFocusRect && e.Item.Focused && listView.Focused && (e.ColumnIndex == 0 || !listView.FullRowSelect))
-			{
-				Rectangle focus = listView.FullRowSelect ? e.Item.Bounds : cell;
-				ControlPaint.DrawFocusRectangle(e.Graphics, focus, fore, back.IsEmpty ? listView.BackColor : back);
-			}
 		}
 		#endregion
 
@@ -687,80 +374,16 @@ namespace ObroVik.MSO
 				SelectedIndexChanged(this, new ClickEventArgs(listView.SelectedIndices[0]));
 		}
 
-		private void listView_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
-		{
-			if (!selectable && e.IsSelected)
-				e.Item.Selected = false;
-		}
-
-		private void listView_ColumnWidthChanging(object sender, ColumnWidthChangingEventArgs e)
-		{
-			if (!allowColumnResize)
-			{
-				e.Cancel = true;
-				e.NewWidth = listView.Columns[e.ColumnIndex].Width;
-			}
-		}
-
-		private void listView_ColumnWidthChanged(object sender, ColumnWidthChangedEventArgs e)
-		{
-			if (e.ColumnIndex < columns.Count && columns[e.ColumnIndex].Width != listView.Columns[e.ColumnIndex].Width)
-				columns[e.ColumnIndex].Width = listView.Columns[e.ColumnIndex].Width;
-		}
-
-		private void listView_ColumnClick(object sender, ColumnClickEventArgs e)
-		{
-			if (sortType == OBDELIXListViewSortTypes.None)
-				return;
-			EndEmbeddedEdit(true);
-			if (sortColumn == e.Column && sortDirection == OBDELIXListViewSortDirections.SortAscending)
-				sortDirection = OBDELIXListViewSortDirections.SortDescending;
-			else
-				sortDirection = OBDELIXListViewSortDirections.SortAscending;
-			sortColumn = e.Column;
-			items.Sort(e.Column, sortDirection, sortType);
-		}
-
 		private void listView_MouseUp(object sender, MouseEventArgs e)
 		{
-			if (!selectable || e.Button != MouseButtons.Left)
+			if (e.Button != MouseButtons.Left)
 				return;
 			ListViewItem row = listView.HitTest(e.Location).Item;
 			if (row == null)
 				return;
 			int column = ColumnAt(row, e.X);
-			if (column >= 0 && column < columns.Count && columns[column].ActivatedEmbeddedType == OBDELIXListViewActivatedEmbeddedTypes.ComboBox)
-				ActivateEditor(GetComboEditor(), (OBDELIXListViewItem)row.Tag, column);
-		}
-
-		private void listView_MouseMove(object sender, MouseEventArgs e)
-		{
-			if (hotItemTracking)
-				SetHotItem(listView.HitTest(e.Location).Item);
-			if (hoverEvents)
-			{
-				hoverTimer.Stop();
-				hoverTimer.Interval = Math.Max(1, hoverTime);
-				hoverTimer.Start();
-			}
-		}
-
-		private void listView_MouseLeave(object sender, EventArgs e)
-		{
-			hoverTimer.Stop();
-			SetHotItem(null);
-		}
-
-		private void listView_Resize(object sender, EventArgs e)
-		{
-			if (backgroundStretchToFit && this.BackgroundImage != null)
-				ApplyBackground();
-		}
-
-		private void hoverTimer_Tick(object sender, EventArgs e)
-		{
-			hoverTimer.Stop();
-			OnMouseHover(EventArgs.Empty);
+			if (column >= 0 && columns[column].ActivatedEmbeddedType == OBDELIXListViewActivatedEmbeddedTypes.ComboBox)
+				ActivateEditor((OBDELIXListViewItem)row.Tag, column);
 		}
 
 		/// <summary>
@@ -770,30 +393,19 @@ namespace ObroVik.MSO
 		{
 			if (e.ChangedType == OBDELIXListViewChangedTypes.ColumnChanged)
 			{
-				int index = columns.IndexOf(e.Column);
-				if (index >= 0)
-					SyncColumn(index);
+				SyncColumn(columns.IndexOf(e.Column));
 				ApplyRowHeight();
 			}
 			else if (e.ChangedType == OBDELIXListViewChangedTypes.SubItemChanged)
-			{
-				ListViewItem row = e.Item.NativeItem;
-				int cell = e.Item.SubItems.IndexOf(e.SubItem);
-				if (row != null && cell >= 0)
-				{
-					while (row.SubItems.Count <= cell)
-						row.SubItems.Add(string.Empty);
-					row.SubItems[cell].Text = e.SubItem.Text;
-				}
-			}
+				e.Item.NativeItem.SubItems[e.Item.SubItems.IndexOf(e.SubItem)].Text = e.SubItem.Text;
 		}
 		#endregion
 
 		#region Collections
 		/// <summary>
-		/// The columns, in display order.
+		/// The columns, in display order. Columns are added before the rows.
 		/// </summary>
-		internal class ColumnCollection : IEnumerable
+		internal class ColumnCollection
 		{
 			private OBDELIXListView owner;
 			private ArrayList list = new ArrayList();
@@ -818,36 +430,20 @@ namespace ObroVik.MSO
 				return list.IndexOf(column);
 			}
 
-			/// <summary>
-			/// Appends a column; rows already in the list get an empty cell for it.
-			/// </summary>
 			public void Add(OBDELIXListViewColumn column)
 			{
 				list.Add(column);
 				owner.listView.Columns.Add(new ColumnHeader());
 				owner.SyncColumn(list.Count - 1);
 				column.ChangedEvent += new OBDELIXChangedEventHandler(owner.ListChanged);
-				foreach (OBDELIXListViewItem item in owner.items)
-				{
-					while (item.SubItems.Count < list.Count)
-					{
-						item.SubItems.Add(new OBDELIXListViewSubItem());
-						item.NativeItem.SubItems.Add(string.Empty);
-					}
-				}
 				owner.ApplyRowHeight();
-			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return list.GetEnumerator();
 			}
 		}
 
 		/// <summary>
 		/// The rows, in display order.
 		/// </summary>
-		internal class ItemCollection : IEnumerable
+		internal class ItemCollection
 		{
 			private OBDELIXListView owner;
 			private ArrayList list = new ArrayList();
@@ -883,61 +479,6 @@ namespace ObroVik.MSO
 				list.Add(item);
 				owner.listView.Items.Add(row);
 				return item;
-			}
-
-			internal void Sort(int column, OBDELIXListViewSortDirections direction, OBDELIXListViewSortTypes sortType)
-			{
-				IComparer comparer = new RowComparer(column, direction);
-				if (sortType == OBDELIXListViewSortTypes.QuickSort)
-					list.Sort(comparer);
-				else
-				{
-					for (int i = 1; i < list.Count; i++)
-					{
-						object row = list[i];
-						int j = i - 1;
-						while (j >= 0 && comparer.Compare(list[j], row) > 0)
-						{
-							list[j + 1] = list[j];
-							j--;
-						}
-						list[j + 1] = row;
-					}
-				}
-				owner.listView.BeginUpdate();
-				owner.listView.Items.Clear();
-				foreach (OBDELIXListViewItem item in list)
-					owner.listView.Items.Add(item.NativeItem);
-				owner.listView.EndUpdate();
-			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return list.GetEnumerator();
-			}
-		}
-
-		private class RowComparer : IComparer
-		{
-			private int column;
-			private OBDELIXListViewSortDirections direction;
-
-			public RowComparer(int column, OBDELIXListViewSortDirections direction)
-			{
-				this.column = column;
-				this.direction = direction;
-			}
-
-			public int Compare(object x, object y)
-			{
-				int result = string.Compare(CellText(x), CellText(y), StringComparison.CurrentCultureIgnoreCase);
-				return (direction == OBDELIXListViewSortDirections.SortDescending) ? -result : result;
-			}
-
-			private string CellText(object row)
-			{
-				OBDELIXListViewItem item = (OBDELIXListViewItem)row;
-				return (column < item.SubItems.Count) ? item.SubItems[column].Text : string.Empty;
 			}
 		}
 		#endregion

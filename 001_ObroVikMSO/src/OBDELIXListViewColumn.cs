@@ -51,7 +51,7 @@ namespace ObroVik.MSO
 		}
 
 		/// <summary>
-		/// Alignment of the header caption and of the cell texts.
+		/// Alignment of the cell texts.
 		/// </summary>
 		public ContentAlignment TextAlignment
 		{

@@ -57,14 +57,11 @@ namespace ObroVik.MSO
 			this.listControl = listctrl;
 			this.BeginUpdate();
 			this.Items.Clear();
-			foreach (OBDELIXListViewItem row in listctrl.Items)
+			for (int i = 0; i < listctrl.Items.Count; i++)
 			{
-				if (column < row.SubItems.Count)
-				{
-					string text = row.SubItems[column].Text;
-					if (text != string.Empty && !this.Items.Contains(text))
-						this.Items.Add(text);
-				}
+				string text = listctrl.Items[i].SubItems[column].Text;
+				if (text != string.Empty && !this.Items.Contains(text))
+					this.Items.Add(text);
 			}
 			this.EndUpdate();
 			this.Text = subItem.Text;

@@ -12,7 +12,6 @@ namespace ObroVik.MSO
 	{
 		private SubItemCollection subItems;
 		private ListViewItem nativeItem = null;
-		private int imageIndex = -1;
 
 		/// <summary>
 		/// Raised for a change of a sub-item's text, with Item set to this row.
@@ -45,21 +44,6 @@ namespace ObroVik.MSO
 			}
 		}
 
-		/// <summary>
-		/// Index of the image drawn before the row text, taken from OBDELIXListView.ImageList; -1
-		/// draws none.
-		/// </summary>
-		public int ImageIndex
-		{
-			get { return imageIndex; }
-			set
-			{
-				imageIndex = value;
-				if (nativeItem != null && nativeItem.ListView != null)
-					nativeItem.ListView.Invalidate(nativeItem.Bounds);
-			}
-		}
-
 		internal ListViewItem NativeItem
 		{
 			get { return nativeItem; }
@@ -75,7 +59,7 @@ namespace ObroVik.MSO
 		/// <summary>
 		/// The cells of a row, in column order.
 		/// </summary>
-		internal class SubItemCollection : IEnumerable
+		internal class SubItemCollection
 		{
 			private OBDELIXListViewItem owner;
 			private ArrayList list = new ArrayList();
@@ -104,11 +88,6 @@ namespace ObroVik.MSO
 			{
 				subItem.ChangedEvent += new OBDELIXChangedEventHandler(owner.SubItemChanged);
 				list.Add(subItem);
-			}
-
-			public IEnumerator GetEnumerator()
-			{
-				return list.GetEnumerator();
 			}
 		}
 	}

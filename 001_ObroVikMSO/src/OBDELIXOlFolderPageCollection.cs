@@ -16,27 +16,12 @@ namespace ObroVik.MSO
 	[Editor(typeof(OBDELIXOlFolderPageCollectionEditor), typeof(UITypeEditor))]
 	public class OBDELIXOlFolderPageCollection : CollectionBase, IDisposable
 	{
-		private OBDELIXAddinModule owner = null;
-
 		/// <summary>
 		///   The OBDELIXOlFolderPageCollection class constructor.
 		/// </summary>
-		/// <param name="owner">The add-in module that owns the pages.</param>
+		/// <param name="owner">The add-in module that owns the pages; it is not kept.</param>
 		public OBDELIXOlFolderPageCollection(OBDELIXAddinModule owner)
 		{
-			this.owner = owner;
-		}
-
-		/// <summary>
-		///   The add-in module that owns the pages.
-		/// </summary>
-		[Browsable(false)]
-		public OBDELIXAddinModule Owner
-		{
-			get
-			{
-				return this.owner;
-			}
 		}
 
 		/// <summary>

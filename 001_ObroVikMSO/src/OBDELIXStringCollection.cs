@@ -3,7 +3,6 @@ namespace ObroVik.MSO
 	#region Using directives
 	using System;
 	using System.Collections;
-	using System.ComponentModel;
 	using System.Runtime.InteropServices;
 	#endregion Using directives
 
@@ -33,27 +32,14 @@ namespace ObroVik.MSO
 		public event OBDELIXOnRemoveComplete_EventHandler OnRemoveComplete;
 
 		private ArrayList items = new ArrayList();
-		private OBDELIXCustomCommandBarComboBox owner = null;
 
 		/// <summary>
 		///   The OBDELIXStringCollection class constructor.
 		/// </summary>
-		/// <param name="owner">The combo box that owns the items.</param>
+		/// <param name="owner">The combo box that owns the items; it follows them through the
+		///   events and is not kept here.</param>
 		public OBDELIXStringCollection(OBDELIXCustomCommandBarComboBox owner)
 		{
-			this.owner = owner;
-		}
-
-		/// <summary>
-		///   The combo box that owns the items.
-		/// </summary>
-		[Browsable(false)]
-		public OBDELIXCustomCommandBarComboBox Owner
-		{
-			get
-			{
-				return owner;
-			}
 		}
 
 		/// <summary>

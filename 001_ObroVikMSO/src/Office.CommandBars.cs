@@ -69,9 +69,9 @@ namespace ObroVik.MSO
 
     #region ICommandBar
     /// <summary>
-    /// A command bar. Position, Type and Protection use the library's enums, whose numbers are the
-    /// host's. The 0x6004 ids follow the host's member order; a get and set pair shares one id
-    /// and uses up two.
+    /// A command bar. Position and Type use the library's enums, whose numbers are the host's.
+    /// The 0x6004 ids follow the host's member order; a get and set pair shares one id and uses
+    /// up two.
     /// </summary>
     [ComImport,
      InterfaceType(ComInterfaceType.InterfaceIsIDispatch),
@@ -107,8 +107,6 @@ namespace ObroVik.MSO
         OBDELIXMsoBarPosition Position { [DispId(0x60040013)] get; [DispId(0x60040013)] [param: In] set; }
         [DispId(0x60040015)]
         int RowIndex { [DispId(0x60040015)] get; [DispId(0x60040015)] [param: In] set; }
-        [DispId(0x60040017)]
-        OBDELIXMsoBarProtection Protection { [DispId(0x60040017)] get; [DispId(0x60040017)] [param: In] set; }
         [DispId(0x6004001b)]
         int Top { [DispId(0x6004001b)] get; [DispId(0x6004001b)] [param: In] set; }
         [DispId(0x6004001d)]
@@ -266,24 +264,14 @@ namespace ObroVik.MSO
 
     #region ICOMAddIn
     /// <summary>
-    /// The host's object for a loaded COM add-in, passed to OnConnection as AddInInst. Object is
-    /// what other programs get from the host for this add-in.
+    /// The host's object for a loaded COM add-in, passed to OnConnection as AddInInst; the module
+    /// keeps it for COMAddinObj and calls none of its members.
     /// </summary>
     [ComImport,
      InterfaceType(ComInterfaceType.InterfaceIsIDispatch),
      Guid("000C033A-0000-0000-C000-000000000046")]
     public interface ICOMAddIn
     {
-        [DispId(0)]
-        string Description { [DispId(0)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(0)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
-        [DispId(3)]
-        string ProgId { [DispId(3)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-        [DispId(4)]
-        string Guid { [DispId(4)] [return: MarshalAs(UnmanagedType.BStr)] get; }
-        [DispId(6)]
-        bool Connect { [DispId(6)] get; [DispId(6)] [param: In] set; }
-        [DispId(7)]
-        object Object { [DispId(7)] [return: MarshalAs(UnmanagedType.IDispatch)] get; [DispId(7)] [param: In, MarshalAs(UnmanagedType.IDispatch)] set; }
     }
     #endregion
 }

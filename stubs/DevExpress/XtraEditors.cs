@@ -60,18 +60,12 @@ namespace DevExpress.XtraEditors
 		}
 
 		/// <summary>
-		/// The checked state as a value: true, false, or null (shown as Properties.NullStyle says).
+		/// The checked state as a value.
 		/// </summary>
 		public object EditValue
 		{
-			get { return CheckState == CheckState.Indeterminate ? null : (object)Checked; }
-			set
-			{
-				if (value == null)
-					CheckState = properties.NullStyle == StyleIndeterminate.Unchecked ? CheckState.Unchecked : CheckState.Indeterminate;
-				else
-					Checked = Convert.ToBoolean(value);
-			}
+			get { return Checked; }
+			set { Checked = Convert.ToBoolean(value); }
 		}
 	}
 }
@@ -194,7 +188,6 @@ namespace DevExpress.XtraEditors.Controls
 	{
 		Inactive,
 		Unchecked,
-		InactiveChecked,
 	}
 
 	public class EditorButton

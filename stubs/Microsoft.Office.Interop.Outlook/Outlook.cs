@@ -1,7 +1,6 @@
 // Stand-in for the Outlook interop assembly (Microsoft.Office.Interop.Outlook), which no registry
 // serves: the interfaces and enums that QuasaRa.Addins.Common and OutSmart use, with the values of
-// the real enums. Interfaces are partial so that the stand-in Outlook host (OutlookHost.cs) can add
-// what it needs; the *Class types are the plain items that hold an item's values.
+// the real enums. The *Class types (OutlookItems.cs) are the plain items that hold an item's values.
 using System;
 using System.Collections;
 
@@ -49,7 +48,7 @@ namespace Microsoft.Office.Interop.Outlook
 
 	public delegate void InspectorsEvents_NewInspectorEventHandler(Inspector Inspector);
 
-	public partial interface _Application
+	public interface _Application
 	{
 		string Version { get; }
 		Inspectors Inspectors { get; }
@@ -57,33 +56,33 @@ namespace Microsoft.Office.Interop.Outlook
 		Inspector ActiveInspector();
 	}
 
-	public partial interface Application : _Application
+	public interface Application : _Application
 	{
 	}
 
-	public partial interface Explorer
+	public interface Explorer
 	{
 		object CurrentView { get; }
 		Selection Selection { get; }
 	}
 
-	public partial interface Selection : IEnumerable
+	public interface Selection : IEnumerable
 	{
 		int Count { get; }
 	}
 
-	public partial interface Inspector
+	public interface Inspector
 	{
 		OlEditorType EditorType { get; }
 		object CurrentItem { get; }
 	}
 
-	public partial interface Inspectors
+	public interface Inspectors
 	{
 		event InspectorsEvents_NewInspectorEventHandler NewInspector;
 	}
 
-	public partial interface MailItem
+	public interface MailItem
 	{
 		string Subject { get; set; }
 		string Body { get; set; }
@@ -95,7 +94,7 @@ namespace Microsoft.Office.Interop.Outlook
 		void Send();
 	}
 
-	public partial interface Recipients : IEnumerable
+	public interface Recipients : IEnumerable
 	{
 		int Count { get; }
 		Recipient Item(object Index);
@@ -103,7 +102,7 @@ namespace Microsoft.Office.Interop.Outlook
 		bool ResolveAll();
 	}
 
-	public partial interface Recipient
+	public interface Recipient
 	{
 		string Name { get; }
 		string Address { get; }
@@ -112,7 +111,7 @@ namespace Microsoft.Office.Interop.Outlook
 		bool Resolve();
 	}
 
-	public partial interface TaskItem
+	public interface TaskItem
 	{
 		string EntryID { get; }
 		string Subject { get; set; }
@@ -124,7 +123,7 @@ namespace Microsoft.Office.Interop.Outlook
 		OlSensitivity Sensitivity { get; set; }
 	}
 
-	public partial interface ContactItem
+	public interface ContactItem
 	{
 		string EntryID { get; }
 		string FirstName { get; set; }

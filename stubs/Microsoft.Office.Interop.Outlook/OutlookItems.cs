@@ -1,38 +1,62 @@
 // Stand-in for the Outlook interop assembly: plain Outlook items (mail, recipients, task, contact)
 // that hold their values in memory, as the stand-in Outlook host and the tests use them. Dates that
-// are not set hold Outlook's "none" date, 1 January 4501.
+// are not set hold Outlook's "none" date, 1 January 4501. A mail tells when it is saved and sent,
+// so that the host can raise ItemSend and file it; the add-in library reads its Class and
+// GetInspector by name.
 using System;
 using System.Collections;
+using System.ComponentModel;
 
 namespace Microsoft.Office.Interop.Outlook
 {
-	public partial class MailItemClass : MailItem
+	public class MailItemClass : MailItem
 	{
 		private RecipientsClass recipients = new RecipientsClass();
 
-		public string EntryID { get; set; }
+		/// <summary>
+		/// Raised before the item is sent; setting Cancel stops the sending.
+		/// </summary>
+		public event CancelEventHandler BeforeSend;
+
+		/// <summary>
+		/// Raised after the item was saved (Outlook's AfterWrite).
+		/// </summary>
+		public event EventHandler AfterWrite;
+
+		/// <summary>
+		/// Raised after the item was sent.
+		/// </summary>
+		public event EventHandler AfterSend;
+
 		public string Subject { get; set; }
 		public string Body { get; set; }
 		public string SenderName { get; set; }
 		public string SenderEmailAddress { get; set; }
 		public DateTime SentOn { get; set; } = new DateTime(4501, 1, 1);
-		public bool Saved { get; private set; }
 		public bool Sent { get; private set; }
+
+		/// <summary>
+		/// olMail (43), the class of a mail item.
+		/// </summary>
+		public int Class
+		{
+			get { return 43; }
+		}
+
+		/// <summary>
+		/// The inspector that shows the item; the host sets it while one is open.
+		/// </summary>
+		public object GetInspector { get; set; }
 
 		public Recipients Recipients
 		{
 			get { return recipients; }
 		}
 
-		/// <summary>
-		/// Saves the item; Outlook gives an item its EntryID when it is first saved.
-		/// </summary>
 		public void Save()
 		{
-			if (String.IsNullOrEmpty(EntryID))
-				EntryID = Guid.NewGuid().ToString("N").ToUpperInvariant();
-			Saved = true;
-			OnSaved();
+			if (AfterWrite != null)
+				AfterWrite(this, EventArgs.Empty);
 		}
 
 		/// <summary>
@@ -41,22 +65,22 @@ namespace Microsoft.Office.Interop.Outlook
 		/// </summary>
 		public void Send()
 		{
-			bool cancel = false;
-			OnSending(ref cancel);
-			if (cancel)
-				return;
+			if (BeforeSend != null)
+			{
+				CancelEventArgs e = new CancelEventArgs();
+				BeforeSend(this, e);
+				if (e.Cancel)
+					return;
+			}
 			recipients.ResolveAll();
 			SentOn = DateTime.Now;
 			Sent = true;
-			OnSent();
+			if (AfterSend != null)
+				AfterSend(this, EventArgs.Empty);
 		}
-
-		partial void OnSaved();
-		partial void OnSending(ref bool cancel);
-		partial void OnSent();
 	}
 
-	public partial class RecipientsClass : Recipients
+	public class RecipientsClass : Recipients
 	{
 		private ArrayList list = new ArrayList();
 
@@ -94,13 +118,21 @@ namespace Microsoft.Office.Interop.Outlook
 			return all;
 		}
 
+		/// <summary>
+		/// Removes the recipient at a 1-based index.
+		/// </summary>
+		public void Remove(int Index)
+		{
+			list.RemoveAt(Index - 1);
+		}
+
 		public IEnumerator GetEnumerator()
 		{
 			return list.GetEnumerator();
 		}
 	}
 
-	public partial class RecipientClass : Recipient
+	public class RecipientClass : Recipient
 	{
 		public RecipientClass(string name)
 		{
@@ -135,7 +167,7 @@ namespace Microsoft.Office.Interop.Outlook
 		}
 	}
 
-	public partial class TaskItemClass : TaskItem
+	public class TaskItemClass : TaskItem
 	{
 		public string EntryID { get; set; }
 		public string Subject { get; set; }
@@ -147,7 +179,7 @@ namespace Microsoft.Office.Interop.Outlook
 		public OlSensitivity Sensitivity { get; set; }
 	}
 
-	public partial class ContactItemClass : ContactItem
+	public class ContactItemClass : ContactItem
 	{
 		public string EntryID { get; set; }
 		public string FirstName { get; set; }

@@ -25,9 +25,8 @@ namespace Microsoft.Office.Interop.Word
 		bool ScreenUpdating { get; set; }
 	}
 
-	public interface Documents : IEnumerable
+	public interface Documents
 	{
-		int Count { get; }
 		Document Open(ref object FileName, ref object ConfirmConversions, ref object ReadOnly,
 			ref object AddToRecentFiles, ref object PasswordDocument, ref object PasswordTemplate,
 			ref object Revert, ref object WritePasswordDocument, ref object WritePasswordTemplate,
@@ -45,8 +44,6 @@ namespace Microsoft.Office.Interop.Word
 
 	public interface Range
 	{
-		int Start { get; set; }
-		int End { get; set; }
 		string Text { get; set; }
 		Find Find { get; }
 		void InsertAfter(string Text);
@@ -120,21 +117,10 @@ namespace Microsoft.Office.Interop.Word
 	internal class DocumentsClass : Documents
 	{
 		private ApplicationClass application;
-		private ArrayList list = new ArrayList();
 
 		public DocumentsClass(ApplicationClass application)
 		{
 			this.application = application;
-		}
-
-		public int Count
-		{
-			get { return list.Count; }
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			return list.GetEnumerator();
 		}
 
 		public Document Open(ref object FileName, ref object ConfirmConversions, ref object ReadOnly,
@@ -159,7 +145,6 @@ namespace Microsoft.Office.Interop.Word
 		private Document AddDocument(string text)
 		{
 			DocumentClass document = new DocumentClass(application, text.Replace("\r\n", "\r").Replace('\n', '\r'));
-			list.Add(document);
 			application.ActiveDocument = document;
 			return document;
 		}
@@ -249,18 +234,6 @@ namespace Microsoft.Office.Interop.Word
 		internal DocumentClass Document
 		{
 			get { return document; }
-		}
-
-		public int Start
-		{
-			get { return start; }
-			set { start = value; }
-		}
-
-		public int End
-		{
-			get { return end; }
-			set { end = value; }
 		}
 
 		/// <summary>

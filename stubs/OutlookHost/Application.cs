@@ -240,7 +240,7 @@ namespace OutlookHost
 	}
 
 	/// <summary>
-	/// The MAPI session: the mailbox and its folders, and the folder property pages.
+	/// The MAPI session: the mailbox and its folders.
 	/// </summary>
 	public class NameSpace : ConnectionPointContainer
 	{
@@ -310,17 +310,6 @@ namespace OutlookHost
 					return Store.GetFolder("Drafts");
 			}
 			throw new ArgumentException("This Outlook has no default folder " + FolderType + ".");
-		}
-
-		/// <summary>
-		/// The user opens a folder's properties: each add-in may add its pages for the folder
-		/// (OptionsPagesAdd).
-		/// </summary>
-		public PropertyPages GetFolderPages(Folder folder)
-		{
-			PropertyPages pages = new PropertyPages();
-			Fire("OptionsPagesAdd", new object[] { pages, folder });
-			return pages;
 		}
 	}
 
@@ -542,13 +531,11 @@ namespace OutlookHost
 	{
 		private Type type;
 		private IDTExtensibility2 instance;
-		private string description;
 
 		internal COMAddIn(OutlookApplication application, Type type)
 		{
 			Application = application;
 			this.type = type;
-			ProgId = System.Runtime.InteropServices.Marshal.GenerateProgIdForType(type);
 		}
 
 		protected internal override string[] InterfaceNames
@@ -557,70 +544,6 @@ namespace OutlookHost
 		}
 
 		public OutlookApplication Application { get; private set; }
-		public string ProgId { get; private set; }
-
-		/// <summary>
-		/// What the add-in's code exposes to others; the add-in sets it.
-		/// </summary>
-		public object Object { get; set; }
-
-		/// <summary>
-		/// The add-in object Outlook created, while it is connected.
-		/// </summary>
-		public IDTExtensibility2 Instance
-		{
-			get { return instance; }
-		}
-
-		/// <summary>
-		/// The class id, in braces.
-		/// </summary>
-		public string Guid
-		{
-			get { return type.GUID.ToString("B").ToUpperInvariant(); }
-		}
-
-		/// <summary>
-		/// The FriendlyName of the add-in's registration, else its ProgID.
-		/// </summary>
-		public string Description
-		{
-			get
-			{
-				if (description != null)
-					return description;
-				using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Office\Outlook\AddIns\" + ProgId))
-				{
-					object name = key != null ? key.GetValue("FriendlyName") : null;
-					return name != null ? name.ToString() : ProgId;
-				}
-			}
-			set { description = value; }
-		}
-
-		/// <summary>
-		/// Connecting an add-in after the start (the COM Add-Ins dialog) makes and connects it;
-		/// disconnecting it unloads it as closed by the user.
-		/// </summary>
-		public bool Connect
-		{
-			get { return instance != null; }
-			set
-			{
-				if (value && instance == null)
-				{
-					ConnectAddIn(ext_ConnectMode.ext_cm_AfterStartup);
-					foreach (COMAddIn addIn in Application.COMAddIns)
-						addIn.AddInsUpdate();
-				}
-				else if (!value && instance != null)
-				{
-					DisconnectAddIn(ext_DisconnectMode.ext_dm_UserClosed);
-					foreach (COMAddIn addIn in Application.COMAddIns)
-						addIn.AddInsUpdate();
-				}
-			}
-		}
 
 		internal void ConnectAddIn(ext_ConnectMode mode)
 		{
@@ -662,7 +585,6 @@ namespace OutlookHost
 			IDTExtensibility2 addIn = instance;
 			instance = null;
 			addIn.OnDisconnection(mode, ref custom);
-			Object = null;
 		}
 	}
 }

@@ -214,7 +214,6 @@ namespace OutlookHost
 		public CommandBarControls Controls { get; private set; }
 		public bool BuiltIn { get { return false; } }
 		public string Context { get; set; }
-		public int Protection { get; set; }
 
 		/// <summary>
 		/// The Office bar type: 0, a normal toolbar.
@@ -529,17 +528,6 @@ namespace OutlookHost
 		/// Runs the control as a click on it does.
 		/// </summary>
 		public abstract void Execute();
-
-		public void SetFocus()
-		{
-			if (Focus != null)
-				Focus(this, EventArgs.Empty);
-		}
-
-		/// <summary>
-		/// Asks the window that shows the control to focus it.
-		/// </summary>
-		public event EventHandler Focus;
 
 		/// <summary>
 		/// The controls on the bars of every open window that carry this control's Tag, or this

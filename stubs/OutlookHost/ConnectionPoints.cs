@@ -117,11 +117,6 @@ namespace OutlookHost
 			get { return iid; }
 		}
 
-		public int Count
-		{
-			get { return sinks.Count; }
-		}
-
 		public void GetConnectionInterface(out Guid pIID)
 		{
 			pIID = iid;

@@ -35,13 +35,6 @@ namespace OutlookHost
 			menu.Items.Add(file);
 			menu.Items.Add(tools);
 
-			ContextMenuStrip folderMenu = new ContextMenuStrip();
-			folderMenu.Items.Add("P&roperties", null, delegate
-			{
-				Folder folder = explorer.CurrentFolder;
-				new PropertyPagesForm(folder.Name + " Properties", application.Session.GetFolderPages(folder)).ShowDialog(this);
-			});
-			folders.ContextMenuStrip = folderMenu;
 			folders.HideSelection = false;
 			folders.Nodes.Add(NodeOf(application.Session.Store.Root));
 			folders.ExpandAll();

@@ -125,8 +125,8 @@ namespace OutlookHost
 
 		/// <summary>
 		/// Reads a mailbox file:
-		/// &lt;Mailbox Name User Address EditorType&gt; holding &lt;Folder Name View Default&gt;
-		/// elements, which hold folders and &lt;Mail EntryID SenderName SenderEmailAddress To Cc
+		/// &lt;Mailbox Name User Address EditorType&gt; holding &lt;Folder Name View&gt;
+		/// elements, which hold folders and &lt;Mail SenderName SenderEmailAddress To Cc
 		/// SentOn Subject EditorType&gt;body&lt;/Mail&gt; items.
 		/// </summary>
 		public static MailStore Load(string file, object nameSpace)
@@ -155,7 +155,6 @@ namespace OutlookHost
 		private MailItemClass ReadMail(XmlElement element)
 		{
 			MailItemClass mail = new MailItemClass();
-			mail.EntryID = element.GetAttribute("EntryID");
 			mail.SenderName = element.GetAttribute("SenderName");
 			mail.SenderEmailAddress = element.GetAttribute("SenderEmailAddress");
 			mail.SentOn = DateTime.Parse(element.GetAttribute("SentOn"), CultureInfo.InvariantCulture);

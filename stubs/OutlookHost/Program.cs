@@ -7,13 +7,9 @@
 //   mono OutlookHost.exe --register | --unregister [--addin <assembly>] [--progid <ProgID>]
 //
 // --register and --unregister only (un)register the add-in as COM registration does
-// (ComRegistration) and exit.
-//
-// The settings AddinPath, ProgId and DataFile (OutlookHost.exe.config) give the same. By default
-// the add-in is OutSmart.dll beside this program or in 003_OutSmart/bin above it, its ProgID is
-// OutSmart.AddinModule, and the mailbox is OutlookHost.xml beside this program.
+// (ComRegistration) and exit. By default the add-in is OutSmart.dll beside this program, its
+// ProgID is OutSmart.AddinModule, and the mailbox is OutlookHost.xml beside this program.
 using System;
-using System.Configuration;
 using System.IO;
 using System.Windows.Forms;
 
@@ -25,19 +21,12 @@ namespace OutlookHost
 		public static int Main(string[] args)
 		{
 			string directory = AppDomain.CurrentDomain.BaseDirectory;
-			string addin = Setting(args, "addin", "AddinPath");
-			string progId = Setting(args, "progid", "ProgId") ?? "OutSmart.AddinModule";
-			string data = Setting(args, "data", "DataFile") ?? Path.Combine(directory, "OutlookHost.xml");
-			if (addin == null)
-				addin = FindAddin(directory, "OutSmart.dll");
+			string addin = Argument(args, "addin") ?? Path.Combine(directory, "OutSmart.dll");
+			string progId = Argument(args, "progid") ?? "OutSmart.AddinModule";
+			string data = Argument(args, "data") ?? Path.Combine(directory, "OutlookHost.xml");
 			bool register = Array.IndexOf(args, "--register") >= 0;
 			if (register || Array.IndexOf(args, "--unregister") >= 0)
 			{
-				if (addin == null)
-				{
-					Console.Error.WriteLine("OutlookHost: the add-in assembly was not found; give it with --addin.");
-					return 1;
-				}
 				if (register)
 					ComRegistration.Register(addin, progId);
 				else
@@ -52,8 +41,6 @@ namespace OutlookHost
 			outlook.Explorers.Add(outlook.Session.GetDefaultFolder(6));
 			try
 			{
-				if (addin == null)
-					throw new FileNotFoundException("The add-in assembly was not found; give it with --addin.");
 				outlook.COMAddIns.Load(addin, progId);
 			}
 			catch (Exception e)
@@ -69,36 +56,13 @@ namespace OutlookHost
 		}
 
 		/// <summary>
-		/// A value from the command line (--name value), else from the program's settings.
+		/// The value given on the command line as --name value, or null.
 		/// </summary>
-		private static string Setting(string[] args, string name, string setting)
+		private static string Argument(string[] args, string name)
 		{
 			for (int i = 0; i + 1 < args.Length; i++)
 				if (args[i] == "--" + name)
 					return args[i + 1];
-			return ConfigurationManager.AppSettings[setting];
-		}
-
-		/// <summary>
-		/// The add-in beside the program, else the newest build of it in 003_OutSmart/bin in a
-		/// folder above the program.
-		/// </summary>
-		private static string FindAddin(string directory, string fileName)
-		{
-			if (File.Exists(Path.Combine(directory, fileName)))
-				return Path.Combine(directory, fileName);
-			for (DirectoryInfo folder = new DirectoryInfo(directory); folder != null; folder = folder.Parent)
-			{
-				string bin = Path.Combine(Path.Combine(folder.FullName, "003_OutSmart"), "bin");
-				if (!Directory.Exists(bin))
-					continue;
-				string newest = null;
-				foreach (string file in Directory.GetFiles(bin, fileName, SearchOption.AllDirectories))
-					if (newest == null || File.GetLastWriteTimeUtc(file) > File.GetLastWriteTimeUtc(newest))
-						newest = file;
-				if (newest != null)
-					return newest;
-			}
 			return null;
 		}
 	}

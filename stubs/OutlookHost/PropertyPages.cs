@@ -1,7 +1,6 @@
-// Stand-in Outlook: the property pages an add-in adds to the Options dialog (or to a folder's
-// properties) when Outlook raises OptionsPagesAdd. A page is given as the ProgID of a control
-// class, which Outlook creates, or as the control itself; Outlook talks to it through its
-// PropertyPage interface (Dirty, Apply).
+// Stand-in Outlook: the property pages an add-in adds to the Options dialog when Outlook raises
+// OptionsPagesAdd. A page is given as the ProgID of a control class, which Outlook creates, or as
+// the control itself; Outlook talks to it through its PropertyPage interface (Dirty, Apply).
 using System;
 using System.Collections;
 using System.Runtime.InteropServices;
@@ -9,7 +8,7 @@ using System.Windows.Forms;
 
 namespace OutlookHost
 {
-	public class PropertyPages : ComObject, IEnumerable
+	public class PropertyPages : ComObject
 	{
 		private static readonly Guid PropertyPageIid = new Guid("0006307E-0000-0000-C000-000000000046");
 		private ArrayList pages = new ArrayList();
@@ -57,11 +56,6 @@ namespace OutlookHost
 				throw new ArgumentException("A property page must be a control or the ProgID of one.");
 			pages.Add(page);
 			titles.Add(String.IsNullOrEmpty(Title) ? page.Text : Title);
-		}
-
-		public IEnumerator GetEnumerator()
-		{
-			return pages.GetEnumerator();
 		}
 
 		/// <summary>

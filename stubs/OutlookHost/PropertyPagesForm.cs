@@ -1,5 +1,5 @@
-// Stand-in Outlook: the Options dialog (and a folder's Properties dialog) with the pages the
-// add-ins added, one tab each. OK and Apply let the pages apply their changes.
+// Stand-in Outlook: the Options dialog with the pages the add-ins added, one tab each. OK and Apply
+// let the pages apply their changes.
 using System;
 using System.Windows.Forms;
 

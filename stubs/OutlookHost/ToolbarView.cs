@@ -1,5 +1,5 @@
 // Stand-in Outlook: shows a window's command bars as toolbars (one ToolStrip per visible, enabled
-// bar, in the panel of its position) with their buttons, edit boxes and combo boxes, and passes
+// bar, in the panel of its position) with their buttons and combo boxes, and passes
 // the user's clicks and entries back to the command bar objects, which raise Click and Change.
 using System;
 using System.Collections;
@@ -152,20 +152,6 @@ namespace OutlookHost
 				item = new ToolStripButton();
 				item.Click += delegate { Run(button.Execute); };
 			}
-			else if (control.Type == MsoControlType.msoControlEdit)
-			{
-				CommandBarComboBox edit = (CommandBarComboBox)control;
-				ToolStripTextBox box = new ToolStripTextBox();
-				box.KeyDown += delegate(object sender, KeyEventArgs e)
-				{
-					if (e.KeyCode == Keys.Enter)
-					{
-						e.SuppressKeyPress = true;
-						Run(delegate { edit.Enter(box.Text); });
-					}
-				};
-				item = box;
-			}
 			else
 			{
 				CommandBarComboBox combo = (CommandBarComboBox)control;
@@ -186,7 +172,6 @@ namespace OutlookHost
 				};
 				item = box;
 			}
-			control.Focus += delegate { item.Select(); };
 			items[control] = item;
 			return item;
 		}
@@ -215,29 +200,26 @@ namespace OutlookHost
 			CommandBarComboBox combo = (CommandBarComboBox)control;
 			if (control.Width > 0)
 				item.Size = new Size(control.Width, item.Height);
-			ToolStripComboBox box = item as ToolStripComboBox;
-			if (box != null)
+			ToolStripComboBox box = (ToolStripComboBox)item;
+			string[] list = combo.Items;
+			bool same = list.Length == box.Items.Count;
+			for (int i = 0; same && i < list.Length; i++)
+				same = (string)box.Items[i] == list[i];
+			if (!same)
 			{
-				string[] list = combo.Items;
-				bool same = list.Length == box.Items.Count;
-				for (int i = 0; same && i < list.Length; i++)
-					same = (string)box.Items[i] == list[i];
-				if (!same)
-				{
-					box.Items.Clear();
-					box.Items.AddRange(list);
-				}
-				if (combo.DropDownLines > 0)
-					box.MaxDropDownItems = combo.DropDownLines;
-				if (combo.DropDownWidth > 0)
-					box.DropDownWidth = combo.DropDownWidth;
+				box.Items.Clear();
+				box.Items.AddRange(list);
 			}
-			if (!((ToolStripControlHost)item).Focused && item.Text != combo.Text)
+			if (combo.DropDownLines > 0)
+				box.MaxDropDownItems = combo.DropDownLines;
+			if (combo.DropDownWidth > 0)
+				box.DropDownWidth = combo.DropDownWidth;
+			if (!box.Focused && box.Text != combo.Text)
 			{
-				if (box != null && box.DropDownStyle == ComboBoxStyle.DropDownList)
+				if (box.DropDownStyle == ComboBoxStyle.DropDownList)
 					box.SelectedIndex = combo.ListIndex - 1;
 				else
-					item.Text = combo.Text;
+					box.Text = combo.Text;
 			}
 		}
 

@@ -1,13 +1,10 @@
 // Stand-in for the QuasaRa CRM server: serves the QuasaRa web service at /SCWebService/SCWebService.asmx.
 // Start: dotnet QuasaRaService.dll --urls http://127.0.0.1:<port> [--data <data file>]
-//        [--Constants:<NAME>=<value> ...] (overrides a system constant of the data file).
 namespace QuasaRaService
 {
 	using System;
 	using System.IO;
-	using System.Linq;
 	using Microsoft.AspNetCore.Builder;
-	using Microsoft.Extensions.Configuration;
 	using Microsoft.Extensions.DependencyInjection;
 	using SoapCore;
 
@@ -17,8 +14,7 @@ namespace QuasaRaService
 		{
 			WebApplicationBuilder builder = WebApplication.CreateBuilder(args);
 			string dataFile = builder.Configuration["data"] ?? Path.Combine(AppContext.BaseDirectory, "QuasaRaData.xml");
-			QuasaRaStore store = new QuasaRaStore(dataFile, builder.Configuration.GetSection("Constants").GetChildren()
-				.Select(c => new System.Collections.Generic.KeyValuePair<string, string>(c.Key, c.Value)));
+			QuasaRaStore store = new QuasaRaStore(dataFile);
 			builder.Services.AddSoapCore();
 			builder.Services.AddSingleton(store);
 			builder.Services.AddSingleton<QuasaRaWebService>();

@@ -62,7 +62,6 @@ namespace QuasaRaService
 		public int OrganizationId;
 		public string OrganizationName;
 		private readonly string dataFile;
-		private readonly List<KeyValuePair<string, string>> constantOverrides;
 		public List<QuasaRaUser> Users = new List<QuasaRaUser>();
 		public List<QuasaRaItem> Items = new List<QuasaRaItem>();
 		public Dictionary<string, List<KeyValuePair<int, string>>> Lists = new Dictionary<string, List<KeyValuePair<int, string>>>();
@@ -71,13 +70,9 @@ namespace QuasaRaService
 		public List<WS_Task> Tasks = new List<WS_Task>();
 		public List<string[]> Commands = new List<string[]>();
 
-		/// <summary>
-		/// Reads the data file; each entry of <paramref name="constants"/> overrides the system constant of that name.
-		/// </summary>
-		public QuasaRaStore(string dataFile, IEnumerable<KeyValuePair<string, string>> constants)
+		public QuasaRaStore(string dataFile)
 		{
 			this.dataFile = dataFile;
-			constantOverrides = constants.ToList();
 			XElement root = XDocument.Load(dataFile).Root;
 			ServiceKey = (string)root.Attribute("ServiceKey");
 			XElement org = root.Element("Organization");
@@ -115,7 +110,7 @@ namespace QuasaRaService
 
 		/// <summary>
 		/// The system constants, read from the data file on each call (as a server reads its settings
-		/// table), with the start-up overrides applied.
+		/// table).
 		/// </summary>
 		public Dictionary<string, string> ReadConstants()
 		{
@@ -123,10 +118,6 @@ namespace QuasaRaService
 			foreach (XElement e in XDocument.Load(dataFile).Root.Element("Constants").Elements())
 			{
 				constants[(string)e.Attribute("Name")] = (string)e.Attribute("Value");
-			}
-			foreach (KeyValuePair<string, string> constant in constantOverrides)
-			{
-				constants[constant.Key] = constant.Value;
 			}
 			return constants;
 		}

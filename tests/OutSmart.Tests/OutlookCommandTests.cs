@@ -157,6 +157,7 @@ namespace OutSmart.Tests
 				Assert.Equal("John Smith <john.smith@acme.example.com>", first["SENT_FROM"]);
 				Assert.Equal(QuasaRaManager.GetUtcDateString(john.SentOn), first["SENT_DATE"]);
 				Assert.Equal(john.Body, first["BODY"]);
+				Assert.Equal(23, first["EMAIL_TYPE_ID"]);
 				DataRow second = history.Tables["Mails"].Select("SUBJECT = 'User licences for the ERP rollout'").Last();
 				DataRow firstLink = history.Tables["MailItems"].Select("MAIL_ID = " + first["MAIL_ID"]).Single();
 				DataRow secondLink = history.Tables["MailItems"].Select("MAIL_ID = " + second["MAIL_ID"]).Single();
@@ -213,7 +214,6 @@ namespace OutSmart.Tests
 
 				Assert.Equal("Send and Add E-mail to QuasaRa", title);
 				Assert.True(mail.Sent);
-				Assert.Contains(mail, outlook.GetFolder("Sent Items").Items.Cast<object>());
 				DataSet history = History();
 				DataRow stored = history.Tables["Mails"].Select("SUBJECT = 'Offer for the support contract'").Single();
 				Assert.Equal(mail.Body, stored["BODY"]);

@@ -44,22 +44,13 @@ namespace OutSmart.Tests
 			string data = Path.Combine(Path.GetDirectoryName(new Uri(typeof(OutlookApplication).Assembly.CodeBase).LocalPath), "OutlookHost.xml");
 			Application = new OutlookApplication(data);
 			Explorer = Application.Explorers.Add(Application.Session.GetDefaultFolder(6));
-			AddIn = Application.COMAddIns.Load(typeof(AddinModule).Assembly.Location, ProgId);
+			Application.COMAddIns.Load(typeof(AddinModule).Assembly.Location, ProgId);
 			Application.Start();
 			DoEvents();
 		}
 
 		public OutlookApplication Application { get; private set; }
-		public COMAddIn AddIn { get; private set; }
 		public Explorer Explorer { get; private set; }
-
-		/// <summary>
-		/// The add-in object Outlook made, while it is connected.
-		/// </summary>
-		public AddinModule Module
-		{
-			get { return (AddinModule)AddIn.Instance; }
-		}
 
 		/// <summary>
 		/// "Caption: text" of every dialog seen, answered or closed, in order.
@@ -197,24 +188,6 @@ namespace OutSmart.Tests
 			{
 				System.Windows.Forms.Application.DoEvents();
 			}
-		}
-
-		/// <summary>
-		/// Handles messages until the condition holds; false if it does not within the timeout.
-		/// </summary>
-		public bool WaitFor(Func<bool> condition, int milliseconds = 10000)
-		{
-			DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-			while (!condition())
-			{
-				if (DateTime.Now > end)
-				{
-					return false;
-				}
-				System.Windows.Forms.Application.DoEvents();
-				Thread.Sleep(20);
-			}
-			return true;
 		}
 
 		/// <summary>

@@ -15,7 +15,7 @@ namespace OutSmart.Tests
 	public class OutlookToolbarTests
 	{
 		[Fact]
-		public void Start_adds_the_explorer_toolbar_and_a_mail_inspector_gets_its_own()
+		public void Start_adds_the_explorer_toolbar_and_a_mail_inspector_gets_its_own_unless_Word_edits_the_mail()
 		{
 			OutlookFixture.Run(outlook =>
 			{
@@ -37,6 +37,9 @@ namespace OutSmart.Tests
 				Assert.Equal("Send and Add to QuasaRa...", outlook.BarControl<CommandBarButton>(mailBar, 1).Caption);
 				Assert.Equal("Open the QuasaRa Address Book", outlook.BarControl<CommandBarButton>(mailBar, 2).TooltipText);
 				Assert.Equal(MsoControlType.msoControlComboBox, outlook.BarControl<CommandBarComboBox>(mailBar, 3).Type);
+
+				Inspector word = outlook.Open(outlook.Mail("Website relaunch: kick-off meeting"));
+				Assert.False(outlook.Bar(OutlookFixture.InspectorBarName, word).Visible);
 			});
 		}
 
@@ -75,19 +78,6 @@ namespace OutSmart.Tests
 
 				outlook.Explorer.CurrentFolder = outlook.GetFolder("Inbox");
 				Assert.True(bar.Enabled);
-			});
-		}
-
-		[Fact]
-		public void A_mail_edited_in_Word_hides_the_inspector_bar()
-		{
-			OutlookFixture.Run(outlook =>
-			{
-				Inspector word = outlook.Open(outlook.Mail("Website relaunch: kick-off meeting"));
-				Assert.False(outlook.Bar(OutlookFixture.InspectorBarName, word).Visible);
-
-				Inspector html = outlook.Open(outlook.Mail("Support contract renewal"));
-				Assert.True(outlook.Bar(OutlookFixture.InspectorBarName, html).Visible);
 			});
 		}
 

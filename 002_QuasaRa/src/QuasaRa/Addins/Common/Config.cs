@@ -8,7 +8,7 @@ namespace QuasaRa.Addins.Common
 	/// The per-user settings of the QuasaRa add-ins, kept in QuasaRa/Settings.xml in the user's
 	/// application data folder: the saved login (e-mail address, encrypted password) and WsUrl,
 	/// the address of the QuasaRa web service, e.g.
-	/// &lt;QuasaRa&gt;&lt;WsUrl&gt;http://127.0.0.1:5080/SCWebService.asmx&lt;/WsUrl&gt;&lt;/QuasaRa&gt;.
+	/// &lt;QuasaRa&gt;&lt;WsUrl&gt;http://127.0.0.1:5080/SCWebService/SCWebService.asmx&lt;/WsUrl&gt;&lt;/QuasaRa&gt;.
 	/// A setting that is not there reads as "", and WsUrl as the web service proxy's own default.
 	/// </summary>
 	public class Config
