@@ -12,11 +12,6 @@ namespace ObroVik.MSO
 	/// </summary>
 	internal class AdvancedImageIndexConverter : ImageIndexConverter
 	{
-		public override bool GetStandardValuesSupported(ITypeDescriptorContext context)
-		{
-			return true;
-		}
-
 		public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context)
 		{
 			ImageList images = FindImages(context);

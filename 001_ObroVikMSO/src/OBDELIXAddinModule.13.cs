@@ -18,7 +18,6 @@ namespace ObroVik.MSO
         {
             private UCOMIConnectionPoint m_oConnectionPoint;
             private int m_Cookie;
-            private OBDELIXAddinModule owner;
             private bool disposed = false;
             protected OBDELIXProjectAppEvents events = null;
             /// <summary>
@@ -31,15 +30,6 @@ namespace ObroVik.MSO
             {
                 m_oConnectionPoint = null;
                 m_Cookie = 0;
-                this.owner = owner;
-            }
-
-            internal OBDELIXAddinModule Owner
-            {
-                get
-                {
-                    return owner;
-                }
             }
 
             /// <summary>
@@ -148,14 +138,6 @@ namespace ObroVik.MSO
             }
 
             #endregion
-
-            internal OBDELIXAddinModule Owner
-            {
-                get
-                {
-                    return owner;
-                }
-            }
 
             internal bool ConnectTo(object app, object events)
             {

@@ -19,11 +19,6 @@ namespace ObroVik.MSO
 		{
 		}
 
-		protected OBDELIXCommandBarControl CommandBarControl
-		{
-			get { return commandBarControl; }
-		}
-
 		public override void Initialize(IComponent component)
 		{
 			base.Initialize(component);
@@ -55,7 +50,7 @@ namespace ObroVik.MSO
 			}
 		}
 
-		protected virtual void ComponentPropertyChanged(object sender, ComponentChangedEventArgs e)
+		private void ComponentPropertyChanged(object sender, ComponentChangedEventArgs e)
 		{
 			if (commandBarControl == e.Component)
 			{

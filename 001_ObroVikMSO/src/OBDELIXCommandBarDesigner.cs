@@ -6,9 +6,10 @@ using System.ComponentModel.Design;
 namespace ObroVik.MSO
 {
 	/// <summary>
-	/// Designer of the command bars. The bar's controls are components of their own that the
-	/// component tray does not show, so the bar carries them along when copied and removes them
-	/// when it is removed.
+	/// Designer of the command bars. Every change to a bar raises its UpdateCounter, so the add-in
+	/// applies the new properties to the host's bar at the next start. The bar's controls are
+	/// components of their own that the component tray does not show, so the bar carries them
+	/// along when copied and removes them when it is removed.
 	/// </summary>
 	internal class OBDELIXCommandBarDesigner : ComponentDesigner
 	{
@@ -26,7 +27,10 @@ namespace ObroVik.MSO
 
 			iComponentChangeService = (IComponentChangeService)GetService(typeof(IComponentChangeService));
 			if (iComponentChangeService != null)
+			{
+				iComponentChangeService.ComponentChanged += new ComponentChangedEventHandler(ComponentPropertyChanged);
 				iComponentChangeService.ComponentRemoving += new ComponentEventHandler(ComponentRemoving);
+			}
 		}
 
 		public override ICollection AssociatedComponents
@@ -43,6 +47,12 @@ namespace ObroVik.MSO
 			}
 		}
 
+		private void ComponentPropertyChanged(object sender, ComponentChangedEventArgs e)
+		{
+			if (commandBar != null && commandBar == e.Component)
+				commandBar.UpdateCounter++;
+		}
+
 		private void ComponentRemoving(object sender, ComponentEventArgs e)
 		{
 			if (commandBar != null && commandBar == e.Component)
@@ -52,7 +62,10 @@ namespace ObroVik.MSO
 		protected override void Dispose(bool disposing)
 		{
 			if (null != iComponentChangeService)
+			{
+				iComponentChangeService.ComponentChanged -= new ComponentChangedEventHandler(ComponentPropertyChanged);
 				iComponentChangeService.ComponentRemoving -= new ComponentEventHandler(ComponentRemoving);
+			}
 			base.Dispose(disposing);
 		}
 	}

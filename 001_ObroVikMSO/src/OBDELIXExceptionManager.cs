@@ -15,10 +15,7 @@ namespace ObroVik.MSO
 		/// </summary>
 		public enum UserErrorDefaultButton
 		{
-			Default = 0,
-			Button1 = 1,
-			Button2 = 2,
-			Button3 = 3
+			Default = 0
 		}
 
 		private OBDELIXExceptionManager()
@@ -30,7 +27,7 @@ namespace ObroVik.MSO
 		/// </summary>
 		public static DialogResult ShowDialog(string message, string details, Exception exception, MessageBoxButtons buttons, MessageBoxIcon icon, UserErrorDefaultButton defaultButton)
 		{
-			using (ExceptionForm form = new ExceptionForm(message, details, exception, buttons, icon, defaultButton))
+			using (ExceptionForm form = new ExceptionForm(message, details, exception, buttons, icon))
 			{
 				return form.ShowDialog();
 			}
@@ -42,7 +39,7 @@ namespace ObroVik.MSO
 			private Button detailsButton;
 			private Button focusButton;
 
-			public ExceptionForm(string message, string details, Exception exception, MessageBoxButtons buttons, MessageBoxIcon icon, UserErrorDefaultButton defaultButton)
+			public ExceptionForm(string message, string details, Exception exception, MessageBoxButtons buttons, MessageBoxIcon icon)
 			{
 				this.Text = (exception != null && exception.Source != null && exception.Source != string.Empty) ? exception.Source : "Error";
 				this.FormBorderStyle = FormBorderStyle.FixedDialog;
@@ -121,11 +118,8 @@ namespace ObroVik.MSO
 				this.detailsButton.Click += new EventHandler(this.DetailsButtonClick);
 				buttonPanel.Controls.Add(this.detailsButton);
 
-				int index = (defaultButton == UserErrorDefaultButton.Default) ? 0 : (int)defaultButton - 1;
-				if (index >= dialogButtons.Length)
-					index = 0;
-				this.AcceptButton = dialogButtons[index];
-				this.focusButton = dialogButtons[index];
+				this.AcceptButton = dialogButtons[0];
+				this.focusButton = dialogButtons[0];
 
 				this.Controls.Add(layout);
 			}

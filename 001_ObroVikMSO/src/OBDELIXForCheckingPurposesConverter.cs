@@ -4,8 +4,8 @@ internal class OBDELIXForCheckingPurposesConverter : System.ComponentModel.Strin
 	private string newValue = string.Empty;
 
 	/// <summary>
-	/// The text last typed for the property when it differs from the current value, else empty.
-	/// The designers read it in ComponentChanging, before the value is stored, and clear it.
+	/// The text last typed for the property, else empty. The designers read it in
+	/// ComponentChanging, before the value is stored, and clear it.
 	/// </summary>
 	public string NewValue {
 		get {
@@ -17,13 +17,7 @@ internal class OBDELIXForCheckingPurposesConverter : System.ComponentModel.Strin
 	}
 
 	public override object ConvertFrom(System.ComponentModel.ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) {
-		if (value is string) {
-			newValue = (string) value;
-			// Typing the current value again changes nothing, so there is nothing to check.
-			if (context != null && context.Instance != null && context.PropertyDescriptor != null && !(context.Instance is object[])) {
-				if (newValue == context.PropertyDescriptor.GetValue(context.Instance) as string) newValue = string.Empty;
-			}
-		}
+		if (value is string) newValue = (string) value;
 		return base.ConvertFrom(context, culture, value);
 	}
 }

@@ -36,12 +36,8 @@ namespace ObroVik.MSO
 		/// </summary>
 		public bool Selected
 		{
-			get { return (nativeItem != null) && nativeItem.Selected; }
-			set
-			{
-				if (nativeItem != null)
-					nativeItem.Selected = value;
-			}
+			get { return nativeItem.Selected; }
+			set { nativeItem.Selected = value; }
 		}
 
 		internal ListViewItem NativeItem
