@@ -490,7 +490,7 @@ namespace OutSmart
 				{
 					this.gridControl1.DataSource=null;
 				}
-				this.labelCount.Text=GetItemCountString(this.gridViewItems1.RowCount);
+				this.labelCount.Text=XtraFormAddressBook.GetItemCountString(this.gridViewItems1.RowCount);
 			}
 			catch (System.Exception exc)
 			{
@@ -515,24 +515,6 @@ namespace OutSmart
 				}
 			}
 			return 0;
-		}
-
-		private string GetItemCountString(int count)
-		{
-			string returnText="";
-			switch (count)
-			{
-				case 0:
-					returnText="No items";
-					break;
-				case 1:
-					returnText="1 item";
-					break;
-				default:
-					returnText=Convert.ToString(count)+" items";
-					break;
-			}
-			return returnText;
 		}
 
 		/// <summary>

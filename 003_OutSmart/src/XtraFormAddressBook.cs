@@ -416,10 +416,10 @@ namespace OutSmart
 			// The grid is disabled when empty, so double-click and the context menu cannot act on
 			// a missing row.
 			this.gridControl1.Enabled=(this.gridViewItems1.RowCount>0);
-			this.labelCount.Text=this.GetItemCountString(this.gridViewItems1.RowCount);
+			this.labelCount.Text=GetItemCountString(this.gridViewItems1.RowCount);
 		}
 
-		private string GetItemCountString(int count)
+		internal static string GetItemCountString(int count)
 		{
 			string returnText="";
 			switch (count)
