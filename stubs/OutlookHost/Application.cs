@@ -474,10 +474,18 @@ namespace OutlookHost
 		public OutlookApplication Application { get; private set; }
 
 		/// <summary>
-		/// Registers the add-in class whose ProgID is given, from an assembly file.
+		/// Registers the add-in class whose ProgID is given, from an assembly file. As the add-in's
+		/// COM shim does, an assembly that the add-in needs and the runtime does not find (a package's
+		/// assembly of another version than the one asked for) is loaded from the add-in's folder.
 		/// </summary>
 		public COMAddIn Load(string assemblyFile, string progId)
 		{
+			string folder = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(assemblyFile));
+			AppDomain.CurrentDomain.AssemblyResolve += delegate(object sender, ResolveEventArgs e)
+			{
+				string file = System.IO.Path.Combine(folder, new AssemblyName(e.Name).Name + ".dll");
+				return System.IO.File.Exists(file) ? Assembly.LoadFrom(file) : null;
+			};
 			Type type = FindClass(new Assembly[] { System.Reflection.Assembly.LoadFrom(assemblyFile) }, progId);
 			if (type == null)
 				throw new ArgumentException("No class in " + assemblyFile + " has the ProgID " + progId + ".");
