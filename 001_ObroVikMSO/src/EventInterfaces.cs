@@ -362,107 +362,271 @@ namespace ObroVik.MSO
 	#region IVisioApplicationEvents
 	/// <summary>
 	/// Drawing-application events. Every member takes the object the event is about; the
-	/// QueryCancel events return a veto through the ref bool. The members carry no DispIds.
+	/// QueryCancel events return a veto through the ref bool.
 	/// </summary>
 	[Guid("000D0B00-0000-0000-C000-000000000046")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[ComImport, ComVisible(false)]
 	public interface IVisioApplicationEvents
 	{
+		[DispId(4097)]
 		void AppActivated(object app);
+
+		[DispId(4098)]
 		void AppDeactivated(object app);
+
+		[DispId(4100)]
 		void AppObjActivated(object app);
+
+		[DispId(4104)]
 		void AppObjDeactivated(object app);
+
+		[DispId(4112)]
 		void BeforeQuit(object app);
+
+		[DispId(4128)]
 		void BeforeModal(object app);
+
+		[DispId(4160)]
 		void AfterModal(object app);
+
+		[DispId(32769)]
 		void WindowOpened(object window);
+
+		[DispId(701)]
 		void SelectionChanged(object window);
+
+		[DispId(16385)]
 		void BeforeWindowClosed(object window);
+
+		[DispId(4224)]
 		void WindowActivated(object window);
+
+		[DispId(702)]
 		void BeforeWindowSelDelete(object window);
+
+		[DispId(703)]
 		void BeforeWindowPageTurn(object window);
+
+		[DispId(704)]
 		void WindowTurnedToPage(object window);
+
+		[DispId(2)]
 		void DocumentOpened(object doc);
+
+		[DispId(1)]
 		void DocumentCreated(object doc);
+
+		[DispId(3)]
 		void DocumentSaved(object doc);
+
+		[DispId(4)]
 		void DocumentSavedAs(object doc);
+
+		[DispId(8194)]
 		void DocumentChanged(object doc);
+
+		[DispId(16386)]
 		void BeforeDocumentClose(object doc);
+
+		[DispId(32772)]
 		void StyleAdded(object style);
+
+		[DispId(8196)]
 		void StyleChanged(object style);
+
+		[DispId(16388)]
 		void BeforeStyleDelete(object style);
+
+		[DispId(32776)]
 		void MasterAdded(object master);
+
+		[DispId(8200)]
 		void MasterChanged(object master);
+
+		[DispId(16392)]
 		void BeforeMasterDelete(object master);
+
+		[DispId(32784)]
 		void PageAdded(object page);
+
+		[DispId(8208)]
 		void PageChanged(object page);
+
+		[DispId(16400)]
 		void BeforePageDelete(object page);
+
+		[DispId(32832)]
 		void ShapeAdded(object shape);
+
+		[DispId(901)]
 		void BeforeSelectionDelete(object selection);
+
+		[DispId(8256)]
 		void ShapeChanged(object shape);
+
+		[DispId(902)]
 		void SelectionAdded(object selection);
+
+		[DispId(16448)]
 		void BeforeShapeDelete(object shape);
+
+		[DispId(8320)]
 		void TextChanged(object shape);
+
+		[DispId(10240)]
 		void CellChanged(object cell);
+
+		[DispId(4352)]
 		void MarkerEvent(object app, long sequenceNum, string contextString);
+
+		[DispId(4608)]
 		void NoEventsPending(object app);
+
+		[DispId(5120)]
 		void VisioIsIdle(object app);
+
+		[DispId(200)]
 		void MustFlushScopeBeginning(object app);
+
+		[DispId(201)]
 		void MustFlushScopeEnded(object app);
+
+		[DispId(5)]
 		void RunModeEntered(object doc);
+
+		[DispId(6)]
 		void DesignModeEntered(object doc);
+
+		[DispId(7)]
 		void BeforeDocumentSave(object doc);
+
+		[DispId(8)]
 		void BeforeDocumentSaveAs(object doc);
+
+		[DispId(12288)]
 		void FormulaChanged(object cell);
+
+		[DispId(33024)]
 		void ConnectionsAdded(object connects);
+
+		[DispId(16640)]
 		void ConnectionsDeleted(object connects);
+
+		[DispId(202)]
 		void EnterScope(object app, long nScopeID, string bstrDescription);
+
+		[DispId(203)]
 		void ExitScope(object app, long nScopeID, string bstrDescription, bool bErrOrCancelled);
+
+		[DispId(204)]
 		void QueryCancelQuit(object app, ref bool lpboolRet);
+
+		[DispId(205)]
 		void QuitCanceled(object app);
+
+		[DispId(8193)]
 		void WindowChanged(object window);
+
+		[DispId(705)]
 		void ViewChanged(object window);
+
+		[DispId(706)]
 		void QueryCancelWindowClose(object window, ref bool lpboolRet);
+
+		[DispId(707)]
 		void WindowCloseCanceled(object window);
+
+		[DispId(9)]
 		void QueryCancelDocumentClose(object doc, ref bool lpboolRet);
+
+		[DispId(10)]
 		void DocumentCloseCanceled(object doc);
+
+		[DispId(300)]
 		void QueryCancelStyleDelete(object style, ref bool lpboolRet);
+
+		[DispId(301)]
 		void StyleDeleteCanceled(object style);
+
+		[DispId(400)]
 		void QueryCancelMasterDelete(object master, ref bool lpboolRet);
+
+		[DispId(401)]
 		void MasterDeleteCanceled(object master);
+
+		[DispId(500)]
 		void QueryCancelPageDelete(object page, ref bool lpboolRet);
+
+		[DispId(501)]
 		void PageDeleteCanceled(object page);
+
+		[DispId(802)]
 		void ShapeParentChanged(object shape);
+
+		[DispId(803)]
 		void BeforeShapeTextEdit(object shape);
+
+		[DispId(804)]
 		void ShapeExitedTextEdit(object shape);
+
+		[DispId(903)]
 		void QueryCancelSelectionDelete(object selection, ref bool lpboolRet);
+
+		[DispId(904)]
 		void SelectionDeleteCanceled(object selection);
+
+		[DispId(905)]
 		void QueryCancelUngroup(object selection, ref bool lpboolRet);
+
+		[DispId(906)]
 		void UngroupCanceled(object selection);
+
+		[DispId(907)]
 		void QueryCancelConvertToGroup(object selection, ref bool lpboolRet);
+
+		[DispId(908)]
 		void ConvertToGroupCanceled(object selection);
+
+		[DispId(206)]
 		void QueryCancelSuspend(object app, ref bool lpboolRet);
+
+		[DispId(207)]
 		void SuspendCanceled(object app);
+
+		[DispId(208)]
 		void BeforeSuspend(object app);
+
+		[DispId(209)]
 		void AfterResume(object app);
+
+		[DispId(708)]
 		void OnKeystrokeMessageForAddon(object msg, ref bool lpboolRet);
 	}
 	#endregion IVisioApplicationEvents
 
 	#region IMapPointApplicationEvents
 	/// <summary>
-	/// Map-application events. The members carry no DispIds.
+	/// Map-application events.
 	/// </summary>
 	[Guid("91848759-5033-4956-8E9C-B840F11C6045")]
 	[InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
 	[ComImport, ComVisible(false)]
 	public interface IMapPointApplicationEvents
 	{
+		[DispId(100930817)]
 		void New();
+
+		[DispId(100930818)]
 		void Open();
+
+		[DispId(100930819)]
 		void Quit();
+
+		[DispId(100930820)]
 		void BeforeSave(bool saveAsUI, ref bool cancel);
+
+		[DispId(100930821)]
 		void BeforeClose(ref bool cancel);
 	}
 	#endregion IMapPointApplicationEvents
