@@ -8,9 +8,10 @@ namespace ObroVik.MSO {
 		#region IDTExtensibility2 Members
 
 		/// <summary>
-		/// Keeps what the host hands over. Every host but Excel starts the add-in in
-		/// OnStartupComplete; Excel is started from here, and its own later OnStartupComplete call
-		/// returns early because SetHostApplication has named the host "Excel" by then.
+		/// Keeps what the host hands over. Hosts call OnStartupComplete only for add-ins loaded
+		/// while they start, so an add-in connected after startup is started from here, and so is
+		/// Excel; a later OnStartupComplete call returns early because SetHostApplication has named
+		/// the host by then.
 		/// </summary>
 		void Extensibility.IDTExtensibility2.OnConnection(object application, Extensibility.ext_ConnectMode connectMode, object addInInst, ref Array custom) {
 			this.applicationObject = application;
@@ -24,7 +25,7 @@ namespace ObroVik.MSO {
 			}
 			catch {
 			}
-			if(appName != null && Globals.IndexOfOBDELIXString(Convert.ToString(appName), "Excel") >= 0) {
+			if(connectMode == Extensibility.ext_ConnectMode.ext_cm_AfterStartup || (appName != null && Globals.IndexOfOBDELIXString(Convert.ToString(appName), "Excel") >= 0)) {
 				((Extensibility.IDTExtensibility2)this).OnStartupComplete(ref custom);
 			}
 		}
