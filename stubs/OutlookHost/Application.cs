@@ -553,6 +553,22 @@ namespace OutlookHost
 
 		public OutlookApplication Application { get; private set; }
 
+		/// <summary>
+		/// Whether the add-in is connected. Setting it connects the add-in (ext_cm_AfterStartup) or
+		/// disconnects it (ext_dm_UserClosed), as the COM Add-ins dialog does.
+		/// </summary>
+		public bool Connect
+		{
+			get { return instance != null; }
+			set
+			{
+				if (value && instance == null)
+					ConnectAddIn(ext_ConnectMode.ext_cm_AfterStartup);
+				else if (!value)
+					DisconnectAddIn(ext_DisconnectMode.ext_dm_UserClosed);
+			}
+		}
+
 		internal void ConnectAddIn(ext_ConnectMode mode)
 		{
 			IDTExtensibility2 addIn = (IDTExtensibility2)Activator.CreateInstance(type);

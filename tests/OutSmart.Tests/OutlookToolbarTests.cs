@@ -44,6 +44,21 @@ namespace OutSmart.Tests
 		}
 
 		[Fact]
+		public void An_add_in_connected_after_startup_shows_its_explorer_toolbar()
+		{
+			OutlookFixture.Run(outlook =>
+			{
+				COMAddIn addIn = outlook.Application.COMAddIns.Cast<COMAddIn>().Single();
+				addIn.Connect = false;
+				Assert.Throws<ArgumentException>(() => outlook.Bar());
+
+				addIn.Connect = true;
+				Assert.True(outlook.Bar().Visible);
+				Assert.Equal("Add E-mail(s) to QuasaRa...", outlook.BarControl<CommandBarButton>(outlook.Bar(), 1).Caption);
+			});
+		}
+
+		[Fact]
 		public void Selection_change_sets_the_Add_button_for_none_one_and_several_mails()
 		{
 			OutlookFixture.Run(outlook =>
