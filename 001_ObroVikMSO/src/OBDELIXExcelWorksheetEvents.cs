@@ -4,25 +4,30 @@ namespace ObroVik.MSO {
 
     /// <summary>
     /// Receives the events of one Excel worksheet. It connects an OBDELIXXlWorksheetEvents_SinkHelper
-    /// to the worksheet, and the sink hands each event to the matching Process method.
+    /// to the worksheet, or an OBDELIXXlChartEvents_SinkHelper to a chart sheet, and the sink hands
+    /// each event to the matching Process method.
     /// </summary>
     [ComVisible(false)]
     public abstract class OBDELIXExcelWorksheetEvents : IDisposable {
         // the sink advised on the worksheet
         private OBDELIXXlWorksheetEvents_SinkHelper sink = null;
+        // the sink advised on a chart sheet
+        private OBDELIXXlChartEvents_SinkHelper chartSink = null;
         private bool disposed = false;
 
         public OBDELIXExcelWorksheetEvents(OBDELIXAddinModule module) {
             this.sink = new OBDELIXXlWorksheetEvents_SinkHelper(module, this);
+            this.chartSink = new OBDELIXXlChartEvents_SinkHelper(module, this);
         }
 
         /// <summary>
-        /// Removes the connection and disposes the sink; only the first call does so.
+        /// Removes the connection and disposes the sinks; only the first call does so.
         /// </summary>
         public void Dispose() {
             if (!disposed) {
                 disposed = true;
                 this.sink.Dispose();
+                this.chartSink.Dispose();
             }
             GC.SuppressFinalize(this);
         }
@@ -31,23 +36,25 @@ namespace ObroVik.MSO {
         /// Gets the reference to the Microsoft Excel worksheet object, or null when not connected.
         /// </summary>
         public object WorksheetObj {
-            get { return this.sink.WorksheetObj; }
+            get { return this.chartSink.IsConnected ? this.chartSink.WorksheetObj : this.sink.WorksheetObj; }
         }
 
         /// <summary>
         /// Gets a value indicating whether the events of the worksheet are connected.
         /// </summary>
         public bool IsConnected {
-            get { return this.sink.IsConnected; }
+            get { return this.sink.IsConnected || this.chartSink.IsConnected; }
         }
 
         /// <summary>
         /// Connects to the worksheet, dropping any earlier connection. With own set, the worksheet
-        /// is released when the connection is removed. Returns false outside Excel or when the
-        /// worksheet gives no connection point.
+        /// is released when the connection is removed. A chart sheet, which gives no worksheet
+        /// events connection point, gets the chart events sink instead. Returns false outside Excel
+        /// or when the sheet gives neither connection point.
         /// </summary>
         public bool ConnectTo(object worksheet, bool own) {
-            return this.sink.ConnectTo(worksheet, own);
+            this.chartSink.RemoveConnection();
+            return this.sink.ConnectTo(worksheet, own) || this.chartSink.ConnectTo(worksheet, own);
         }
 
         /// <summary>
@@ -55,6 +62,7 @@ namespace ObroVik.MSO {
         /// </summary>
         public void RemoveConnection() {
             this.sink.RemoveConnection();
+            this.chartSink.RemoveConnection();
         }
 
         #region Worksheet events

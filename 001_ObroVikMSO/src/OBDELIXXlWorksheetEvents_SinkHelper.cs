@@ -260,4 +260,149 @@ namespace ObroVik.MSO {
         #endregion
     }
 #endregion IExcelWorksheetEvents
+
+#region IExcelChartEvents
+    /// <summary>
+    /// Events Sink Helper Class for Excel Chart Sheet Events
+    /// </summary>
+    [ClassInterface(ClassInterfaceType.None)]
+    public sealed class OBDELIXXlChartEvents_SinkHelper: OBDELIXXlWorksheetEvents_BaseLogic, IExcelChartEvents {
+        internal OBDELIXXlChartEvents_SinkHelper(OBDELIXAddinModule module, OBDELIXExcelWorksheetEvents wrapper):base(module, wrapper) { }
+
+        ~OBDELIXXlChartEvents_SinkHelper() {
+            this.Dispose();
+        }
+
+        internal override string GetGuid() {
+            // The IID must match the IExcelChartEvents interface that this class implements.
+            return Consts.ExcelChartEventsID;
+        }
+
+        #region IExcelChartEvents Members
+
+        // Occurs when the chart sheet is activated.
+        void IExcelChartEvents.Activate() {
+            try {
+                this.wrapper.ProcessActivate();
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when the chart sheet is deactivated.
+        void IExcelChartEvents.Deactivate() {
+            try {
+                this.wrapper.ProcessDeactivate();
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when the chart is resized.
+        void IExcelChartEvents.Resize() {
+            try {
+                this.wrapper.ProcessResize();
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when a mouse button is pressed over the chart.
+        void IExcelChartEvents.MouseDown(int button, int shift, int x, int y) {
+            try {
+                this.wrapper.ProcessMouseDown(button, shift, x, y);
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when a mouse button is released over the chart.
+        void IExcelChartEvents.MouseUp(int button, int shift, int x, int y) {
+            try {
+                this.wrapper.ProcessMouseUp(button, shift, x, y);
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when the mouse moves over the chart.
+        void IExcelChartEvents.MouseMove(int button, int shift, int x, int y) {
+            try {
+                this.wrapper.ProcessMouseMove(button, shift, x, y);
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when the chart is right-clicked, before the default right-click action.
+        void IExcelChartEvents.BeforeRightClick(ref bool cancel) {
+            try {
+                OBDELIXCancelEventArgs e = new OBDELIXCancelEventArgs();
+                // A chart sheet passes no target range.
+                this.wrapper.ProcessBeforeRightClick(null, e);
+                cancel = e.Cancel;
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when a range of cells is dragged onto the chart.
+        void IExcelChartEvents.DragPlot() {
+            try {
+                this.wrapper.ProcessDragPlot();
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when a range of cells is dragged over the chart.
+        void IExcelChartEvents.DragOver() {
+            try {
+                this.wrapper.ProcessDragOver();
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when the chart is double-clicked, before the default double-click action.
+        void IExcelChartEvents.BeforeDoubleClick(int elementID, int arg1, int arg2, ref bool cancel) {
+            try {
+                OBDELIXCancelEventArgs e = new OBDELIXCancelEventArgs();
+                // A chart sheet passes the element clicked instead of a target range.
+                this.wrapper.ProcessBeforeDoubleClick(null, elementID, arg1, arg2, e);
+                cancel = e.Cancel;
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when a chart element is selected.
+        void IExcelChartEvents.Select(int elementID, int arg1, int arg2) {
+            try {
+                this.wrapper.ProcessSelect(elementID, arg1, arg2);
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs when the user changes the value of a chart data point.
+        void IExcelChartEvents.SeriesChange(int seriesIndex, int pointIndex) {
+            try {
+                this.wrapper.ProcessSeriesChange(seriesIndex, pointIndex);
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+
+        // Occurs after the chart plots new or changed data.
+        void IExcelChartEvents.Calculate() {
+            try {
+                this.wrapper.ProcessCalculate();
+            } catch (Exception eError) {
+                this.module.DoError(this, OBDELIXExternalException.Wrap(eError));
+            }
+        }
+        #endregion
+    }
+#endregion IExcelChartEvents
 }
