@@ -250,9 +250,9 @@ namespace ObroVik.MSO
 
             /// <summary>
             /// Connects each sheet module whose Document names this workbook (by file name) to
-            /// the worksheet its Worksheet property names. Modules already bound to a live sheet
-            /// are left alone. When the connected sheet is the active one, its form controls are
-            /// bound at once, as a sheet activation would do.
+            /// the sheet (a worksheet or a chart sheet) its Worksheet property names. Modules already
+            /// bound to a live sheet are left alone. When the connected sheet is the active one, its
+            /// form controls are bound at once, as a sheet activation would do.
             /// </summary>
             private void DoConnectToSheets(object workbook)
             {
@@ -272,7 +272,7 @@ namespace ObroVik.MSO
                         try
                         {
                             if (sheets == null)
-                                sheets = workbook.GetType().InvokeMember("Worksheets", BindingFlags.GetProperty, null, workbook, null);
+                                sheets = workbook.GetType().InvokeMember("Sheets", BindingFlags.GetProperty, null, workbook, null);
                             sheet = sheets.GetType().InvokeMember("Item", BindingFlags.InvokeMethod, null, sheets, new object[] { module.Worksheet });
                             if (sheet != null && module.ConnectTo(sheet))
                             {
