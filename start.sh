@@ -3,6 +3,7 @@
 # free port of 127.0.0.1, points the add-ins' setting WsUrl at it, registers the add-in as COM
 # registration does, and runs the stand-in Outlook under Mono (in Xvfb when there is no display).
 # The service stops when Outlook exits. Extra arguments go to the stand-in Outlook (e.g. --data <mailbox file>).
+# ./start.sh --example <e-mail address> <password> runs the QuasaRa library example instead of Outlook.
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -11,6 +12,7 @@ dotnet build OutSmart.sln -v q -nologo
 SERVICE=stubs/QuasaRaService/bin/Debug/net10.0/QuasaRaService.dll
 OUTLOOK=stubs/OutlookHost/bin/Debug/net48/OutlookHost.exe
 ADDIN=003_OutSmart/bin/Debug/net48/OutSmart.dll
+EXAMPLE=examples/QuasaRaExample/bin/Debug/net48/QuasaRaExample.exe
 
 # The first free port from 5080 up.
 PORT=5080
@@ -37,9 +39,15 @@ else
 	sed -i "s#</QuasaRa>#<WsUrl>$URL</WsUrl></QuasaRa>#" "$SETTINGS"
 fi
 
-mono "$OUTLOOK" --register --addin "$ADDIN"
-if [ -z "$DISPLAY" ]; then
-	xvfb-run -a mono "$OUTLOOK" --addin "$ADDIN" "$@"
+if [ "$1" = "--example" ]; then
+	shift
+	set -- "$EXAMPLE" "$@"
 else
-	mono "$OUTLOOK" --addin "$ADDIN" "$@"
+	mono "$OUTLOOK" --register --addin "$ADDIN"
+	set -- "$OUTLOOK" --addin "$ADDIN" "$@"
+fi
+if [ -z "$DISPLAY" ]; then
+	xvfb-run -a mono "$@"
+else
+	mono "$@"
 fi
