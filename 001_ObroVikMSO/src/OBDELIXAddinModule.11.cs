@@ -10,8 +10,8 @@ namespace ObroVik.MSO {
 		/// <summary>
 		/// Keeps what the host hands over. Hosts call OnStartupComplete only for add-ins loaded
 		/// while they start, so an add-in connected after startup is started from here, and so is
-		/// Excel; a later OnStartupComplete call returns early because SetHostApplication has named
-		/// the host by then.
+		/// Excel; Excel's own later OnStartupComplete call returns early because SetHostApplication
+		/// has named the host "Excel" by then.
 		/// </summary>
 		void Extensibility.IDTExtensibility2.OnConnection(object application, Extensibility.ext_ConnectMode connectMode, object addInInst, ref Array custom) {
 			this.applicationObject = application;

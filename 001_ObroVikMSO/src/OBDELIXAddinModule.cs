@@ -345,10 +345,9 @@ namespace ObroVik.MSO {
 		void Extensibility.IDTExtensibility2.OnAddInsUpdate(ref Array custom) {
 		}
 		void Extensibility.IDTExtensibility2.OnStartupComplete(ref Array custom) {
-			// A host already named here (Excel, or any host connected after startup, both started
-			// from OnConnection) skips all of the startup work below, including the registry
-			// record, event hookup and shortcut hook.
-			if(this.applicationName != "") {
+			// Excel skips all of the startup work below, including the registry record, event
+			// hookup and shortcut hook.
+			if(Globals.CompareOBDELIXStrings(this.applicationName, "Excel")) {
 				return;
 			}
 			this.SetHostApplication();
