@@ -628,10 +628,10 @@ namespace ObroVik.MSO
                                 fs |= FontStyle.Strikeout;
                             if (fontUnderline)
                                 fs |= FontStyle.Underline;
-                            // The unit is GraphicsUnit.Pixel, so a native Size of 12 yields a Font
-                            // whose Size is 12 pixels, not 12 points. CharSet is narrowed from
+                            // The unit is GraphicsUnit.Point, so a native Size of 12 yields a Font
+                            // whose Size is 12 points. CharSet is narrowed from
                             // short to byte.
-                            return new Font(fontName, (float)fontSize, fs, GraphicsUnit.Pixel, (byte)fontCharSet);
+                            return new Font(fontName, (float)fontSize, fs, GraphicsUnit.Point, (byte)fontCharSet);
                         }
                     }
                 }
@@ -657,6 +657,10 @@ namespace ObroVik.MSO
                             "Name", BindingFlags.SetProperty, null, oFont, new object[] { value.Name });
                             oFont.GetType().InvokeMember(
                             "Size", BindingFlags.SetProperty, null, oFont, new object[] { value.Size });
+                            // Weight is written before Bold, so Bold then sets the final weight
+                            // when the font object is reassigned below.
+                            oFont.GetType().InvokeMember(
+                            "Weight", BindingFlags.SetProperty, null, oFont, new object[] { 0 });
                             oFont.GetType().InvokeMember(
                             "Bold", BindingFlags.SetProperty, null, oFont, new object[] { value.Bold });
                             // GdiCharSet is a byte, widened to short to match the CharSet value
@@ -669,10 +673,6 @@ namespace ObroVik.MSO
                             "Strikethrough", BindingFlags.SetProperty, null, oFont, new object[] { value.Strikeout });
                             oFont.GetType().InvokeMember(
                             "Underline", BindingFlags.SetProperty, null, oFont, new object[] { value.Underline });
-                            // Weight is written after Bold, so the font object carries 0 for
-                            // Weight when it is reassigned below.
-                            oFont.GetType().InvokeMember(
-                            "Weight", BindingFlags.SetProperty, null, oFont, new object[] { 0 });
                             // Assigning the edited object back hands the changes to the control as
                             // one Font update.
                             msfControl.GetType().InvokeMember(
