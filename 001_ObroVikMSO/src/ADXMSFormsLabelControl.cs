@@ -366,7 +366,7 @@ namespace ObroVik.MSO
 
 							// CharSet is read as a short and narrowed to byte, because the Font
 							// constructor takes the GDI character set as a byte.
-							return new Font(fName, (float) fSize, style, GraphicsUnit.Pixel, (byte) fCharSet);
+							return new Font(fName, (float) fSize, style, GraphicsUnit.Point, (byte) fCharSet);
 						}
 					}
 				}
@@ -391,14 +391,14 @@ namespace ObroVik.MSO
 						{
 							msfFont.GetType().InvokeMember("Name", BindingFlags.SetProperty, null, msfFont, new object[] {value.Name});
 							msfFont.GetType().InvokeMember("Size", BindingFlags.SetProperty, null, msfFont, new object[] {value.Size});
+							// Weight is written before Bold, so whatever Bold changes is applied last
+							// and any later reordering should keep it before Bold.
+							msfFont.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, msfFont, new object[] {0});
 							msfFont.GetType().InvokeMember("Bold", BindingFlags.SetProperty, null, msfFont, new object[] {value.Bold});
 							msfFont.GetType().InvokeMember("CharSet", BindingFlags.SetProperty, null, msfFont, new object[] {(short) value.GdiCharSet});
 							msfFont.GetType().InvokeMember("Italic", BindingFlags.SetProperty, null, msfFont, new object[] {value.Italic});
 							msfFont.GetType().InvokeMember("Strikethrough", BindingFlags.SetProperty, null, msfFont, new object[] {value.Strikeout});
 							msfFont.GetType().InvokeMember("Underline", BindingFlags.SetProperty, null, msfFont, new object[] {value.Underline});
-							// Weight is written after Bold, so whatever it changes is applied last
-							// and any later reordering should keep it after Bold.
-							msfFont.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, msfFont, new object[] {0});
 							// After its fields are changed, the font object is assigned back to
 							// the control's Font property.
 							msfControl.GetType().InvokeMember("Font", BindingFlags.SetProperty, null, msfControl, new object[] {msfFont});
