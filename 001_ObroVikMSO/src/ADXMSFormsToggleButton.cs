@@ -603,10 +603,9 @@ namespace ObroVik.MSO
               if (fontUnderline)
                 fs |= FontStyle.Underline;
 
-              // The Size read from the OLE font is passed with GraphicsUnit.Pixel. As a result, a
-              // Size of 12 becomes a 12-pixel Font, not a 12-point one. The CharSet short is
-              // narrowed to a byte for the managed Font.
-              return new Font(fontName, (float)fontSize, fs, GraphicsUnit.Pixel, (byte)fontCharset);
+              // The Size read from the OLE font is in points and is passed with GraphicsUnit.Point.
+              // The CharSet short is narrowed to a byte for the managed Font.
+              return new Font(fontName, (float)fontSize, fs, GraphicsUnit.Point, (byte)fontCharset);
 					  }
 				  }
 			  }
@@ -629,6 +628,9 @@ namespace ObroVik.MSO
               // the catch reports it through DoError without touching the control.
               font.GetType().InvokeMember("Name", System.Reflection.BindingFlags.SetProperty, null, font, new object[]{value.Name});
               font.GetType().InvokeMember("Size", System.Reflection.BindingFlags.SetProperty, null, font, new object[]{value.Size});
+              // Weight is written as 0 before Bold is set, so the weight is not carried over from
+              // the managed Font and the Bold value written next decides the final weight.
+              font.GetType().InvokeMember("Weight", System.Reflection.BindingFlags.SetProperty, null, font, new object[]{0});
               font.GetType().InvokeMember("Bold", System.Reflection.BindingFlags.SetProperty, null, font, new object[]{value.Bold});
               // GdiCharSet is a byte on the managed Font, but the OLE font's CharSet is a short,
               // so the value is widened before it is passed in.
@@ -636,11 +638,6 @@ namespace ObroVik.MSO
               font.GetType().InvokeMember("Italic", System.Reflection.BindingFlags.SetProperty, null, font, new object[]{value.Italic});
               font.GetType().InvokeMember("Strikethrough", System.Reflection.BindingFlags.SetProperty, null, font, new object[]{value.Strikeout});
               font.GetType().InvokeMember("Underline", System.Reflection.BindingFlags.SetProperty, null, font, new object[]{value.Underline});
-              // Weight is written as 0 after Bold has been set. This means the weight is not
-              // carried over from the managed Font and is left for the control to resolve. Moving
-              // this line before Bold would change the order in which the two values reach the
-              // control.
-              font.GetType().InvokeMember("Weight", System.Reflection.BindingFlags.SetProperty, null, font, new object[]{0});
 
               // The OLE font object read above is changed in place and then assigned back to the
               // control's Font property, so the control sees a complete update. If the control
