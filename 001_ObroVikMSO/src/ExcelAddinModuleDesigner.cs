@@ -164,10 +164,12 @@ namespace ObroVik.MSO
                             if(startup != null)
                             {
                                 node = startup;
+                                bool requiredRuntimeRemoved = false;
                                 supportedRuntime = node["requiredRuntime"];
                                 if(supportedRuntime != null)
                                 {
                                     node.RemoveChild(supportedRuntime);
+                                    requiredRuntimeRemoved = true;
                                 }
 
                                 supportedRuntime = node["supportedRuntime"];
@@ -198,13 +200,17 @@ namespace ObroVik.MSO
                                 else
                                 {
                                     // When there is no supportedRuntime and "DEFAULT" is chosen,
-                                    // nothing is written because there is nothing to remove.
+                                    // the file is written only if a requiredRuntime was removed.
                                     if(! Globals.CompareOBDELIXStrings(version, "DEFAULT"))
                                     {
                                         XmlNode nodeSupportedRuntime = node.AppendChild(doc.CreateElement("supportedRuntime"));
                                         XmlAttribute attribute = doc.CreateAttribute("version");
                                         attribute.Value = version;
                                         nodeSupportedRuntime.Attributes.Append(attribute);
+                                        UpdateConfig(cfgFile, doc);
+                                    }
+                                    else if(requiredRuntimeRemoved)
+                                    {
                                         UpdateConfig(cfgFile, doc);
                                     }
                                 }
