@@ -637,7 +637,8 @@ namespace ObroVik.MSO
 				if(Globals.CompareOBDELIXStrings(e.Member.Name, "Document"))
 				{
 					// reset starts as true, so a Document change clears PropertyId, PropertyValue
-					// and Worksheet unless the editor path below says otherwise. The values that
+					// and Worksheet unless the editor path below says otherwise or the edit is
+					// rejected. The values that
 					// depend on the old workbook are cleared with it.
 					bool reset = true;
 					OBDELIXExcelWorkbookNameEditor editor = null;
@@ -684,6 +685,11 @@ namespace ObroVik.MSO
 									throw new ApplicationException("Error: The '" + docName	+ "' workbook is not found.");
 							}
 						}
+					}
+					catch
+					{
+						reset = false;
+						throw;
 					}
 					finally
 					{
