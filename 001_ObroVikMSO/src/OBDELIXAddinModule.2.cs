@@ -822,7 +822,12 @@ namespace ObroVik.MSO
 			{
 				int index = cmdByIndex.IndexOfValue(cmdBar);
 				if (index >= 0)
-					cmdByIndex.Remove(index);
+				{
+					int last = cmdByIndex.Count - 1;
+					for (int i = index; i < last; i++)
+						cmdByIndex[i] = cmdByIndex[i + 1];
+					cmdByIndex.Remove(last);
+				}
 				GetContainer().Remove(cmdBar);
 			}
 		}
@@ -1089,13 +1094,13 @@ namespace ObroVik.MSO
 		{
 			pceltFetched = 0;
 
-			for (int i = 0; i < celt; i++)
+			for (int i = 0; (i < celt) && (this.currentConnection + 1 < this.connPoints.Count); i++)
 			{
 				this.currentConnection ++;
-				rgelt.SetValue(this.connPoints[this.currentConnection], pceltFetched);
+				rgelt.SetValue(((TagAndObject)this.connPoints[this.currentConnection]).Cargo, pceltFetched);
 				pceltFetched++;
 			}
-			return 0;
+			return (pceltFetched == celt) ? 0 : 1;
 		}
 
 		int UCOMIEnumConnectionPoints.Reset()
