@@ -802,7 +802,12 @@ namespace ObroVik.MSO
                     // A class of -1 means CurrentItem or its Class could not be read, so the
                     // inspector is left untouched and is neither wrapped nor released here.
                     if (itemClass == -1)
+                    {
+                        if (events != null)
+                            events.DoNewInspector(inspector, "");
+                        success = true;
                         return;
+                    }
 						
 //					++++++++++ IMPORTANT NOTE ++++++++++
 //					This extra check above allows to avoid the 
@@ -877,9 +882,10 @@ namespace ObroVik.MSO
                 }
                 finally
                 {
-                    // Any exit without a connected sink, including the early return for an
-                    // unreadable item class, still raises NewInspector with an empty folder name
-                    // and releases the inspector, since no sink took ownership of it.
+                    // Any exit without a connected sink raises NewInspector with an empty folder
+                    // name and releases the inspector, since no sink took ownership of it. The
+                    // early return for an unreadable item class raises the event itself and
+                    // skips the release.
                     if (!success)
                     {
                         if (events != null)
