@@ -218,7 +218,7 @@ namespace ObroVik.MSO {
 		}
 
 		~OBDELIXAddinModule() {
-			base.Dispose();
+			Dispose(false);
 		}
 		#endregion
 
