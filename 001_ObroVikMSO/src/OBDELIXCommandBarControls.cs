@@ -809,9 +809,9 @@ namespace ObroVik.MSO
 										Win32.OpenClipboard(0);
 										Win32.EmptyClipboard();
 										// Once SetClipboardData succeeds, the system owns
-										// hMaskBMP. The bitmap is still deleted below, after the
-										// clipboard is closed.
-										Win32.SetClipboardData((uint)Win32.ClipboardFormats.CF_BITMAP, hMaskBMP);
+										// hMaskBMP, so it is deleted below only if the call
+										// failed.
+										IntPtr clipResult = Win32.SetClipboardData((uint)Win32.ClipboardFormats.CF_BITMAP, hMaskBMP);
 										Win32.CloseClipboard();
 					
 										hWnd = IntPtr.Zero;
@@ -822,7 +822,8 @@ namespace ObroVik.MSO
 										Win32.DeleteDC(hMaskDC);
 										Win32.DeleteDC(hSrcDC);
 										Win32.ReleaseDC((IntPtr)0, hDC);
-										Win32.DeleteObject(hMaskBMP);
+										if(clipResult == IntPtr.Zero)
+											Win32.DeleteObject(hMaskBMP);
 										Win32.DeleteObject(srcBMP);
 
 										try
