@@ -97,7 +97,7 @@ namespace ObroVik.MSO
 		}
 
 		/// <summary>
-		/// Either all celt items are fetched or none, and S_OK is returned either way. For example,
+		/// Either all celt items are fetched or none; S_OK is returned when all are, else S_FALSE. For example,
 		/// with 3 connections and the cursor at -1, celt 3 fetches 3, but celt 4 fetches 0.
 		/// </summary>
 		public int Next(int celt, CONNECTDATA[] rgelt, out int pceltFetched)
@@ -108,11 +108,11 @@ namespace ObroVik.MSO
 				for (int i=0; i < celt; ++i)
 				{
 					enumIndex++;
-					rgelt.SetValue(((Connection) connections[enumIndex]).data, pceltFetched);
+					rgelt.SetValue(((Connection) ((TagAndObject) connections[enumIndex]).Cargo).data, pceltFetched);
 					pceltFetched++;
 				}
 			}
-			return(hResults.S_OK);
+			return(pceltFetched == celt ? hResults.S_OK : hResults.S_FALSE);
 		}
 
 		public void Reset()
