@@ -421,6 +421,7 @@ namespace ObroVik.MSO
         protected override CollectionForm CreateCollectionForm()
         {
 			CollectionForm form = base.CreateCollectionForm();
+			collectionForm = form;
 
 			Form frm = form;
 			frm.Text = "OBDELIXOlFolderPage Collection Editor";
