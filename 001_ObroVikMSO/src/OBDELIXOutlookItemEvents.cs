@@ -157,7 +157,8 @@ namespace ObroVik.MSO {
 		private void Free() {
 			if (!disposed) {
 				disposed = true;
-                this.sinkHelper.Dispose();
+                if (this.sinkHelper != null)
+                    this.sinkHelper.Dispose();
 			}
 		}
 
