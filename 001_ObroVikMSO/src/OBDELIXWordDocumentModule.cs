@@ -3969,7 +3969,7 @@ namespace ObroVik.MSO
             try
             {
                 if (IsConnected)
-                    documentObj.GetType().InvokeMember("GoTo", System.Reflection.BindingFlags.InvokeMethod, null, documentObj, new object[] { what, which, count, name });
+                    return documentObj.GetType().InvokeMember("GoTo", System.Reflection.BindingFlags.InvokeMethod, null, documentObj, new object[] { what, which, count, name });
                 return null;
             }
             catch (System.Exception err)
@@ -4592,7 +4592,14 @@ namespace ObroVik.MSO
                     // Passing through IUnknown yields a runtime callable wrapper obtained here,
                     // which RemoveConnection can later release on its own.
                     System.IntPtr punk = System.Runtime.InteropServices.Marshal.GetIUnknownForObject(target);
-                    documentObj = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(punk);
+                    try
+                    {
+                        documentObj = System.Runtime.InteropServices.Marshal.GetObjectForIUnknown(punk);
+                    }
+                    finally
+                    {
+                        System.Runtime.InteropServices.Marshal.Release(punk);
+                    }
                     // Form controls are relinked only after documentObj is set, because
                     // DoReconnectControls reads it. An exception there makes ConnectTo return
                     // false.
