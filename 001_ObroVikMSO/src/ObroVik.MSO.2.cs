@@ -733,9 +733,9 @@ public sealed class ADXMSFormsComboBox : ADXMSFormsControl, IMSFormsComboBoxEven
 						// The style flags are built from the four separate boolean properties. For
 						// example, Bold and Underline both true give FontStyle.Bold |
 						// FontStyle.Underline. The size is read as a decimal, cast to float and
-						// used with GraphicsUnit.Pixel. The CharSet short is narrowed to a byte
+						// used with GraphicsUnit.Point. The CharSet short is narrowed to a byte
 						// for the GDI character set argument.
-						return new Font(sName, (float) dSize, fStyle, GraphicsUnit.Pixel, (byte) sCharSet);
+						return new Font(sName, (float) dSize, fStyle, GraphicsUnit.Point, (byte) sCharSet);
 					}
 				}
 			}
@@ -761,14 +761,14 @@ public sealed class ADXMSFormsComboBox : ADXMSFormsControl, IMSFormsComboBoxEven
 						// the main module, so the property assignment itself never throws.
 						objMSFFont.GetType().InvokeMember("Name", BindingFlags.SetProperty, null, objMSFFont, new object[] {value.Name});
 						objMSFFont.GetType().InvokeMember("Size", BindingFlags.SetProperty, null, objMSFFont, new object[] {value.Size});
+						// Weight is written before Bold, so the last word on weight for this object
+						// comes from the Bold call.
+						objMSFFont.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, objMSFFont, new object[] {0});
 						objMSFFont.GetType().InvokeMember("Bold", BindingFlags.SetProperty, null, objMSFFont, new object[] {value.Bold});
 						objMSFFont.GetType().InvokeMember("CharSet", BindingFlags.SetProperty, null, objMSFFont, new object[] {(short) value.GdiCharSet});
 						objMSFFont.GetType().InvokeMember("Italic", BindingFlags.SetProperty, null, objMSFFont, new object[] {value.Italic});
 						objMSFFont.GetType().InvokeMember("Strikethrough", BindingFlags.SetProperty, null, objMSFFont, new object[] {value.Strikeout});
 						objMSFFont.GetType().InvokeMember("Underline", BindingFlags.SetProperty, null, objMSFFont, new object[] {value.Underline});
-						// Weight is written after Bold, so the last word on weight for this object
-						// comes from this call.
-						objMSFFont.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, objMSFFont, new object[] {0});
 						// Assigning the modified font object back to the control's Font property
 						// is the final step.
 						msfControl.GetType().InvokeMember("Font", BindingFlags.SetProperty, null, msfControl, new object[] {objMSFFont});
