@@ -307,9 +307,9 @@ namespace ObroVik.MSO
 					if (this.IsConnected)
 					{
                         object objret = this.msfControl.GetType().InvokeMember("BorderColor", BindingFlags.GetProperty, null, this.msfControl,null);
-                        // The control stores colors as Win32 COLORREF integers with red in the low
+                        // The control stores colors as OLE_COLOR integers with red in the low
                         // byte; 0x000000FF converts to red and 0x00FF0000 to blue.
-                        ret = ColorTranslator.FromWin32(Convert.ToInt32(objret));
+                        ret = ColorTranslator.FromOle(Convert.ToInt32(objret));
 					}
 				}
                 catch (Exception ex)
@@ -324,9 +324,9 @@ namespace ObroVik.MSO
 				{
 					if (this.IsConnected)
 					{
-                        // The color is converted back to a COLORREF before the write; named and
-                        // system colors are reduced to their RGB value by ToWin32.
-                        this.msfControl.GetType().InvokeMember("BorderColor", BindingFlags.SetProperty, null, this.msfControl, new object[] {ColorTranslator.ToWin32(value)});
+                        // The color is converted back to an OLE_COLOR before the write; system
+                        // colors keep their system-color value through ToOle.
+                        this.msfControl.GetType().InvokeMember("BorderColor", BindingFlags.SetProperty, null, this.msfControl, new object[] {ColorTranslator.ToOle(value)});
 					}
 				}
                 catch (Exception ex)
@@ -852,6 +852,9 @@ namespace ObroVik.MSO
                             // attributes apply to the newly named face.
                             objfnttmp.GetType().InvokeMember("Name", BindingFlags.SetProperty, null, objfnttmp, new Object[] {value.Name});
                             objfnttmp.GetType().InvokeMember("Size", BindingFlags.SetProperty, null, objfnttmp, new Object[] {value.Size});
+                            // Weight is written before Bold, so Bold is the last of the two to be
+                            // applied to the font object.
+                            objfnttmp.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, objfnttmp, new Object[] {0});
                             objfnttmp.GetType().InvokeMember("Bold", BindingFlags.SetProperty, null, objfnttmp, new Object[] {value.Bold});
                             // GdiCharSet is a byte and is widened to short to match the COM
                             // CharSet property type.
@@ -859,9 +862,6 @@ namespace ObroVik.MSO
                             objfnttmp.GetType().InvokeMember("Italic", BindingFlags.SetProperty, null, objfnttmp, new Object[] {value.Italic});
                             objfnttmp.GetType().InvokeMember("Strikethrough", BindingFlags.SetProperty, null, objfnttmp, new Object[] {value.Strikeout});
                             objfnttmp.GetType().InvokeMember("Underline", BindingFlags.SetProperty, null, objfnttmp, new Object[] {value.Underline});
-                            // Weight is written after Bold, so Weight is the last of the two to be
-                            // applied to the font object.
-                            objfnttmp.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, objfnttmp, new Object[] {0});
                             // The edited font object is assigned back through the control's Font
                             // property, so the control takes the changes as one font assignment.
                             this.msfControl.GetType().InvokeMember("Font", BindingFlags.SetProperty, null, this.msfControl, new Object[] {objfnttmp});
