@@ -44,9 +44,6 @@ namespace ObroVik.MSO
 		#region IEnumerable
 		public IEnumerator GetEnumerator()
 		{
-			// The list is its own enumerator, so it is reset here; two enumerations at once would
-			// share one position.
-			connections.Reset();
 			return connections.GetEnumerator();
 		}
 		#endregion

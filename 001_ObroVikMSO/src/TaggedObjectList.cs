@@ -27,9 +27,12 @@ namespace ObroVik.MSO
 		
 		public override IEnumerator GetEnumerator()
 		{
-			// The list is its own enumerator and this does not reset it, so a caller must call
-			// Reset first and cannot run two enumerations at once.
-			return (IEnumerator) this;
+			// Each call starts its own enumeration of the cargo objects, so loops may be repeated or nested.
+			for (int i = 0; i < this.Count; i++)
+			{
+				TagAndObject c = this[i] as TagAndObject;
+				yield return c.Cargo;
+			}
 		}
 
 		// IEnumerator
