@@ -94,7 +94,7 @@ namespace ObroVik.MSO {
 			remove {
 				System.Threading.Monitor.Enter(this);
 				try {
-					if (m_aEventSinkHelpers.Count == 0) {
+					if (m_aEventSinkHelpers == null || m_aEventSinkHelpers.Count == 0) {
 						return;
 					}
 					// Only the first sink holding an equal delegate is removed on each call.
