@@ -152,7 +152,7 @@ namespace QuasaRa.Addins.Common
 					returnVal = (frmLogin.ShowDialog() == DialogResult.OK);
 					frmLogin.Dispose();
 				}
-				else if (!Login(userName, passWord))
+				else if (!TryLogin(userName, passWord))
 				{
 					frmLogin = new XtraFormLogin(userName, passWord);
 					returnVal = (frmLogin.ShowDialog() == DialogResult.OK);
@@ -168,6 +168,18 @@ namespace QuasaRa.Addins.Common
 				MessageBox.Show(ex.Message);
 			}
 			return returnVal;
+		}
+
+		private static bool TryLogin(string userName, string passWord)
+		{
+			try
+			{
+				return Login(userName, passWord);
+			}
+			catch(QuasaRaException)
+			{
+				return false;
+			}
 		}
 
 		/// <summary>
