@@ -48,6 +48,10 @@ namespace QuasaRa.Addins.Common
 				{
 					//Get File name from zipped file
 					entryFileName = System.IO.Path.GetFileName(ZipEntr.Name);
+					if (entryFileName.Length == 0)
+					{
+						continue;
+					}
 					extractFile = tempPath + entryFileName;
 
 					//Check if file exists
