@@ -352,7 +352,6 @@ namespace OutSmart
                     }
                 }
             }
-            catch { }
             finally
             {
                 ins = null;
@@ -382,7 +381,9 @@ namespace OutSmart
 
                             foreach (object obj in selection)
                             {
-                                mi = (MailItem)obj;
+                                mi = obj as MailItem;
+                                if (mi == null)
+                                    continue;
                                 XtraFormAddEmailToSC form = new XtraFormAddEmailToSC(mi, selection.Count, OutlookManager.EXISTING_MESSAGE);
                                 //Show the XtraFormAddEmailToSC and let it handle the loop
                                 //If a OK closes the window return a completed signal
