@@ -393,14 +393,12 @@ namespace ObroVik.MSO
               // exception, which is passed to DoError, and nothing is changed.
               tmpFont.GetType().InvokeMember("Name", BindingFlags.SetProperty, null, tmpFont, new object[] {value.Name});
               tmpFont.GetType().InvokeMember("Size", BindingFlags.SetProperty, null, tmpFont, new object[] {value.Size});
+              tmpFont.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, tmpFont, new object[] {0});
               tmpFont.GetType().InvokeMember("Bold", BindingFlags.SetProperty, null, tmpFont, new object[] {value.Bold});
               tmpFont.GetType().InvokeMember("CharSet", BindingFlags.SetProperty, null, tmpFont, new object[] {(short)value.GdiCharSet});
               tmpFont.GetType().InvokeMember("Italic", BindingFlags.SetProperty, null, tmpFont, new object[] {value.Italic});
               tmpFont.GetType().InvokeMember("Strikethrough", BindingFlags.SetProperty, null, tmpFont, new object[] {value.Strikeout});
               tmpFont.GetType().InvokeMember("Underline", BindingFlags.SetProperty, null, tmpFont, new object[] {value.Underline});
-              // Weight is written after Bold, so this value is what the control is left with; any
-              // reordering of these calls changes which setting applies last.
-              tmpFont.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, tmpFont, new object[] {0});
               this.msfControl.GetType().InvokeMember("Font", BindingFlags.SetProperty, null, this.msfControl, new object[] {tmpFont});
             }
           }

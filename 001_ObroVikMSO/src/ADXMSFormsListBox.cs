@@ -299,12 +299,12 @@ DesignerAttribute(typeof(ObroVik.MSO.ADXMSFormsControlDesigner)),
             if (propVal != null) {
               propVal.GetType().InvokeMember("Name", BindingFlags.SetProperty, null, propVal, new object[] {value.Name});
               propVal.GetType().InvokeMember("Size", BindingFlags.SetProperty, null, propVal, new object[] {value.Size});
+              propVal.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, propVal, new object[] {0});
               propVal.GetType().InvokeMember("Bold", BindingFlags.SetProperty, null, propVal, new object[] {value.Bold});
               propVal.GetType().InvokeMember("CharSet", BindingFlags.SetProperty, null, propVal, new object[] {(short)value.GdiCharSet});
               propVal.GetType().InvokeMember("Italic", BindingFlags.SetProperty, null, propVal, new object[] {value.Italic});
               propVal.GetType().InvokeMember("Strikethrough", BindingFlags.SetProperty, null, propVal, new object[] {value.Strikeout});
               propVal.GetType().InvokeMember("Underline", BindingFlags.SetProperty, null, propVal, new object[] {value.Underline});
-              propVal.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, propVal, new object[] {0});
               msfControl.GetType().InvokeMember("Font", BindingFlags.SetProperty, null, msfControl, new object[] {propVal});
             }
           }

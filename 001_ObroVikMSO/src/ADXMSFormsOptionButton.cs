@@ -487,14 +487,12 @@ namespace ObroVik.MSO {
               // changed.
               fondDisp.GetType().InvokeMember("Name", BindingFlags.SetProperty, null, fondDisp, new object[] {value.Name});
               fondDisp.GetType().InvokeMember("Size", BindingFlags.SetProperty, null, fondDisp, new object[] {value.Size});
+              fondDisp.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, fondDisp, new object[] {0});
               fondDisp.GetType().InvokeMember("Bold", BindingFlags.SetProperty, null, fondDisp, new object[] {value.Bold});
               fondDisp.GetType().InvokeMember("CharSet", BindingFlags.SetProperty, null, fondDisp, new object[] {(short)value.GdiCharSet});
               fondDisp.GetType().InvokeMember("Italic", BindingFlags.SetProperty, null, fondDisp, new object[] {value.Italic});
               fondDisp.GetType().InvokeMember("Strikethrough", BindingFlags.SetProperty, null, fondDisp, new object[] {value.Strikeout});
               fondDisp.GetType().InvokeMember("Underline", BindingFlags.SetProperty, null, fondDisp, new object[] {value.Underline});
-              // Weight is written after Bold, so this is the last attribute change on the font
-              // object before it is assigned back.
-              fondDisp.GetType().InvokeMember("Weight", BindingFlags.SetProperty, null, fondDisp, new object[] {0});
               // The same font object is assigned back after its members change.
               msfControl.GetType().InvokeMember("Font", BindingFlags.SetProperty, null, this.msfControl, new object[] {fondDisp});
             }
