@@ -194,9 +194,9 @@ namespace ObroVik.MSO
 				{
 					if(this.IsConnected)  
 					{
-						// MSForms holds colours as Win32 COLORREF values with red in the low byte,
+						// MSForms holds colours as OLE_COLOR values with red in the low byte,
 						// so 255 reads back as red (255, 0, 0) and 0x00FF00 as green (0, 255, 0).
-						return ColorTranslator.FromWin32(System.Convert.ToInt32(msfControl.GetType().InvokeMember("BorderColor", System.Reflection.BindingFlags.GetProperty, null, msfControl, null)));
+						return ColorTranslator.FromOle(System.Convert.ToInt32(msfControl.GetType().InvokeMember("BorderColor", System.Reflection.BindingFlags.GetProperty, null, msfControl, null)));
 					} 
 				}
 				catch(Exception ex)
@@ -211,9 +211,9 @@ namespace ObroVik.MSO
 				{
 					if(this.IsConnected) 
 					{
-						// ToWin32 drops the alpha channel, so a translucent colour is stored fully
+						// ToOle drops the alpha channel, so a translucent colour is stored fully
 						// opaque; Color.Red is written as 255.
-						object[] mParam = new object[] {ColorTranslator.ToWin32(value)};
+						object[] mParam = new object[] {ColorTranslator.ToOle(value)};
 						msfControl.GetType().InvokeMember("BorderColor", System.Reflection.BindingFlags.SetProperty, null, msfControl, mParam);
 					} 
 				}

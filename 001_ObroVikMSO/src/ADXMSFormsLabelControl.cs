@@ -225,7 +225,7 @@ namespace ObroVik.MSO
 				try
 				{
 					if(IsConnected)
-						return ColorTranslator.FromWin32(Convert.ToInt32(msfControl.GetType().InvokeMember("BorderColor", BindingFlags.GetProperty, null, msfControl, null))); 
+						return ColorTranslator.FromOle(Convert.ToInt32(msfControl.GetType().InvokeMember("BorderColor", BindingFlags.GetProperty, null, msfControl, null))); 
 				}
 				catch(Exception ex) 
 				{
@@ -240,7 +240,7 @@ namespace ObroVik.MSO
 				try
 				{
 					if(IsConnected)
-						msfControl.GetType().InvokeMember("BorderColor", BindingFlags.SetProperty, null, msfControl, new object[] {ColorTranslator.ToWin32(value)});
+						msfControl.GetType().InvokeMember("BorderColor", BindingFlags.SetProperty, null, msfControl, new object[] {ColorTranslator.ToOle(value)});
 				}
 				catch(Exception ex) 
 				{

@@ -86,7 +86,7 @@ DesignerAttribute(typeof(ObroVik.MSO.ADXMSFormsControlDesigner)),
       get {
         try {
           if (IsConnected)
-            return ColorTranslator.FromWin32(Convert.ToInt32(msfControl.GetType().InvokeMember("BorderColor", BindingFlags.GetProperty, null, msfControl, null)));
+            return ColorTranslator.FromOle(Convert.ToInt32(msfControl.GetType().InvokeMember("BorderColor", BindingFlags.GetProperty, null, msfControl, null)));
         }
         catch (Exception ex){Owner.MainModule.DoError(this, ex);}
         return Color.Silver;
@@ -94,7 +94,7 @@ DesignerAttribute(typeof(ObroVik.MSO.ADXMSFormsControlDesigner)),
       set {
         try {
           if (IsConnected)
-            msfControl.GetType().InvokeMember("BorderColor", BindingFlags.SetProperty, null, msfControl, new object[] {ColorTranslator.ToWin32(value)});
+            msfControl.GetType().InvokeMember("BorderColor", BindingFlags.SetProperty, null, msfControl, new object[] {ColorTranslator.ToOle(value)});
         }
         catch (Exception ex){Owner.MainModule.DoError(this, ex);}
       }

@@ -308,11 +308,11 @@ public sealed class ADXMSFormsComboBox : ADXMSFormsControl, IMSFormsComboBoxEven
 		{
 			try 
 			{
-				// The control stores colors as Win32 color values, so they are converted both ways
+				// The control stores colors as OLE_COLOR values, so they are converted both ways
 				// with ColorTranslator. If the control isn't connected, or the read fails, the
 				// fallback is Color.Silver.
 				if(IsConnected)
-					return ColorTranslator.FromWin32(Convert.ToInt32(msfControl.GetType().InvokeMember("BorderColor", BindingFlags.GetProperty, null, msfControl, new object[] {})));
+					return ColorTranslator.FromOle(Convert.ToInt32(msfControl.GetType().InvokeMember("BorderColor", BindingFlags.GetProperty, null, msfControl, new object[] {})));
 			}
 			catch(Exception ex)
 			{
@@ -325,7 +325,7 @@ public sealed class ADXMSFormsComboBox : ADXMSFormsControl, IMSFormsComboBoxEven
 			try 
 			{
 				if(IsConnected)
-					msfControl.GetType().InvokeMember("BorderColor", BindingFlags.SetProperty, null, msfControl, new object[] {ColorTranslator.ToWin32(value)});
+					msfControl.GetType().InvokeMember("BorderColor", BindingFlags.SetProperty, null, msfControl, new object[] {ColorTranslator.ToOle(value)});
 			}
 			catch(Exception ex)
 			{
