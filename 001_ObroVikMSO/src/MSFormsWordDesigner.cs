@@ -506,11 +506,15 @@ namespace ObroVik.MSO
                             }
                         }
                     }
+                    catch
+                    {
+                        isFine = false;
+                        throw;
+                    }
                     finally
                     {
                         // Changing the document clears PropertyId and PropertyValue, because they
-                        // belonged to the old document. This also happens when a check above
-                        // threw.
+                        // belonged to the old document. A check above that threw keeps them.
                         if (isFine)
                         {
                             PropertyDescriptor property = TypeDescriptor.GetProperties(e.Component)["PropertyId"];
