@@ -1061,6 +1061,7 @@ namespace ObroVik.MSO
                                 configNode = elem;
                                 // removes requiredRuntime node
                                 elem = configNode["requiredRuntime"];
+                                bool requiredRuntimeRemoved = elem != null;
                                 if (elem != null)
                                     configNode.RemoveChild(elem);
                                 // gets supportedRuntime node
@@ -1098,6 +1099,8 @@ namespace ObroVik.MSO
                                         tmpNode.Attributes.Append(tmpAttr);
                                         UpdateConfig(appPath, doc);
                                     }
+                                    else if (requiredRuntimeRemoved)
+                                        UpdateConfig(appPath, doc);
                                 }
                             }
                             else
