@@ -347,7 +347,8 @@ namespace ObroVik.MSO
 				// The flag is set before disposing the sink, so a second call does nothing even if
 				// the sink throws.
 				disposed = true;
-				this.sinkHelper.Dispose();
+				if (this.sinkHelper != null)
+					this.sinkHelper.Dispose();
 			}
 		}
 
@@ -452,7 +453,8 @@ namespace ObroVik.MSO
 				disposed = true;
 				// Disposing the helper drops its advise connection, so no Process* method is
 				// called after this.
-				this.sinkHelper.Dispose();
+				if (this.sinkHelper != null)
+					this.sinkHelper.Dispose();
 			}
 		}
 
