@@ -45,6 +45,7 @@ namespace ObroVik.MSO {
 			}
 
 			ObroVik.MSO.OBDELIXAddinAdditionalModuleCollectionEditor.CollectionForm cf = base.CreateCollectionForm();
+			collectionForm = cf;
 			System.Windows.Forms.Form form1 = cf as System.Windows.Forms.Form;
 			form1.Text = "OBDELIXAddinAdditionalModule Collection Editor";
 			// Only top-level controls are visited, so a listed name is matched only when it sits
