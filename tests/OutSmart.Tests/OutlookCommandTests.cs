@@ -359,7 +359,7 @@ namespace OutSmart.Tests
 		}
 
 		[Fact]
-		public void Login_form_opens_without_a_saved_login_reports_a_wrong_password_and_the_saved_login_is_used_next()
+		public void Login_form_opens_without_a_saved_login_and_on_a_refused_one_reports_a_wrong_password_and_the_saved_login_is_used_next()
 		{
 			OutlookFixture.Run(outlook =>
 			{
@@ -385,6 +385,19 @@ namespace OutSmart.Tests
 				addressBook.Execute();
 				Assert.Equal("You are logged into Example Trading Ltd as Anna Berg", Text(Window<XtraFormAddressBook>(), "labelUser"));
 				Assert.Equal(2, outlook.Dialogs.Count);
+				Window<XtraFormAddressBook>().Close();
+
+				// A saved password that the server refuses opens the login form on the saved login.
+				SaveLogin("secret2");
+				outlook.OnDialog(f => f is XtraFormLogin, f =>
+				{
+					Assert.Equal("anna.berg@example.com", OutlookFixture.Find<TextBox>(f, "textEmailAddress").Text);
+					OutlookFixture.Find<TextBox>(f, "textPassword").Text = "secret1";
+					Click(f, "btnLogin");
+				});
+				addressBook.Execute();
+				Assert.Equal(3, outlook.Dialogs.Count);
+				Assert.Equal("You are logged into Example Trading Ltd as Anna Berg", Text(Window<XtraFormAddressBook>(), "labelUser"));
 			});
 		}
 
@@ -404,6 +417,12 @@ namespace OutSmart.Tests
 
 					Assert.Single(outlook.Dialogs);
 					Assert.Empty(System.Windows.Forms.Application.OpenForms.OfType<XtraFormAddressBook>());
+
+					// Send and Add on an open mail gives the same message.
+					Inspector inspector = outlook.Open(outlook.Mail("Support contract renewal"));
+					outlook.OnMessage("A newer version of this product is available.");
+					outlook.BarControl<CommandBarButton>(outlook.Bar(OutlookFixture.InspectorBarName, inspector), 1).Execute();
+					Assert.Equal(2, outlook.Dialogs.Count);
 				});
 			}
 			finally
