@@ -215,9 +215,9 @@ namespace ObroVik.MSO
             if (!nativeWindow.Handle.Equals(IntPtr.Zero))
             {
               // left/right Ctrl, Shift and Alt virtual keys
-              bool ctrl = (Win32.GetKeyState(162) & 256) == 256 || (Win32.GetKeyState(163) & 256) == 256;
-              bool shift = (Win32.GetKeyState(160) & 256) == 256 || (Win32.GetKeyState(161) & 256) == 256;
-              bool alt = (Win32.GetKeyState(164) & 256) == 256 || (Win32.GetKeyState(165) & 256) == 256;
+              bool ctrl = (Win32.GetKeyState((int)Keys.LControlKey) & 256) == 256 || (Win32.GetKeyState((int)Keys.RControlKey) & 256) == 256;
+              bool shift = (Win32.GetKeyState((int)Keys.LShiftKey) & 256) == 256 || (Win32.GetKeyState((int)Keys.RShiftKey) & 256) == 256;
+              bool alt = (Win32.GetKeyState((int)Keys.LMenu) & 256) == 256 || (Win32.GetKeyState((int)Keys.RMenu) & 256) == 256;
 
               // A shortcut needs at least one of Ctrl, Shift or Alt held.
               if (ctrl || shift || alt)

@@ -749,7 +749,7 @@ namespace ObroVik.MSO
 									Win32.DeleteObject(srcBMP);
 									// hWnd is zero, so the DC released here is the screen DC
 									// obtained by GetDC above.
-									Win32.ReleaseDC((IntPtr)0, hDC);
+									Win32.ReleaseDC(IntPtr.Zero, hDC);
 									bmpResult.Dispose();
 
 								}
@@ -821,7 +821,7 @@ namespace ObroVik.MSO
 					                                
 										Win32.DeleteDC(hMaskDC);
 										Win32.DeleteDC(hSrcDC);
-										Win32.ReleaseDC((IntPtr)0, hDC);
+										Win32.ReleaseDC(IntPtr.Zero, hDC);
 										if(clipResult == IntPtr.Zero)
 											Win32.DeleteObject(hMaskBMP);
 										Win32.DeleteObject(srcBMP);
