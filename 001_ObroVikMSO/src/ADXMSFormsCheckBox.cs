@@ -101,12 +101,12 @@ namespace ObroVik.MSO
 
         #region ClassInfo
         /// <summary>
-        /// Class identifier of the native check box that this wrapper stands for. It pairs with the
-        /// ProgID below, and both must name the same control class.
+        /// The IID of the native check box's events interface, on which the base class advises this
+        /// wrapper.
         /// </summary>
         internal override string GetGUID() { return "8BD21D42-EC42-11CE-9E0D-00AA006002F3"; }
         /// <summary>
-        /// Version-independent ProgID of the same native control as the GUID above.
+        /// Version-independent ProgID of the native check box.
         /// </summary>
         internal override string GetVersionIndependentProgID() { return "Forms.CheckBox"; }
         #endregion

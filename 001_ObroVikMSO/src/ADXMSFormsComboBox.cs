@@ -138,8 +138,8 @@ public sealed class ADXMSFormsComboBox : ADXMSFormsControl, IMSFormsComboBoxEven
 		components = new System.ComponentModel.Container();
 	}
 	/// <summary>
-	/// This CLSID, together with the ProgID below, identifies the Microsoft Forms control type this
-	/// wrapper binds to. Changing either one points the wrapper at a different control.
+	/// The IID of the native combo box's events interface, on which the base class advises this
+	/// wrapper.
 	/// </summary>
 	internal override string GetGUID()
 	{

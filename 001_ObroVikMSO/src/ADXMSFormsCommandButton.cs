@@ -174,8 +174,8 @@ namespace ObroVik.MSO
     }
 
     /// <summary>
-    /// These identify the native control class that the base class creates and connects to; they
-    /// must agree with ControlType, or the wrapper would attach to a different kind of control.
+    /// The IID of the native command button's events interface, on which the base class advises this
+    /// wrapper.
     /// </summary>
     internal override string GetGUID()
     {

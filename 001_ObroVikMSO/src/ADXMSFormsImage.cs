@@ -77,8 +77,8 @@ namespace ObroVik.MSO
 		}
 
 		/// <summary>
-		/// Class id of the native Forms Image control; it must name the same control as the ProgID
-		/// below and as ControlType.
+		/// The IID of the native image's events interface, on which the base class advises this
+		/// wrapper.
 		/// </summary>
 		internal override string GetGUID()
 		{

@@ -71,8 +71,8 @@ namespace ObroVik.MSO
 
 		#region internal members
 		/// <summary>
-		/// Returns a fixed identifier string for the native label class; the base class gets it
-		/// through this override.
+		/// The IID of the native label's events interface, on which the base class advises this
+		/// wrapper.
 		/// </summary>
 		internal override string GetGUID()
 		{

@@ -72,16 +72,15 @@ namespace ObroVik.MSO {
 
     #region IMSFormsOptionButtonEvents Members
     /// <summary>
-    /// Returned to the base class as the identifier of the native control this wrapper binds to.
-    /// Keep it paired with the ProgID below.
+    /// The IID of the native option button's events interface, on which the base class advises this
+    /// wrapper.
     /// </summary>
     internal override String GetGUID() {
       return "8BD21D52-EC42-11CE-9E0D-00AA006002F3";
     }
 
     /// <summary>
-    /// The version-independent ProgID that matches the GUID above. Changing one without the other
-    /// would bind the wrapper to a different control.
+    /// The version-independent ProgID of the native option button.
     /// </summary>
     internal override String GetVersionIndependentProgID() {
       return "Forms.OptionButton";

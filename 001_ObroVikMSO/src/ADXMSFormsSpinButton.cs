@@ -79,8 +79,8 @@ namespace ObroVik.MSO
 		#region Interface implementation
 
 		/// <summary>
-		/// Class ID of the native spin button; it is paired with the ProgID below and must name the
-		/// same control, or the wrapper creates one type and talks to another.
+		/// The IID of the native spin button's events interface, on which the base class advises this
+		/// wrapper.
 		/// </summary>
 		internal override string GetGUID()
 		{

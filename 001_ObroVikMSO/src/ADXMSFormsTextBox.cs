@@ -95,8 +95,8 @@ namespace ObroVik.MSO
         }
 
         /// <summary>
-        /// The class identifier of the wrapped forms control, used by the base class when creating
-        /// or matching it.
+        /// The IID of the native text box's events interface, on which the base class advises this
+        /// wrapper.
         /// </summary>
         internal override string GetGUID()
         {

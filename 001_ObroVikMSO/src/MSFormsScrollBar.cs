@@ -143,15 +143,15 @@ namespace ObroVik.MSO
 		#region Control members
 
 		/// <summary>
-		/// Class identifier the base class uses to create or match the native control; it must stay
-		/// paired with the ProgID below.
+		/// The IID of the native scroll bar's events interface, on which the base class advises this
+		/// wrapper.
 		/// </summary>
 		internal override string GetGUID()
 		{
 			return "7B020EC2-AF6C-11CE-9F46-00AA00574A4F";
 		}
 		/// <summary>
-		/// Version-independent ProgID of the native control, kept in step with the GUID above.
+		/// Version-independent ProgID of the native scroll bar.
 		/// </summary>
 		internal override string GetVersionIndependentProgID()
 		{
