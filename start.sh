@@ -11,7 +11,7 @@ export MONO_IOMAP=all
 dotnet build OutSmart.sln -v q -nologo
 SERVICE=stubs/QuasaRaService/bin/Debug/net10.0/QuasaRaService.dll
 OUTLOOK=stubs/OutlookHost/bin/Debug/net48/OutlookHost.exe
-ADDIN=003_OutSmart/bin/Debug/net48/OutSmart.dll
+ADDIN=OutSmart/bin/Debug/net48/OutSmart.dll
 EXAMPLE=examples/QuasaRaExample/bin/Debug/net48/QuasaRaExample.exe
 
 # The first free port from 5080 up.
