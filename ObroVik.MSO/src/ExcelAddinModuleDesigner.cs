@@ -164,12 +164,11 @@ namespace ObroVik.MSO
                             if(startup != null)
                             {
                                 node = startup;
-                                bool requiredRuntimeRemoved = false;
                                 supportedRuntime = node["requiredRuntime"];
+                                bool requiredRuntimeRemoved = supportedRuntime != null;
                                 if(supportedRuntime != null)
                                 {
                                     node.RemoveChild(supportedRuntime);
-                                    requiredRuntimeRemoved = true;
                                 }
 
                                 supportedRuntime = node["supportedRuntime"];
