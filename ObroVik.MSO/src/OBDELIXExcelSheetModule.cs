@@ -459,10 +459,12 @@ namespace ObroVik.MSO {
 						string name = String.Empty;
 						try {
 							name = Convert.ToString(xlEvents.WorksheetObj.GetType().InvokeMember("Name", System.Reflection.BindingFlags.GetProperty, null, xlEvents.WorksheetObj, null));
-							// Writing the same name back exercises the setter too, so a sheet that
-							// can be read but not renamed also counts as lost. Because the name is
-							// unchanged, a live sheet sees no visible effect.
-							xlEvents.WorksheetObj.GetType().InvokeMember("Name", System.Reflection.BindingFlags.SetProperty, null, xlEvents.WorksheetObj, new object[] {name});
+							// The same name is written back. A workbook whose structure is protected
+							// refuses the rename, which leaves the sheet live, so only the read above
+							// decides whether the sheet is lost.
+							try {
+								xlEvents.WorksheetObj.GetType().InvokeMember("Name", System.Reflection.BindingFlags.SetProperty, null, xlEvents.WorksheetObj, new object[] {name});
+							} catch {}
 						} catch {
 							// Control objects bound to the lost sheet are cleared first, so that
 							// none keep pointing at it after the disconnect.
@@ -2832,6 +2834,8 @@ namespace ObroVik.MSO {
 							// The wrapper is released right after its inner object is taken, so
 							// the OLEObject reference is not held across activations.
 							if (oControl != null) Globals.ReleaseComObject(oControl);
+							// Cleared, so a later control whose lookup throws does not release this one again.
+							oControl = null;
 						}
 					}
 				}
