@@ -200,12 +200,16 @@ namespace ObroVik.MSO
                     try
                     {
                         // The probe reads a harmless numeric document property and writes the same
-                        // value straight back. Success in both directions shows the document is
-                        // still alive and writable through automation.
+                        // value straight back. The read shows the document is still alive; a
+                        // document protected against edits refuses the write and is still alive.
                         int n = System.Convert.ToInt32(documentObj.GetType().InvokeMember("ConsecutiveHyphensLimit", System.Reflection.BindingFlags.GetProperty, null, documentObj, null));
                         // Writing the unchanged value back leaves the document's settings as they
                         // were.
-                        documentObj.GetType().InvokeMember("ConsecutiveHyphensLimit", System.Reflection.BindingFlags.SetProperty, null, documentObj, new object[] { n });
+                        try
+                        {
+                            documentObj.GetType().InvokeMember("ConsecutiveHyphensLimit", System.Reflection.BindingFlags.SetProperty, null, documentObj, new object[] { n });
+                        }
+                        catch {}
                         return true;
                     }
                     catch
