@@ -327,120 +327,126 @@ namespace ObroVik.MSO
       if (this.timerLocked)
         return;
       this.timerLocked = true;
-      object CurrentProject = applicationObject.GetType().InvokeMember("CurrentProject",
-              BindingFlags.GetProperty, null, applicationObject, null);
-      if (CurrentProject != null)
+      try
       {
-        bool IsConnected = false;
-        string FullName = "";
-        
-        // If either property fails, the project counts as not connected with an empty name.
-        try
+        object CurrentProject = applicationObject.GetType().InvokeMember("CurrentProject",
+                BindingFlags.GetProperty, null, applicationObject, null);
+        if (CurrentProject != null)
         {
-          IsConnected = Convert.ToBoolean(CurrentProject.GetType().InvokeMember("IsConnected",
-                BindingFlags.GetProperty, null, CurrentProject, null));
-          FullName = Convert.ToString(CurrentProject.GetType().InvokeMember("FullName",
-                BindingFlags.GetProperty, null, CurrentProject, null));
-        }
-        catch
-        {}
+          bool IsConnected = false;
+          string FullName = "";
         
-        if (IsConnected)
-        { 
-          // A different database while one is loaded: the old one is reported closed and its
-          // command bar objects dropped before the new one is opened.
-          if (dbLoaded == true  && dbFullName != FullName)
+          // If either property fails, the project counts as not connected with an empty name.
+          try
           {
-            if (evtByName["Microsoft Access Events"] is OBDELIXAccessAppEvents)
-              ((OBDELIXAccessAppEvents)evtByName["Microsoft Access Events"]).DoCloseDatabase();
-            ClearAccessCommandBarsInterfaces();
+            IsConnected = Convert.ToBoolean(CurrentProject.GetType().InvokeMember("IsConnected",
+                  BindingFlags.GetProperty, null, CurrentProject, null));
+            FullName = Convert.ToString(CurrentProject.GetType().InvokeMember("FullName",
+                  BindingFlags.GetProperty, null, CurrentProject, null));
           }
-          // Runs on the first connection and on every change of database; otherwise the tick only
-          // checks the current object.
-          if (dbLoaded == false ||  dbFullName != FullName)
-          {
-            dbLoaded = true;
-            if (obdelixComponents != null)
-              for (int i=0; i < obdelixComponents.Components.Count; i++)
-              {
-                IComponent comp = obdelixComponents.Components[i];
-                if (comp is OBDELIXAccessAppEvents)
-                {
-                  ((OBDELIXAccessAppEvents)comp).AddinModule = this;
-                  evtByName[((OBDELIXAccessAppEvents)comp).ClassName] = comp;
-                  // Only the first Access events component is registered.
-                  break;
-                }
-              }
-            if (evtByName["Microsoft Access Events"] is OBDELIXAccessAppEvents)
-              ((OBDELIXAccessAppEvents)evtByName["Microsoft Access Events"]).DoOpenDatabase();
-            dbFullName = FullName;
-            try
+          catch
+          {}
+        
+          if (IsConnected)
+          { 
+            // A different database while one is loaded: the old one is reported closed and its
+            // command bar objects dropped before the new one is opened.
+            if (dbLoaded == true  && dbFullName != FullName)
             {
-              // Install is repeated for each opened database; its failures are ignored so the open
-              // event still stands.
-              this.Install();
-            }
-            catch {}
-          }
-          else
-          {
-            string on = null;
-            OBDELIXAcObjectType type = OBDELIXAcObjectType.obdelixAcDefault;
-            OBDELIXAcObjectState state = OBDELIXAcObjectState.acObjStateDefault;
-            try
-            {
-              on = Convert.ToString(applicationObject.GetType().InvokeMember("CurrentObjectName",
-                BindingFlags.GetProperty, null, applicationObject, null));
-              type = (OBDELIXAcObjectType)Enum.ToObject(typeof(OBDELIXAcObjectType), Convert.ToInt32(
-                applicationObject.GetType().InvokeMember("CurrentObjectType",
-                BindingFlags.GetProperty, null, applicationObject, null)));
-              // Object state is only asked for when there is a current object name; otherwise it
-              // keeps the default.
-              if (on != null && on != string.Empty)
-              {
-                state = (OBDELIXAcObjectState)Enum.ToObject(typeof(OBDELIXAcObjectState), Convert.ToInt32(
-                  applicationObject.GetType().InvokeMember("SysCmd", BindingFlags.InvokeMethod, null, applicationObject,
-                  new object[] { (int)10, type, on })));
-              }
-            }
-            catch {}
-            // Any change in name, type or state raises one changed event; a tick with no change
-            // raises idle instead.
-            if (on != this.currentObjectName || type != this.currentObjectType || state != this.currentObjectState)
-            {
-              this.currentObjectName = on;
-              this.currentObjectType = type;
-              this.currentObjectState = state;
               if (evtByName["Microsoft Access Events"] is OBDELIXAccessAppEvents)
-                ((OBDELIXAccessAppEvents)evtByName["Microsoft Access Events"]).DoCurrentObjectChanged(
-                  this.currentObjectName, this.currentObjectType, this.currentObjectState);
+                ((OBDELIXAccessAppEvents)evtByName["Microsoft Access Events"]).DoCloseDatabase();
+              ClearAccessCommandBarsInterfaces();
+            }
+            // Runs on the first connection and on every change of database; otherwise the tick only
+            // checks the current object.
+            if (dbLoaded == false ||  dbFullName != FullName)
+            {
+              dbLoaded = true;
+              if (obdelixComponents != null)
+                for (int i=0; i < obdelixComponents.Components.Count; i++)
+                {
+                  IComponent comp = obdelixComponents.Components[i];
+                  if (comp is OBDELIXAccessAppEvents)
+                  {
+                    ((OBDELIXAccessAppEvents)comp).AddinModule = this;
+                    evtByName[((OBDELIXAccessAppEvents)comp).ClassName] = comp;
+                    // Only the first Access events component is registered.
+                    break;
+                  }
+                }
+              if (evtByName["Microsoft Access Events"] is OBDELIXAccessAppEvents)
+                ((OBDELIXAccessAppEvents)evtByName["Microsoft Access Events"]).DoOpenDatabase();
+              dbFullName = FullName;
+              try
+              {
+                // Install is repeated for each opened database; its failures are ignored so the open
+                // event still stands.
+                this.Install();
+              }
+              catch {}
             }
             else
             {
-              // Idle Via Tick-Event
-              if (evtByName["Microsoft Access Events"] is OBDELIXAccessAppEvents)
-                ((OBDELIXAccessAppEvents)evtByName["Microsoft Access Events"]).DoAccessIdle();
+              string on = null;
+              OBDELIXAcObjectType type = OBDELIXAcObjectType.obdelixAcDefault;
+              OBDELIXAcObjectState state = OBDELIXAcObjectState.acObjStateDefault;
+              try
+              {
+                on = Convert.ToString(applicationObject.GetType().InvokeMember("CurrentObjectName",
+                  BindingFlags.GetProperty, null, applicationObject, null));
+                type = (OBDELIXAcObjectType)Enum.ToObject(typeof(OBDELIXAcObjectType), Convert.ToInt32(
+                  applicationObject.GetType().InvokeMember("CurrentObjectType",
+                  BindingFlags.GetProperty, null, applicationObject, null)));
+                // Object state is only asked for when there is a current object name; otherwise it
+                // keeps the default.
+                if (on != null && on != string.Empty)
+                {
+                  state = (OBDELIXAcObjectState)Enum.ToObject(typeof(OBDELIXAcObjectState), Convert.ToInt32(
+                    applicationObject.GetType().InvokeMember("SysCmd", BindingFlags.InvokeMethod, null, applicationObject,
+                    new object[] { (int)10, type, on })));
+                }
+              }
+              catch {}
+              // Any change in name, type or state raises one changed event; a tick with no change
+              // raises idle instead.
+              if (on != this.currentObjectName || type != this.currentObjectType || state != this.currentObjectState)
+              {
+                this.currentObjectName = on;
+                this.currentObjectType = type;
+                this.currentObjectState = state;
+                if (evtByName["Microsoft Access Events"] is OBDELIXAccessAppEvents)
+                  ((OBDELIXAccessAppEvents)evtByName["Microsoft Access Events"]).DoCurrentObjectChanged(
+                    this.currentObjectName, this.currentObjectType, this.currentObjectState);
+              }
+              else
+              {
+                // Idle Via Tick-Event
+                if (evtByName["Microsoft Access Events"] is OBDELIXAccessAppEvents)
+                  ((OBDELIXAccessAppEvents)evtByName["Microsoft Access Events"]).DoAccessIdle();
+              }
             }
           }
-        }
-        else
-        {
-          // Close is reported once, on the first tick after the project disconnects.
-          if (dbLoaded)
+          else
           {
-            dbLoaded = false;
-            dbFullName = FullName;
-            if (evtByName["Microsoft Access Events"] is OBDELIXAccessAppEvents)
-              ((OBDELIXAccessAppEvents)evtByName["Microsoft Access Events"]).DoCloseDatabase();
-            ClearAccessCommandBarsInterfaces();
+            // Close is reported once, on the first tick after the project disconnects.
+            if (dbLoaded)
+            {
+              dbLoaded = false;
+              dbFullName = FullName;
+              if (evtByName["Microsoft Access Events"] is OBDELIXAccessAppEvents)
+                ((OBDELIXAccessAppEvents)evtByName["Microsoft Access Events"]).DoCloseDatabase();
+              ClearAccessCommandBarsInterfaces();
+            }
           }
+
+          Globals.ReleaseComObject(CurrentProject);
         }
-
-        Globals.ReleaseComObject(CurrentProject);
       }
-
-      this.timerLocked = false;
+      finally
+      {
+        // The lock is released in finally, so a tick that throws does not keep every later tick out.
+        this.timerLocked = false;
+      }
     }
 
     /// <summary>
