@@ -69,8 +69,8 @@ namespace ObroVik.MSO
 
     internal override string GetGUID()
     {
-      // This is the class GUID of the Forms control this wrapper is created for. It must stay
-      // paired with the ProgID below.
+      // The IID of the native toggle button's events interface, on which the base class advises
+      // this wrapper.
       return "8BD21D62-EC42-11CE-9E0D-00AA006002F3";
     }
 

@@ -651,9 +651,8 @@ namespace ObroVik.MSO
           {
             System.Int32 WParam = (m.WParam).ToInt32();
             SortedList skeys = module.GetControlShortcutList();
-            // The key list holds shortcut strings in sorted order, so the virtual-key code in
-            // WParam is used as an index into that list, not as a lookup key; a code past the end
-            // throws and is swallowed by the empty catch below.
+            // The keyboard hook sends the pressed shortcut's index in this sorted list as WParam,
+            // not a virtual-key code, so WParam picks the shortcut's entry by position.
             OBDELIXCommandBarButton item = skeys[skeys.GetKeyList()[WParam]] as OBDELIXCommandBarButton;
             if (item != null && item.Enabled && item._IsConnected)
             {
